@@ -1,0 +1,39 @@
+using MasterOpc;
+using System;
+using System.Runtime.InteropServices;
+
+namespace ShowMaserOpcGui
+{
+    class GuiLauncher
+    {
+        /// <summary>
+        /// Runs the thread in a single-threaded COM apartment, which a component that shows a
+        /// window needs.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            try
+            {
+                // Passing true makes an unregistered CLSID throw here, so it reaches the catch
+                // instead of passing null onward.
+                object ShowForm = Activator.CreateInstance(Type.GetTypeFromCLSID(MasterOpc_BuildConfig.Clsid_GuiShower,true));
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+                return;
+            }
+            return;
+        }
+    }
+
+    [ComImport]
+    [Guid("00000114-0000-0000-C000-000000000046")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    interface IMyOleWindow
+    {
+        void GetWindow(out int hwnd);
+        void ContextSensitiveHelp([In] int errorMode);
+    };
+}

@@ -1,0 +1,13 @@
+namespace AlvaVio.MasterOpc.Common
+{
+	/// <summary>
+	/// Свойства драйверного элемента.
+	/// </summary>
+	public interface IElementOptions : IOptions
+	{
+		/// <summary>
+		/// Дочернии элементы драйверной ветви из конфигурации
+		/// </summary>
+		IDriverElementCollection References { get; }
+	} 
+}

@@ -1,0 +1,11 @@
+namespace MasterOpc.Configurator
+{
+	public interface IPersistElement : IPersistPropertiesContainer
+	{
+		IPersistElement[] ChildElements
+		{
+			get;
+			set;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace MasterOpc.Configurator
+{
+	public interface IPersistPropertiesContainer
+	{
+		PersistProperty[] PersistProperties
+		{
+			get;
+		}
+	}
+}

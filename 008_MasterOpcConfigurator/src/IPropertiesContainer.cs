@@ -1,0 +1,13 @@
+namespace MasterOpc.Configurator
+{
+	/// <summary>
+	/// Summary description for IPropertiesContainer.
+	/// </summary>
+	public interface IPropertiesContainer
+	{
+		Property[] Properties
+		{
+			get;
+		}
+	}
+}

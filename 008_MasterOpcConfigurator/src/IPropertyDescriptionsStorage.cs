@@ -1,0 +1,13 @@
+namespace MasterOpc.Configurator
+{
+	/// <summary>
+	/// Summary description for IPropertyDescriptionsStorage.
+	/// </summary>
+	public interface IPropertyDescriptionsStorage
+	{
+		PropertyDescription[] PropertyDescriptions
+		{
+			get;
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace MasterOpc.Configurator
+{
+	/// <summary>
+	/// Summary description for IRootContainer.
+	/// </summary>
+	public interface IRootContainer
+	{
+		ISchemeElement Root
+		{
+			get;
+		}
+	}
+}

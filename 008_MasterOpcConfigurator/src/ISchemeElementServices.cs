@@ -1,0 +1,13 @@
+namespace MasterOpc.Configurator
+{
+	/// <summary>
+	/// Summary description for ISchemeElementServices.
+	/// </summary>
+	public interface ISchemeElementServices
+	{
+		IPersistElement PersistElement
+		{
+			get;
+		}
+	}
+}

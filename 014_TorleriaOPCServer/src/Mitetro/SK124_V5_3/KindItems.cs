@@ -1,0 +1,1087 @@
+using System;
+
+namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
+{
+    /// <summary>
+    /// Fixed catalogue of item paths for the controller. Each constant holds a dot-separated path
+    /// that names one data point. "AllVariables.Current" holds live state and "AllVariables.Tunes"
+    /// holds settings. Because these are const fields, the compiler copies each string into every
+    /// place that uses it. Changing a value therefore needs every dependent assembly rebuilt, and
+    /// any client that stored the old path will no longer match it. The class has no access
+    /// modifier, so it is internal and visible only inside its own assembly.
+    /// </summary>
+    class KindItems
+    {
+        /// <summary>
+        /// The date and time sits one level deeper than the other current values, as
+        /// "DateTime.DateTime". A client that walks the path tree sees a DateTime branch holding a
+        /// single leaf of the same name.
+        /// </summary>
+        public const string KindAllVariables_Current_DateTime_DateTime = "AllVariables.Current.DateTime.DateTime";
+        /// <summary>
+        /// Live measurements under "Current.Params". The alarm and warning groups below reuse most
+        /// of these leaf names as prefixes of their flags. Ppar, Qt and Pop have no flags of that
+        /// form.
+        /// </summary>
+        public const string KindAllVariables_Current_Params_TpW = "AllVariables.Current.Params.TpW";
+        public const string KindAllVariables_Current_Params_ToW = "AllVariables.Current.Params.ToW";
+        public const string KindAllVariables_Current_Params_TUg = "AllVariables.Current.Params.TUg";
+        public const string KindAllVariables_Current_Params_TMas = "AllVariables.Current.Params.TMas";
+        public const string KindAllVariables_Current_Params_PpW = "AllVariables.Current.Params.PpW";
+        public const string KindAllVariables_Current_Params_Ppar = "AllVariables.Current.Params.Ppar";
+        public const string KindAllVariables_Current_Params_PWosd = "AllVariables.Current.Params.PWosd";
+        public const string KindAllVariables_Current_Params_PMas = "AllVariables.Current.Params.PMas";
+        public const string KindAllVariables_Current_Params_PGas = "AllVariables.Current.Params.PGas";
+        public const string KindAllVariables_Current_Params_PTopka = "AllVariables.Current.Params.PTopka";
+        public const string KindAllVariables_Current_Params_Hb = "AllVariables.Current.Params.Hb";
+        public const string KindAllVariables_Current_Params_O2 = "AllVariables.Current.Params.O2";
+        public const string KindAllVariables_Current_Params_CO = "AllVariables.Current.Params.CO";
+        public const string KindAllVariables_Current_Params_Q = "AllVariables.Current.Params.Q";
+        public const string KindAllVariables_Current_Params_Qt = "AllVariables.Current.Params.Qt";
+        public const string KindAllVariables_Current_Params_Pop = "AllVariables.Current.Params.Pop";
+        /// <summary>
+        /// Alarm and warning flags under "Current.AvarPredSit". The first nine flags are single
+        /// flags with no suffix. Their names match, one for one, the nine sensor groups under
+        /// "Tunes.SensorDp".
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_Fz = "AllVariables.Current.AvarPredSit.Fz";
+        public const string KindAllVariables_Current_AvarPredSit_Fg = "AllVariables.Current.AvarPredSit.Fg";
+        public const string KindAllVariables_Current_AvarPredSit_PgrMax = "AllVariables.Current.AvarPredSit.PgrMax";
+        public const string KindAllVariables_Current_AvarPredSit_Pog_an = "AllVariables.Current.AvarPredSit.Pog_an";
+        public const string KindAllVariables_Current_AvarPredSit_UstGor = "AllVariables.Current.AvarPredSit.UstGor";
+        public const string KindAllVariables_Current_AvarPredSit_DS = "AllVariables.Current.AvarPredSit.DS";
+        public const string KindAllVariables_Current_AvarPredSit_NSpitD = "AllVariables.Current.AvarPredSit.NSpitD";
+        public const string KindAllVariables_Current_AvarPredSit_Pgr = "AllVariables.Current.AvarPredSit.Pgr";
+        public const string KindAllVariables_Current_AvarPredSit_SensGk = "AllVariables.Current.AvarPredSit.SensGk";
+        /// <summary>
+        /// Each measured value from Params gets four flags, in the fixed order aW, aN, pW, pN.
+        /// Params names the steam-pressure-like value Ppar, but its flags use the prefix ParW. A
+        /// lookup that builds flag names from the Params leaf names would miss that group.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_TpW_aW = "AllVariables.Current.AvarPredSit.TpW_aW";
+        public const string KindAllVariables_Current_AvarPredSit_TpW_aN = "AllVariables.Current.AvarPredSit.TpW_aN";
+        public const string KindAllVariables_Current_AvarPredSit_TpW_pW = "AllVariables.Current.AvarPredSit.TpW_pW";
+        public const string KindAllVariables_Current_AvarPredSit_TpW_pN = "AllVariables.Current.AvarPredSit.TpW_pN";
+        public const string KindAllVariables_Current_AvarPredSit_ToW_aW = "AllVariables.Current.AvarPredSit.ToW_aW";
+        public const string KindAllVariables_Current_AvarPredSit_ToW_aN = "AllVariables.Current.AvarPredSit.ToW_aN";
+        public const string KindAllVariables_Current_AvarPredSit_ToW_pW = "AllVariables.Current.AvarPredSit.ToW_pW";
+        public const string KindAllVariables_Current_AvarPredSit_ToW_pN = "AllVariables.Current.AvarPredSit.ToW_pN";
+        public const string KindAllVariables_Current_AvarPredSit_TUg_aW = "AllVariables.Current.AvarPredSit.TUg_aW";
+        public const string KindAllVariables_Current_AvarPredSit_TUg_aN = "AllVariables.Current.AvarPredSit.TUg_aN";
+        public const string KindAllVariables_Current_AvarPredSit_TUg_pW = "AllVariables.Current.AvarPredSit.TUg_pW";
+        public const string KindAllVariables_Current_AvarPredSit_TUg_pN = "AllVariables.Current.AvarPredSit.TUg_pN";
+        public const string KindAllVariables_Current_AvarPredSit_TMas_aW = "AllVariables.Current.AvarPredSit.TMas_aW";
+        public const string KindAllVariables_Current_AvarPredSit_TMas_aN = "AllVariables.Current.AvarPredSit.TMas_aN";
+        public const string KindAllVariables_Current_AvarPredSit_TMas_pW = "AllVariables.Current.AvarPredSit.TMas_pW";
+        public const string KindAllVariables_Current_AvarPredSit_TMas_pN = "AllVariables.Current.AvarPredSit.TMas_pN";
+        public const string KindAllVariables_Current_AvarPredSit_PpW_aW = "AllVariables.Current.AvarPredSit.PpW_aW";
+        public const string KindAllVariables_Current_AvarPredSit_PpW_aN = "AllVariables.Current.AvarPredSit.PpW_aN";
+        public const string KindAllVariables_Current_AvarPredSit_PpW_pW = "AllVariables.Current.AvarPredSit.PpW_pW";
+        public const string KindAllVariables_Current_AvarPredSit_PpW_pN = "AllVariables.Current.AvarPredSit.PpW_pN";
+        public const string KindAllVariables_Current_AvarPredSit_ParW_aW = "AllVariables.Current.AvarPredSit.ParW_aW";
+        public const string KindAllVariables_Current_AvarPredSit_ParW_aN = "AllVariables.Current.AvarPredSit.ParW_aN";
+        public const string KindAllVariables_Current_AvarPredSit_ParW_pW = "AllVariables.Current.AvarPredSit.ParW_pW";
+        public const string KindAllVariables_Current_AvarPredSit_ParW_pN = "AllVariables.Current.AvarPredSit.ParW_pN";
+        public const string KindAllVariables_Current_AvarPredSit_PWosd_aW = "AllVariables.Current.AvarPredSit.PWosd_aW";
+        public const string KindAllVariables_Current_AvarPredSit_PWosd_aN = "AllVariables.Current.AvarPredSit.PWosd_aN";
+        public const string KindAllVariables_Current_AvarPredSit_PWosd_pW = "AllVariables.Current.AvarPredSit.PWosd_pW";
+        public const string KindAllVariables_Current_AvarPredSit_PWosd_pN = "AllVariables.Current.AvarPredSit.PWosd_pN";
+        public const string KindAllVariables_Current_AvarPredSit_PMas_aW = "AllVariables.Current.AvarPredSit.PMas_aW";
+        public const string KindAllVariables_Current_AvarPredSit_PMas_aN = "AllVariables.Current.AvarPredSit.PMas_aN";
+        public const string KindAllVariables_Current_AvarPredSit_PMas_pW = "AllVariables.Current.AvarPredSit.PMas_pW";
+        public const string KindAllVariables_Current_AvarPredSit_PMas_pN = "AllVariables.Current.AvarPredSit.PMas_pN";
+        public const string KindAllVariables_Current_AvarPredSit_PGas_aW = "AllVariables.Current.AvarPredSit.PGas_aW";
+        public const string KindAllVariables_Current_AvarPredSit_PGas_aN = "AllVariables.Current.AvarPredSit.PGas_aN";
+        public const string KindAllVariables_Current_AvarPredSit_PGas_pW = "AllVariables.Current.AvarPredSit.PGas_pW";
+        public const string KindAllVariables_Current_AvarPredSit_PGas_pN = "AllVariables.Current.AvarPredSit.PGas_pN";
+        public const string KindAllVariables_Current_AvarPredSit_PTopka_aW = "AllVariables.Current.AvarPredSit.PTopka_aW";
+        public const string KindAllVariables_Current_AvarPredSit_PTopka_aN = "AllVariables.Current.AvarPredSit.PTopka_aN";
+        public const string KindAllVariables_Current_AvarPredSit_PTopka_pW = "AllVariables.Current.AvarPredSit.PTopka_pW";
+        public const string KindAllVariables_Current_AvarPredSit_PTopka_pN = "AllVariables.Current.AvarPredSit.PTopka_pN";
+        public const string KindAllVariables_Current_AvarPredSit_Hb_aW = "AllVariables.Current.AvarPredSit.Hb_aW";
+        public const string KindAllVariables_Current_AvarPredSit_Hb_aN = "AllVariables.Current.AvarPredSit.Hb_aN";
+        public const string KindAllVariables_Current_AvarPredSit_Hb_pW = "AllVariables.Current.AvarPredSit.Hb_pW";
+        public const string KindAllVariables_Current_AvarPredSit_Hb_pN = "AllVariables.Current.AvarPredSit.Hb_pN";
+        public const string KindAllVariables_Current_AvarPredSit_O2_aW = "AllVariables.Current.AvarPredSit.O2_aW";
+        public const string KindAllVariables_Current_AvarPredSit_O2_aN = "AllVariables.Current.AvarPredSit.O2_aN";
+        public const string KindAllVariables_Current_AvarPredSit_O2_pW = "AllVariables.Current.AvarPredSit.O2_pW";
+        public const string KindAllVariables_Current_AvarPredSit_O2_pN = "AllVariables.Current.AvarPredSit.O2_pN";
+        public const string KindAllVariables_Current_AvarPredSit_CO_aW = "AllVariables.Current.AvarPredSit.CO_aW";
+        public const string KindAllVariables_Current_AvarPredSit_CO_aN = "AllVariables.Current.AvarPredSit.CO_aN";
+        public const string KindAllVariables_Current_AvarPredSit_CO_pW = "AllVariables.Current.AvarPredSit.CO_pW";
+        public const string KindAllVariables_Current_AvarPredSit_CO_pN = "AllVariables.Current.AvarPredSit.CO_pN";
+        /// <summary>
+        /// Q is the last value that has the four-flag pattern. Qt and Pop from Params have no
+        /// flags.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_Q_aW = "AllVariables.Current.AvarPredSit.Q_aW";
+        public const string KindAllVariables_Current_AvarPredSit_Q_aN = "AllVariables.Current.AvarPredSit.Q_aN";
+        public const string KindAllVariables_Current_AvarPredSit_Q_pW = "AllVariables.Current.AvarPredSit.Q_pW";
+        public const string KindAllVariables_Current_AvarPredSit_Q_pN = "AllVariables.Current.AvarPredSit.Q_pN";
+        /// <summary>
+        /// Single flags follow. NSpit and NsPit_P differ in letter case ("NSpit" against "NsPit").
+        /// Any lookup on these paths must match case exactly, or it will not tell them apart.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_NSpit = "AllVariables.Current.AvarPredSit.NSpit";
+        public const string KindAllVariables_Current_AvarPredSit_NsPit_P = "AllVariables.Current.AvarPredSit.NsPit_P";
+        public const string KindAllVariables_Current_AvarPredSit_NsHour = "AllVariables.Current.AvarPredSit.NsHour";
+        public const string KindAllVariables_Current_AvarPredSit_NsFlash = "AllVariables.Current.AvarPredSit.NsFlash";
+        public const string KindAllVariables_Current_AvarPredSit_NsACP = "AllVariables.Current.AvarPredSit.NsACP";
+        /// <summary>
+        /// Numbered flags T1_Ns to T8_Ns, eight of them, numbered from 1. The number sits before
+        /// "_Ns" rather than at the end of the name.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_T1_Ns = "AllVariables.Current.AvarPredSit.T1_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_T2_Ns = "AllVariables.Current.AvarPredSit.T2_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_T3_Ns = "AllVariables.Current.AvarPredSit.T3_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_T4_Ns = "AllVariables.Current.AvarPredSit.T4_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_T5_Ns = "AllVariables.Current.AvarPredSit.T5_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_T6_Ns = "AllVariables.Current.AvarPredSit.T6_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_T7_Ns = "AllVariables.Current.AvarPredSit.T7_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_T8_Ns = "AllVariables.Current.AvarPredSit.T8_Ns";
+        /// <summary>
+        /// Numbered flags P1_Ns to P16_Ns, sixteen of them. There are twice as many of these as the
+        /// T flags above.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_P1_Ns = "AllVariables.Current.AvarPredSit.P1_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P2_Ns = "AllVariables.Current.AvarPredSit.P2_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P3_Ns = "AllVariables.Current.AvarPredSit.P3_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P4_Ns = "AllVariables.Current.AvarPredSit.P4_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P5_Ns = "AllVariables.Current.AvarPredSit.P5_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P6_Ns = "AllVariables.Current.AvarPredSit.P6_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P7_Ns = "AllVariables.Current.AvarPredSit.P7_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P8_Ns = "AllVariables.Current.AvarPredSit.P8_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P9_Ns = "AllVariables.Current.AvarPredSit.P9_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P10_Ns = "AllVariables.Current.AvarPredSit.P10_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P11_Ns = "AllVariables.Current.AvarPredSit.P11_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P12_Ns = "AllVariables.Current.AvarPredSit.P12_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P13_Ns = "AllVariables.Current.AvarPredSit.P13_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P14_Ns = "AllVariables.Current.AvarPredSit.P14_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P15_Ns = "AllVariables.Current.AvarPredSit.P15_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_P16_Ns = "AllVariables.Current.AvarPredSit.P16_Ns";
+        public const string KindAllVariables_Current_AvarPredSit_FaultNet = "AllVariables.Current.AvarPredSit.FaultNet";
+        public const string KindAllVariables_Current_AvarPredSit_NsACP_MUTE = "AllVariables.Current.AvarPredSit.NsACP_MUTE";
+        /// <summary>
+        /// OverI1 to OverI8, numbered from 1 with no zero entry.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_OverI1 = "AllVariables.Current.AvarPredSit.OverI1";
+        public const string KindAllVariables_Current_AvarPredSit_OverI2 = "AllVariables.Current.AvarPredSit.OverI2";
+        public const string KindAllVariables_Current_AvarPredSit_OverI3 = "AllVariables.Current.AvarPredSit.OverI3";
+        public const string KindAllVariables_Current_AvarPredSit_OverI4 = "AllVariables.Current.AvarPredSit.OverI4";
+        public const string KindAllVariables_Current_AvarPredSit_OverI5 = "AllVariables.Current.AvarPredSit.OverI5";
+        public const string KindAllVariables_Current_AvarPredSit_OverI6 = "AllVariables.Current.AvarPredSit.OverI6";
+        public const string KindAllVariables_Current_AvarPredSit_OverI7 = "AllVariables.Current.AvarPredSit.OverI7";
+        public const string KindAllVariables_Current_AvarPredSit_OverI8 = "AllVariables.Current.AvarPredSit.OverI8";
+        /// <summary>
+        /// Six UnDef flags come in W/N pairs for Hpr, Twork and Pwork.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_UnDef_HprW = "AllVariables.Current.AvarPredSit.UnDef_HprW";
+        public const string KindAllVariables_Current_AvarPredSit_UnDef_HprN = "AllVariables.Current.AvarPredSit.UnDef_HprN";
+        public const string KindAllVariables_Current_AvarPredSit_UnDef_TworkW = "AllVariables.Current.AvarPredSit.UnDef_TworkW";
+        public const string KindAllVariables_Current_AvarPredSit_UnDef_TworkN = "AllVariables.Current.AvarPredSit.UnDef_TworkN";
+        public const string KindAllVariables_Current_AvarPredSit_UnDef_PworkW = "AllVariables.Current.AvarPredSit.UnDef_PworkW";
+        public const string KindAllVariables_Current_AvarPredSit_UnDef_PworkN = "AllVariables.Current.AvarPredSit.UnDef_PworkN";
+        public const string KindAllVariables_Current_AvarPredSit_NsKsKalibr = "AllVariables.Current.AvarPredSit.NsKsKalibr";
+        public const string KindAllVariables_Current_AvarPredSit_NsKsNastr = "AllVariables.Current.AvarPredSit.NsKsNastr";
+        /// <summary>
+        /// Four packed words close the flag group, BitArray_1 to BitArray_4. They sit in the same
+        /// folder as the single flags they stand beside. A client that lists the folder gets both
+        /// the single flags and the packed words.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_BitArray_1 = "AllVariables.Current.AvarPredSit.BitArray_1";
+        public const string KindAllVariables_Current_AvarPredSit_BitArray_2 = "AllVariables.Current.AvarPredSit.BitArray_2";
+        public const string KindAllVariables_Current_AvarPredSit_BitArray_3 = "AllVariables.Current.AvarPredSit.BitArray_3";
+        public const string KindAllVariables_Current_AvarPredSit_BitArray_4 = "AllVariables.Current.AvarPredSit.BitArray_4";
+        /// <summary>
+        /// Input-state triples for each regulator, with suffixes _o, _s and _z in that order. This
+        /// group lists eight regulators, from UtL to RwzML. RpsGL and RpsML, which appear in NsReg
+        /// and SostReg, are not in it.
+        /// </summary>
+        public const string KindAllVariables_Current_SostInpReg_UtL_o = "AllVariables.Current.SostInpReg.UtL_o";
+        public const string KindAllVariables_Current_SostInpReg_UtL_s = "AllVariables.Current.SostInpReg.UtL_s";
+        public const string KindAllVariables_Current_SostInpReg_UtL_z = "AllVariables.Current.SostInpReg.UtL_z";
+        public const string KindAllVariables_Current_SostInpReg_RdsL_o = "AllVariables.Current.SostInpReg.RdsL_o";
+        public const string KindAllVariables_Current_SostInpReg_RdsL_s = "AllVariables.Current.SostInpReg.RdsL_s";
+        public const string KindAllVariables_Current_SostInpReg_RdsL_z = "AllVariables.Current.SostInpReg.RdsL_z";
+        public const string KindAllVariables_Current_SostInpReg_RwdL_o = "AllVariables.Current.SostInpReg.RwdL_o";
+        public const string KindAllVariables_Current_SostInpReg_RwdL_s = "AllVariables.Current.SostInpReg.RwdL_s";
+        public const string KindAllVariables_Current_SostInpReg_RwdL_z = "AllVariables.Current.SostInpReg.RwdL_z";
+        public const string KindAllVariables_Current_SostInpReg_RpL_o = "AllVariables.Current.SostInpReg.RpL_o";
+        public const string KindAllVariables_Current_SostInpReg_RpL_s = "AllVariables.Current.SostInpReg.RpL_s";
+        public const string KindAllVariables_Current_SostInpReg_RpL_z = "AllVariables.Current.SostInpReg.RpL_z";
+        public const string KindAllVariables_Current_SostInpReg_RtpGL_o = "AllVariables.Current.SostInpReg.RtpGL_o";
+        public const string KindAllVariables_Current_SostInpReg_RtpGL_s = "AllVariables.Current.SostInpReg.RtpGL_s";
+        public const string KindAllVariables_Current_SostInpReg_RtpGL_z = "AllVariables.Current.SostInpReg.RtpGL_z";
+        public const string KindAllVariables_Current_SostInpReg_RwzGL_o = "AllVariables.Current.SostInpReg.RwzGL_o";
+        public const string KindAllVariables_Current_SostInpReg_RwzGL_s = "AllVariables.Current.SostInpReg.RwzGL_s";
+        public const string KindAllVariables_Current_SostInpReg_RwzGL_z = "AllVariables.Current.SostInpReg.RwzGL_z";
+        public const string KindAllVariables_Current_SostInpReg_RtpML_o = "AllVariables.Current.SostInpReg.RtpML_o";
+        public const string KindAllVariables_Current_SostInpReg_RtpML_s = "AllVariables.Current.SostInpReg.RtpML_s";
+        public const string KindAllVariables_Current_SostInpReg_RtpML_z = "AllVariables.Current.SostInpReg.RtpML_z";
+        public const string KindAllVariables_Current_SostInpReg_RwzML_o = "AllVariables.Current.SostInpReg.RwzML_o";
+        public const string KindAllVariables_Current_SostInpReg_RwzML_s = "AllVariables.Current.SostInpReg.RwzML_s";
+        public const string KindAllVariables_Current_SostInpReg_RwzML_z = "AllVariables.Current.SostInpReg.RwzML_z";
+        /// <summary>
+        /// SostK.1 to SostK.6 and OnnK.1 to OnnK.6 have the same count and numbering from 1. OnnK
+        /// also has a packed BitArray leaf, but SostK has none.
+        /// </summary>
+        public const string KindAllVariables_Current_SostK_1 = "AllVariables.Current.SostK.1";
+        public const string KindAllVariables_Current_SostK_2 = "AllVariables.Current.SostK.2";
+        public const string KindAllVariables_Current_SostK_3 = "AllVariables.Current.SostK.3";
+        public const string KindAllVariables_Current_SostK_4 = "AllVariables.Current.SostK.4";
+        public const string KindAllVariables_Current_SostK_5 = "AllVariables.Current.SostK.5";
+        public const string KindAllVariables_Current_SostK_6 = "AllVariables.Current.SostK.6";
+        public const string KindAllVariables_Current_OnnK_1 = "AllVariables.Current.OnnK.1";
+        public const string KindAllVariables_Current_OnnK_2 = "AllVariables.Current.OnnK.2";
+        public const string KindAllVariables_Current_OnnK_3 = "AllVariables.Current.OnnK.3";
+        public const string KindAllVariables_Current_OnnK_4 = "AllVariables.Current.OnnK.4";
+        public const string KindAllVariables_Current_OnnK_5 = "AllVariables.Current.OnnK.5";
+        public const string KindAllVariables_Current_OnnK_6 = "AllVariables.Current.OnnK.6";
+        /// <summary>
+        /// This packed leaf is named "BitArray" with no number, unlike the "BitArray_1" leaves in
+        /// the other groups. Code that builds these names must allow for both forms.
+        /// </summary>
+        public const string KindAllVariables_Current_OnnK_BitArray = "AllVariables.Current.OnnK.BitArray";
+        /// <summary>
+        /// Regulator fault triples under "Current.NsReg". This group covers ten regulators, the
+        /// eight from SostInpReg plus RpsGL and RpsML. Each regulator uses the same _o/_s/_z order
+        /// as above.
+        /// </summary>
+        public const string KindAllVariables_Current_NsReg_UtL_o = "AllVariables.Current.NsReg.UtL_o";
+        public const string KindAllVariables_Current_NsReg_UtL_s = "AllVariables.Current.NsReg.UtL_s";
+        public const string KindAllVariables_Current_NsReg_UtL_z = "AllVariables.Current.NsReg.UtL_z";
+        public const string KindAllVariables_Current_NsReg_RdsL_o = "AllVariables.Current.NsReg.RdsL_o";
+        public const string KindAllVariables_Current_NsReg_RdsL_s = "AllVariables.Current.NsReg.RdsL_s";
+        public const string KindAllVariables_Current_NsReg_RdsL_z = "AllVariables.Current.NsReg.RdsL_z";
+        public const string KindAllVariables_Current_NsReg_RwdL_o = "AllVariables.Current.NsReg.RwdL_o";
+        public const string KindAllVariables_Current_NsReg_RwdL_s = "AllVariables.Current.NsReg.RwdL_s";
+        public const string KindAllVariables_Current_NsReg_RwdL_z = "AllVariables.Current.NsReg.RwdL_z";
+        public const string KindAllVariables_Current_NsReg_RpL_o = "AllVariables.Current.NsReg.RpL_o";
+        public const string KindAllVariables_Current_NsReg_RpL_s = "AllVariables.Current.NsReg.RpL_s";
+        public const string KindAllVariables_Current_NsReg_RpL_z = "AllVariables.Current.NsReg.RpL_z";
+        public const string KindAllVariables_Current_NsReg_RtpGL_o = "AllVariables.Current.NsReg.RtpGL_o";
+        public const string KindAllVariables_Current_NsReg_RtpGL_s = "AllVariables.Current.NsReg.RtpGL_s";
+        public const string KindAllVariables_Current_NsReg_RtpGL_z = "AllVariables.Current.NsReg.RtpGL_z";
+        public const string KindAllVariables_Current_NsReg_RwzGL_o = "AllVariables.Current.NsReg.RwzGL_o";
+        public const string KindAllVariables_Current_NsReg_RwzGL_s = "AllVariables.Current.NsReg.RwzGL_s";
+        public const string KindAllVariables_Current_NsReg_RwzGL_z = "AllVariables.Current.NsReg.RwzGL_z";
+        public const string KindAllVariables_Current_NsReg_RtpML_o = "AllVariables.Current.NsReg.RtpML_o";
+        public const string KindAllVariables_Current_NsReg_RtpML_s = "AllVariables.Current.NsReg.RtpML_s";
+        public const string KindAllVariables_Current_NsReg_RtpML_z = "AllVariables.Current.NsReg.RtpML_z";
+        public const string KindAllVariables_Current_NsReg_RwzML_o = "AllVariables.Current.NsReg.RwzML_o";
+        public const string KindAllVariables_Current_NsReg_RwzML_s = "AllVariables.Current.NsReg.RwzML_s";
+        public const string KindAllVariables_Current_NsReg_RwzML_z = "AllVariables.Current.NsReg.RwzML_z";
+        public const string KindAllVariables_Current_NsReg_RpsGL_o = "AllVariables.Current.NsReg.RpsGL_o";
+        public const string KindAllVariables_Current_NsReg_RpsGL_s = "AllVariables.Current.NsReg.RpsGL_s";
+        public const string KindAllVariables_Current_NsReg_RpsGL_z = "AllVariables.Current.NsReg.RpsGL_z";
+        public const string KindAllVariables_Current_NsReg_RpsML_o = "AllVariables.Current.NsReg.RpsML_o";
+        public const string KindAllVariables_Current_NsReg_RpsML_s = "AllVariables.Current.NsReg.RpsML_s";
+        public const string KindAllVariables_Current_NsReg_RpsML_z = "AllVariables.Current.NsReg.RpsML_z";
+        /// <summary>
+        /// NsReg has a single packed word for its thirty flags.
+        /// </summary>
+        public const string KindAllVariables_Current_NsReg_BitArray_1 = "AllVariables.Current.NsReg.BitArray_1";
+        /// <summary>
+        /// Actuator states under "Current.SostIM". The leaf "_ACL" starts with an underscore, which
+        /// is why the constant name has a double underscore after SostIM.
+        /// </summary>
+        public const string KindAllVariables_Current_SostIM_KWL = "AllVariables.Current.SostIM.KWL";
+        public const string KindAllVariables_Current_SostIM_KPFL = "AllVariables.Current.SostIM.KPFL";
+        public const string KindAllVariables_Current_SostIM_MK = "AllVariables.Current.SostIM.MK";
+        public const string KindAllVariables_Current_SostIM_Gk1L = "AllVariables.Current.SostIM.Gk1L";
+        public const string KindAllVariables_Current_SostIM_Gk2L = "AllVariables.Current.SostIM.Gk2L";
+        public const string KindAllVariables_Current_SostIM_GkpL = "AllVariables.Current.SostIM.GkpL";
+        public const string KindAllVariables_Current_SostIM_KS = "AllVariables.Current.SostIM.KS";
+        public const string KindAllVariables_Current_SostIM_TR = "AllVariables.Current.SostIM.TR";
+        public const string KindAllVariables_Current_SostIM__ACL = "AllVariables.Current.SostIM._ACL";
+        public const string KindAllVariables_Current_SostIM_DrotL = "AllVariables.Current.SostIM.DrotL";
+        public const string KindAllVariables_Current_SostIM_DWL = "AllVariables.Current.SostIM.DWL";
+        public const string KindAllVariables_Current_SostIM_BitArray_1 = "AllVariables.Current.SostIM.BitArray_1";
+        /// <summary>
+        /// SystemSost and NomerBlockZ are each published twice, as "val" and "str". The two leaves
+        /// describe the same state. Clients that read one and write the other must keep them
+        /// paired.
+        /// </summary>
+        public const string KindAllVariables_Current_SystemSost_val = "AllVariables.Current.SystemSost.val";
+        public const string KindAllVariables_Current_SystemSost_str = "AllVariables.Current.SystemSost.str";
+        public const string KindAllVariables_Current_NomerBlockZ_val = "AllVariables.Current.NomerBlockZ.val";
+        public const string KindAllVariables_Current_NomerBlockZ_str = "AllVariables.Current.NomerBlockZ.str";
+        /// <summary>
+        /// Output states SostOut.1 to SostOut.24 are numbered from 1 with no zero entry. A single
+        /// BitArray_1 leaf follows them.
+        /// </summary>
+        public const string KindAllVariables_Current_SostOut_1 = "AllVariables.Current.SostOut.1";
+        public const string KindAllVariables_Current_SostOut_2 = "AllVariables.Current.SostOut.2";
+        public const string KindAllVariables_Current_SostOut_3 = "AllVariables.Current.SostOut.3";
+        public const string KindAllVariables_Current_SostOut_4 = "AllVariables.Current.SostOut.4";
+        public const string KindAllVariables_Current_SostOut_5 = "AllVariables.Current.SostOut.5";
+        public const string KindAllVariables_Current_SostOut_6 = "AllVariables.Current.SostOut.6";
+        public const string KindAllVariables_Current_SostOut_7 = "AllVariables.Current.SostOut.7";
+        public const string KindAllVariables_Current_SostOut_8 = "AllVariables.Current.SostOut.8";
+        public const string KindAllVariables_Current_SostOut_9 = "AllVariables.Current.SostOut.9";
+        public const string KindAllVariables_Current_SostOut_10 = "AllVariables.Current.SostOut.10";
+        public const string KindAllVariables_Current_SostOut_11 = "AllVariables.Current.SostOut.11";
+        public const string KindAllVariables_Current_SostOut_12 = "AllVariables.Current.SostOut.12";
+        public const string KindAllVariables_Current_SostOut_13 = "AllVariables.Current.SostOut.13";
+        public const string KindAllVariables_Current_SostOut_14 = "AllVariables.Current.SostOut.14";
+        public const string KindAllVariables_Current_SostOut_15 = "AllVariables.Current.SostOut.15";
+        public const string KindAllVariables_Current_SostOut_16 = "AllVariables.Current.SostOut.16";
+        public const string KindAllVariables_Current_SostOut_17 = "AllVariables.Current.SostOut.17";
+        public const string KindAllVariables_Current_SostOut_18 = "AllVariables.Current.SostOut.18";
+        public const string KindAllVariables_Current_SostOut_19 = "AllVariables.Current.SostOut.19";
+        public const string KindAllVariables_Current_SostOut_20 = "AllVariables.Current.SostOut.20";
+        public const string KindAllVariables_Current_SostOut_21 = "AllVariables.Current.SostOut.21";
+        public const string KindAllVariables_Current_SostOut_22 = "AllVariables.Current.SostOut.22";
+        public const string KindAllVariables_Current_SostOut_23 = "AllVariables.Current.SostOut.23";
+        public const string KindAllVariables_Current_SostOut_24 = "AllVariables.Current.SostOut.24";
+        public const string KindAllVariables_Current_SostOut_BitArray_1 = "AllVariables.Current.SostOut.BitArray_1";
+        /// <summary>
+        /// Input states SostInpS.1 to SostInpS.32 are numbered from 1. A single BitArray_1 leaf
+        /// follows them.
+        /// </summary>
+        public const string KindAllVariables_Current_SostInpS_1 = "AllVariables.Current.SostInpS.1";
+        public const string KindAllVariables_Current_SostInpS_2 = "AllVariables.Current.SostInpS.2";
+        public const string KindAllVariables_Current_SostInpS_3 = "AllVariables.Current.SostInpS.3";
+        public const string KindAllVariables_Current_SostInpS_4 = "AllVariables.Current.SostInpS.4";
+        public const string KindAllVariables_Current_SostInpS_5 = "AllVariables.Current.SostInpS.5";
+        public const string KindAllVariables_Current_SostInpS_6 = "AllVariables.Current.SostInpS.6";
+        public const string KindAllVariables_Current_SostInpS_7 = "AllVariables.Current.SostInpS.7";
+        public const string KindAllVariables_Current_SostInpS_8 = "AllVariables.Current.SostInpS.8";
+        public const string KindAllVariables_Current_SostInpS_9 = "AllVariables.Current.SostInpS.9";
+        public const string KindAllVariables_Current_SostInpS_10 = "AllVariables.Current.SostInpS.10";
+        public const string KindAllVariables_Current_SostInpS_11 = "AllVariables.Current.SostInpS.11";
+        public const string KindAllVariables_Current_SostInpS_12 = "AllVariables.Current.SostInpS.12";
+        public const string KindAllVariables_Current_SostInpS_13 = "AllVariables.Current.SostInpS.13";
+        public const string KindAllVariables_Current_SostInpS_14 = "AllVariables.Current.SostInpS.14";
+        public const string KindAllVariables_Current_SostInpS_15 = "AllVariables.Current.SostInpS.15";
+        public const string KindAllVariables_Current_SostInpS_16 = "AllVariables.Current.SostInpS.16";
+        public const string KindAllVariables_Current_SostInpS_17 = "AllVariables.Current.SostInpS.17";
+        public const string KindAllVariables_Current_SostInpS_18 = "AllVariables.Current.SostInpS.18";
+        public const string KindAllVariables_Current_SostInpS_19 = "AllVariables.Current.SostInpS.19";
+        public const string KindAllVariables_Current_SostInpS_20 = "AllVariables.Current.SostInpS.20";
+        public const string KindAllVariables_Current_SostInpS_21 = "AllVariables.Current.SostInpS.21";
+        public const string KindAllVariables_Current_SostInpS_22 = "AllVariables.Current.SostInpS.22";
+        public const string KindAllVariables_Current_SostInpS_23 = "AllVariables.Current.SostInpS.23";
+        public const string KindAllVariables_Current_SostInpS_24 = "AllVariables.Current.SostInpS.24";
+        public const string KindAllVariables_Current_SostInpS_25 = "AllVariables.Current.SostInpS.25";
+        public const string KindAllVariables_Current_SostInpS_26 = "AllVariables.Current.SostInpS.26";
+        public const string KindAllVariables_Current_SostInpS_27 = "AllVariables.Current.SostInpS.27";
+        public const string KindAllVariables_Current_SostInpS_28 = "AllVariables.Current.SostInpS.28";
+        public const string KindAllVariables_Current_SostInpS_29 = "AllVariables.Current.SostInpS.29";
+        public const string KindAllVariables_Current_SostInpS_30 = "AllVariables.Current.SostInpS.30";
+        public const string KindAllVariables_Current_SostInpS_31 = "AllVariables.Current.SostInpS.31";
+        public const string KindAllVariables_Current_SostInpS_32 = "AllVariables.Current.SostInpS.32";
+        public const string KindAllVariables_Current_SostInpS_BitArray_1 = "AllVariables.Current.SostInpS.BitArray_1";
+        /// <summary>
+        /// Regulator states under "Current.SostReg" list the same ten regulators as NsReg, in the
+        /// same order. Here each regulator is one leaf with no _o/_s/_z suffix. Three packed words
+        /// follow them.
+        /// </summary>
+        public const string KindAllVariables_Current_SostReg_UtL = "AllVariables.Current.SostReg.UtL";
+        public const string KindAllVariables_Current_SostReg_RdsL = "AllVariables.Current.SostReg.RdsL";
+        public const string KindAllVariables_Current_SostReg_RwdL = "AllVariables.Current.SostReg.RwdL";
+        public const string KindAllVariables_Current_SostReg_RpL = "AllVariables.Current.SostReg.RpL";
+        public const string KindAllVariables_Current_SostReg_RtpGL = "AllVariables.Current.SostReg.RtpGL";
+        public const string KindAllVariables_Current_SostReg_RwzGL = "AllVariables.Current.SostReg.RwzGL";
+        public const string KindAllVariables_Current_SostReg_RtpML = "AllVariables.Current.SostReg.RtpML";
+        public const string KindAllVariables_Current_SostReg_RwzML = "AllVariables.Current.SostReg.RwzML";
+        public const string KindAllVariables_Current_SostReg_RpsGL = "AllVariables.Current.SostReg.RpsGL";
+        public const string KindAllVariables_Current_SostReg_RpsML = "AllVariables.Current.SostReg.RpsML";
+        public const string KindAllVariables_Current_SostReg_BitArray_1 = "AllVariables.Current.SostReg.BitArray_1";
+        public const string KindAllVariables_Current_SostReg_BitArray_2 = "AllVariables.Current.SostReg.BitArray_2";
+        public const string KindAllVariables_Current_SostReg_BitArray_3 = "AllVariables.Current.SostReg.BitArray_3";
+        /// <summary>
+        /// The display group holds content, cursor, mode and key code as separate leaves.
+        /// </summary>
+        public const string KindAllVariables_Current_Display_Content = "AllVariables.Current.Display.Content";
+        public const string KindAllVariables_Current_Display_Cursor = "AllVariables.Current.Display.Cursor";
+        public const string KindAllVariables_Current_Display_Mode = "AllVariables.Current.Display.Mode";
+        public const string KindAllVariables_Current_Display_KeyCode = "AllVariables.Current.Display.KeyCode";
+        /// <summary>
+        /// The second copy of the alarm and warning flags is rooted at
+        /// "Current.PredAvarSituations.AvarPredSit". Its leaf names, order and counts are exactly
+        /// those of the "Current.AvarPredSit" group above. Only the path prefix differs, so the two
+        /// sets stay separate data points. A change to a leaf name in one set has no effect on the
+        /// other. Any such change has to be made in both sets to keep them aligned.
+        /// </summary>
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Fz = "AllVariables.Current.PredAvarSituations.AvarPredSit.Fz";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Fg = "AllVariables.Current.PredAvarSituations.AvarPredSit.Fg";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PgrMax = "AllVariables.Current.PredAvarSituations.AvarPredSit.PgrMax";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Pog_an = "AllVariables.Current.PredAvarSituations.AvarPredSit.Pog_an";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_UstGor = "AllVariables.Current.PredAvarSituations.AvarPredSit.UstGor";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_DS = "AllVariables.Current.PredAvarSituations.AvarPredSit.DS";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_NSpitD = "AllVariables.Current.PredAvarSituations.AvarPredSit.NSpitD";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Pgr = "AllVariables.Current.PredAvarSituations.AvarPredSit.Pgr";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_SensGk = "AllVariables.Current.PredAvarSituations.AvarPredSit.SensGk";
+        /// <summary>
+        /// The same aW, aN, pW, pN order as in the first copy. ParW again stands for the value
+        /// named Ppar in Params.
+        /// </summary>
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TpW_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.TpW_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TpW_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.TpW_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TpW_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.TpW_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TpW_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.TpW_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_ToW_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.ToW_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_ToW_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.ToW_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_ToW_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.ToW_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_ToW_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.ToW_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TUg_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.TUg_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TUg_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.TUg_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TUg_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.TUg_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TUg_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.TUg_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TMas_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.TMas_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TMas_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.TMas_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TMas_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.TMas_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_TMas_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.TMas_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PpW_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.PpW_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PpW_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.PpW_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PpW_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.PpW_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PpW_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.PpW_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_ParW_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.ParW_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_ParW_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.ParW_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_ParW_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.ParW_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_ParW_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.ParW_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PWosd_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.PWosd_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PWosd_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.PWosd_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PWosd_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.PWosd_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PWosd_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.PWosd_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PMas_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.PMas_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PMas_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.PMas_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PMas_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.PMas_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PMas_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.PMas_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PGas_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.PGas_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PGas_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.PGas_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PGas_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.PGas_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PGas_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.PGas_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PTopka_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.PTopka_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PTopka_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.PTopka_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PTopka_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.PTopka_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_PTopka_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.PTopka_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Hb_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.Hb_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Hb_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.Hb_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Hb_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.Hb_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Hb_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.Hb_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_O2_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.O2_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_O2_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.O2_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_O2_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.O2_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_O2_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.O2_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_CO_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.CO_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_CO_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.CO_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_CO_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.CO_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_CO_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.CO_pN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Q_aW = "AllVariables.Current.PredAvarSituations.AvarPredSit.Q_aW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Q_aN = "AllVariables.Current.PredAvarSituations.AvarPredSit.Q_aN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Q_pW = "AllVariables.Current.PredAvarSituations.AvarPredSit.Q_pW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_Q_pN = "AllVariables.Current.PredAvarSituations.AvarPredSit.Q_pN";
+        /// <summary>
+        /// The NSpit/NsPit_P case difference is repeated here as it stands in the first copy.
+        /// </summary>
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_NSpit = "AllVariables.Current.PredAvarSituations.AvarPredSit.NSpit";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_NsPit_P = "AllVariables.Current.PredAvarSituations.AvarPredSit.NsPit_P";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_NsHour = "AllVariables.Current.PredAvarSituations.AvarPredSit.NsHour";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_NsFlash = "AllVariables.Current.PredAvarSituations.AvarPredSit.NsFlash";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_NsACP = "AllVariables.Current.PredAvarSituations.AvarPredSit.NsACP";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_T1_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.T1_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_T2_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.T2_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_T3_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.T3_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_T4_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.T4_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_T5_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.T5_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_T6_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.T6_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_T7_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.T7_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_T8_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.T8_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P1_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P1_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P2_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P2_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P3_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P3_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P4_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P4_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P5_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P5_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P6_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P6_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P7_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P7_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P8_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P8_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P9_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P9_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P10_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P10_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P11_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P11_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P12_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P12_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P13_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P13_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P14_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P14_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P15_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P15_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_P16_Ns = "AllVariables.Current.PredAvarSituations.AvarPredSit.P16_Ns";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_FaultNet = "AllVariables.Current.PredAvarSituations.AvarPredSit.FaultNet";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_NsACP_MUTE = "AllVariables.Current.PredAvarSituations.AvarPredSit.NsACP_MUTE";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_OverI1 = "AllVariables.Current.PredAvarSituations.AvarPredSit.OverI1";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_OverI2 = "AllVariables.Current.PredAvarSituations.AvarPredSit.OverI2";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_OverI3 = "AllVariables.Current.PredAvarSituations.AvarPredSit.OverI3";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_OverI4 = "AllVariables.Current.PredAvarSituations.AvarPredSit.OverI4";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_OverI5 = "AllVariables.Current.PredAvarSituations.AvarPredSit.OverI5";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_OverI6 = "AllVariables.Current.PredAvarSituations.AvarPredSit.OverI6";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_OverI7 = "AllVariables.Current.PredAvarSituations.AvarPredSit.OverI7";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_OverI8 = "AllVariables.Current.PredAvarSituations.AvarPredSit.OverI8";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_UnDef_HprW = "AllVariables.Current.PredAvarSituations.AvarPredSit.UnDef_HprW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_UnDef_HprN = "AllVariables.Current.PredAvarSituations.AvarPredSit.UnDef_HprN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_UnDef_TworkW = "AllVariables.Current.PredAvarSituations.AvarPredSit.UnDef_TworkW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_UnDef_TworkN = "AllVariables.Current.PredAvarSituations.AvarPredSit.UnDef_TworkN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_UnDef_PworkW = "AllVariables.Current.PredAvarSituations.AvarPredSit.UnDef_PworkW";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_UnDef_PworkN = "AllVariables.Current.PredAvarSituations.AvarPredSit.UnDef_PworkN";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_NsKsKalibr = "AllVariables.Current.PredAvarSituations.AvarPredSit.NsKsKalibr";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_NsKsNastr = "AllVariables.Current.PredAvarSituations.AvarPredSit.NsKsNastr";
+        /// <summary>
+        /// The four packed words match BitArray_1 to BitArray_4 of the first copy.
+        /// </summary>
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_BitArray_1 = "AllVariables.Current.PredAvarSituations.AvarPredSit.BitArray_1";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_BitArray_2 = "AllVariables.Current.PredAvarSituations.AvarPredSit.BitArray_2";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_BitArray_3 = "AllVariables.Current.PredAvarSituations.AvarPredSit.BitArray_3";
+        public const string KindAllVariables_Current_PredAvarSituations_AvarPredSit_BitArray_4 = "AllVariables.Current.PredAvarSituations.AvarPredSit.BitArray_4";
+        /// <summary>
+        /// A second copy of the NsReg fault triples, under the PredAvarSituations prefix. It covers
+        /// the same ten regulators in the same order.
+        /// </summary>
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_UtL_o = "AllVariables.Current.PredAvarSituations.NsReg.UtL_o";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_UtL_s = "AllVariables.Current.PredAvarSituations.NsReg.UtL_s";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_UtL_z = "AllVariables.Current.PredAvarSituations.NsReg.UtL_z";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RdsL_o = "AllVariables.Current.PredAvarSituations.NsReg.RdsL_o";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RdsL_s = "AllVariables.Current.PredAvarSituations.NsReg.RdsL_s";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RdsL_z = "AllVariables.Current.PredAvarSituations.NsReg.RdsL_z";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RwdL_o = "AllVariables.Current.PredAvarSituations.NsReg.RwdL_o";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RwdL_s = "AllVariables.Current.PredAvarSituations.NsReg.RwdL_s";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RwdL_z = "AllVariables.Current.PredAvarSituations.NsReg.RwdL_z";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RpL_o = "AllVariables.Current.PredAvarSituations.NsReg.RpL_o";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RpL_s = "AllVariables.Current.PredAvarSituations.NsReg.RpL_s";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RpL_z = "AllVariables.Current.PredAvarSituations.NsReg.RpL_z";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RtpGL_o = "AllVariables.Current.PredAvarSituations.NsReg.RtpGL_o";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RtpGL_s = "AllVariables.Current.PredAvarSituations.NsReg.RtpGL_s";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RtpGL_z = "AllVariables.Current.PredAvarSituations.NsReg.RtpGL_z";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RwzGL_o = "AllVariables.Current.PredAvarSituations.NsReg.RwzGL_o";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RwzGL_s = "AllVariables.Current.PredAvarSituations.NsReg.RwzGL_s";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RwzGL_z = "AllVariables.Current.PredAvarSituations.NsReg.RwzGL_z";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RtpML_o = "AllVariables.Current.PredAvarSituations.NsReg.RtpML_o";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RtpML_s = "AllVariables.Current.PredAvarSituations.NsReg.RtpML_s";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RtpML_z = "AllVariables.Current.PredAvarSituations.NsReg.RtpML_z";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RwzML_o = "AllVariables.Current.PredAvarSituations.NsReg.RwzML_o";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RwzML_s = "AllVariables.Current.PredAvarSituations.NsReg.RwzML_s";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RwzML_z = "AllVariables.Current.PredAvarSituations.NsReg.RwzML_z";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RpsGL_o = "AllVariables.Current.PredAvarSituations.NsReg.RpsGL_o";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RpsGL_s = "AllVariables.Current.PredAvarSituations.NsReg.RpsGL_s";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RpsGL_z = "AllVariables.Current.PredAvarSituations.NsReg.RpsGL_z";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RpsML_o = "AllVariables.Current.PredAvarSituations.NsReg.RpsML_o";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RpsML_s = "AllVariables.Current.PredAvarSituations.NsReg.RpsML_s";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_RpsML_z = "AllVariables.Current.PredAvarSituations.NsReg.RpsML_z";
+        public const string KindAllVariables_Current_PredAvarSituations_NsReg_BitArray_1 = "AllVariables.Current.PredAvarSituations.NsReg.BitArray_1";
+        /// <summary>
+        /// Analog sensor settings for channels 1 to 18, nine leaves per channel, 162 in all. The
+        /// channel number and the field are joined by an underscore, as in "1_Type". The path
+        /// therefore has the same depth as its "AnalogSensors" folder plus one leaf. TempGraphiks
+        /// below uses a dot instead, as in "1.Param", which adds a folder level. Code that splits
+        /// these paths on dots gets a different depth for the two groups.
+        /// </summary>
+        public const string KindAllVariables_Tunes_AnalogSensors_1_LongType = "AllVariables.Tunes.AnalogSensors.1_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_Type = "AllVariables.Tunes.AnalogSensors.1_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_tn = "AllVariables.Tunes.AnalogSensors.1_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_tv = "AllVariables.Tunes.AnalogSensors.1_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_Hv = "AllVariables.Tunes.AnalogSensors.1_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_WesImp = "AllVariables.Tunes.AnalogSensors.1_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_MaxVal = "AllVariables.Tunes.AnalogSensors.1_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_MinVal = "AllVariables.Tunes.AnalogSensors.1_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_TFiltr = "AllVariables.Tunes.AnalogSensors.1_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_LongType = "AllVariables.Tunes.AnalogSensors.2_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_Type = "AllVariables.Tunes.AnalogSensors.2_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_tn = "AllVariables.Tunes.AnalogSensors.2_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_tv = "AllVariables.Tunes.AnalogSensors.2_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_Hv = "AllVariables.Tunes.AnalogSensors.2_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_WesImp = "AllVariables.Tunes.AnalogSensors.2_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_MaxVal = "AllVariables.Tunes.AnalogSensors.2_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_MinVal = "AllVariables.Tunes.AnalogSensors.2_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_TFiltr = "AllVariables.Tunes.AnalogSensors.2_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_LongType = "AllVariables.Tunes.AnalogSensors.3_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_Type = "AllVariables.Tunes.AnalogSensors.3_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_tn = "AllVariables.Tunes.AnalogSensors.3_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_tv = "AllVariables.Tunes.AnalogSensors.3_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_Hv = "AllVariables.Tunes.AnalogSensors.3_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_WesImp = "AllVariables.Tunes.AnalogSensors.3_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_MaxVal = "AllVariables.Tunes.AnalogSensors.3_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_MinVal = "AllVariables.Tunes.AnalogSensors.3_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_TFiltr = "AllVariables.Tunes.AnalogSensors.3_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_LongType = "AllVariables.Tunes.AnalogSensors.4_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_Type = "AllVariables.Tunes.AnalogSensors.4_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_tn = "AllVariables.Tunes.AnalogSensors.4_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_tv = "AllVariables.Tunes.AnalogSensors.4_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_Hv = "AllVariables.Tunes.AnalogSensors.4_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_WesImp = "AllVariables.Tunes.AnalogSensors.4_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_MaxVal = "AllVariables.Tunes.AnalogSensors.4_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_MinVal = "AllVariables.Tunes.AnalogSensors.4_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_TFiltr = "AllVariables.Tunes.AnalogSensors.4_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_LongType = "AllVariables.Tunes.AnalogSensors.5_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_Type = "AllVariables.Tunes.AnalogSensors.5_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_tn = "AllVariables.Tunes.AnalogSensors.5_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_tv = "AllVariables.Tunes.AnalogSensors.5_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_Hv = "AllVariables.Tunes.AnalogSensors.5_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_WesImp = "AllVariables.Tunes.AnalogSensors.5_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_MaxVal = "AllVariables.Tunes.AnalogSensors.5_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_MinVal = "AllVariables.Tunes.AnalogSensors.5_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_TFiltr = "AllVariables.Tunes.AnalogSensors.5_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_LongType = "AllVariables.Tunes.AnalogSensors.6_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_Type = "AllVariables.Tunes.AnalogSensors.6_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_tn = "AllVariables.Tunes.AnalogSensors.6_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_tv = "AllVariables.Tunes.AnalogSensors.6_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_Hv = "AllVariables.Tunes.AnalogSensors.6_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_WesImp = "AllVariables.Tunes.AnalogSensors.6_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_MaxVal = "AllVariables.Tunes.AnalogSensors.6_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_MinVal = "AllVariables.Tunes.AnalogSensors.6_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_TFiltr = "AllVariables.Tunes.AnalogSensors.6_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_LongType = "AllVariables.Tunes.AnalogSensors.7_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_Type = "AllVariables.Tunes.AnalogSensors.7_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_tn = "AllVariables.Tunes.AnalogSensors.7_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_tv = "AllVariables.Tunes.AnalogSensors.7_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_Hv = "AllVariables.Tunes.AnalogSensors.7_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_WesImp = "AllVariables.Tunes.AnalogSensors.7_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_MaxVal = "AllVariables.Tunes.AnalogSensors.7_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_MinVal = "AllVariables.Tunes.AnalogSensors.7_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_TFiltr = "AllVariables.Tunes.AnalogSensors.7_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_LongType = "AllVariables.Tunes.AnalogSensors.8_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_Type = "AllVariables.Tunes.AnalogSensors.8_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_tn = "AllVariables.Tunes.AnalogSensors.8_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_tv = "AllVariables.Tunes.AnalogSensors.8_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_Hv = "AllVariables.Tunes.AnalogSensors.8_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_WesImp = "AllVariables.Tunes.AnalogSensors.8_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_MaxVal = "AllVariables.Tunes.AnalogSensors.8_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_MinVal = "AllVariables.Tunes.AnalogSensors.8_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_TFiltr = "AllVariables.Tunes.AnalogSensors.8_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_LongType = "AllVariables.Tunes.AnalogSensors.9_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_Type = "AllVariables.Tunes.AnalogSensors.9_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_tn = "AllVariables.Tunes.AnalogSensors.9_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_tv = "AllVariables.Tunes.AnalogSensors.9_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_Hv = "AllVariables.Tunes.AnalogSensors.9_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_WesImp = "AllVariables.Tunes.AnalogSensors.9_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_MaxVal = "AllVariables.Tunes.AnalogSensors.9_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_MinVal = "AllVariables.Tunes.AnalogSensors.9_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_TFiltr = "AllVariables.Tunes.AnalogSensors.9_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_LongType = "AllVariables.Tunes.AnalogSensors.10_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_Type = "AllVariables.Tunes.AnalogSensors.10_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_tn = "AllVariables.Tunes.AnalogSensors.10_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_tv = "AllVariables.Tunes.AnalogSensors.10_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_Hv = "AllVariables.Tunes.AnalogSensors.10_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_WesImp = "AllVariables.Tunes.AnalogSensors.10_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_MaxVal = "AllVariables.Tunes.AnalogSensors.10_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_MinVal = "AllVariables.Tunes.AnalogSensors.10_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_TFiltr = "AllVariables.Tunes.AnalogSensors.10_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_LongType = "AllVariables.Tunes.AnalogSensors.11_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_Type = "AllVariables.Tunes.AnalogSensors.11_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_tn = "AllVariables.Tunes.AnalogSensors.11_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_tv = "AllVariables.Tunes.AnalogSensors.11_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_Hv = "AllVariables.Tunes.AnalogSensors.11_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_WesImp = "AllVariables.Tunes.AnalogSensors.11_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_MaxVal = "AllVariables.Tunes.AnalogSensors.11_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_MinVal = "AllVariables.Tunes.AnalogSensors.11_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_TFiltr = "AllVariables.Tunes.AnalogSensors.11_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_LongType = "AllVariables.Tunes.AnalogSensors.12_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_Type = "AllVariables.Tunes.AnalogSensors.12_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_tn = "AllVariables.Tunes.AnalogSensors.12_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_tv = "AllVariables.Tunes.AnalogSensors.12_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_Hv = "AllVariables.Tunes.AnalogSensors.12_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_WesImp = "AllVariables.Tunes.AnalogSensors.12_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_MaxVal = "AllVariables.Tunes.AnalogSensors.12_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_MinVal = "AllVariables.Tunes.AnalogSensors.12_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_TFiltr = "AllVariables.Tunes.AnalogSensors.12_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_LongType = "AllVariables.Tunes.AnalogSensors.13_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_Type = "AllVariables.Tunes.AnalogSensors.13_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_tn = "AllVariables.Tunes.AnalogSensors.13_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_tv = "AllVariables.Tunes.AnalogSensors.13_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_Hv = "AllVariables.Tunes.AnalogSensors.13_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_WesImp = "AllVariables.Tunes.AnalogSensors.13_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_MaxVal = "AllVariables.Tunes.AnalogSensors.13_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_MinVal = "AllVariables.Tunes.AnalogSensors.13_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_TFiltr = "AllVariables.Tunes.AnalogSensors.13_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_LongType = "AllVariables.Tunes.AnalogSensors.14_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_Type = "AllVariables.Tunes.AnalogSensors.14_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_tn = "AllVariables.Tunes.AnalogSensors.14_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_tv = "AllVariables.Tunes.AnalogSensors.14_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_Hv = "AllVariables.Tunes.AnalogSensors.14_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_WesImp = "AllVariables.Tunes.AnalogSensors.14_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_MaxVal = "AllVariables.Tunes.AnalogSensors.14_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_MinVal = "AllVariables.Tunes.AnalogSensors.14_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_TFiltr = "AllVariables.Tunes.AnalogSensors.14_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_LongType = "AllVariables.Tunes.AnalogSensors.15_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_Type = "AllVariables.Tunes.AnalogSensors.15_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_tn = "AllVariables.Tunes.AnalogSensors.15_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_tv = "AllVariables.Tunes.AnalogSensors.15_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_Hv = "AllVariables.Tunes.AnalogSensors.15_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_WesImp = "AllVariables.Tunes.AnalogSensors.15_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_MaxVal = "AllVariables.Tunes.AnalogSensors.15_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_MinVal = "AllVariables.Tunes.AnalogSensors.15_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_TFiltr = "AllVariables.Tunes.AnalogSensors.15_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_LongType = "AllVariables.Tunes.AnalogSensors.16_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_Type = "AllVariables.Tunes.AnalogSensors.16_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_tn = "AllVariables.Tunes.AnalogSensors.16_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_tv = "AllVariables.Tunes.AnalogSensors.16_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_Hv = "AllVariables.Tunes.AnalogSensors.16_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_WesImp = "AllVariables.Tunes.AnalogSensors.16_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_MaxVal = "AllVariables.Tunes.AnalogSensors.16_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_MinVal = "AllVariables.Tunes.AnalogSensors.16_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_TFiltr = "AllVariables.Tunes.AnalogSensors.16_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_LongType = "AllVariables.Tunes.AnalogSensors.17_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_Type = "AllVariables.Tunes.AnalogSensors.17_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_tn = "AllVariables.Tunes.AnalogSensors.17_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_tv = "AllVariables.Tunes.AnalogSensors.17_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_Hv = "AllVariables.Tunes.AnalogSensors.17_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_WesImp = "AllVariables.Tunes.AnalogSensors.17_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_MaxVal = "AllVariables.Tunes.AnalogSensors.17_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_MinVal = "AllVariables.Tunes.AnalogSensors.17_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_TFiltr = "AllVariables.Tunes.AnalogSensors.17_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_LongType = "AllVariables.Tunes.AnalogSensors.18_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_Type = "AllVariables.Tunes.AnalogSensors.18_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_tn = "AllVariables.Tunes.AnalogSensors.18_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_tv = "AllVariables.Tunes.AnalogSensors.18_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_Hv = "AllVariables.Tunes.AnalogSensors.18_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_WesImp = "AllVariables.Tunes.AnalogSensors.18_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_MaxVal = "AllVariables.Tunes.AnalogSensors.18_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_MinVal = "AllVariables.Tunes.AnalogSensors.18_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_TFiltr = "AllVariables.Tunes.AnalogSensors.18_TFiltr";
+        /// <summary>
+        /// Regulator settings under "Tunes.Regulators" exist for six regulators only: RtpGL, RwzGL,
+        /// RtpML, RwzML, RpsGL and RpsML. UtL, RdsL, RwdL and RpL appear in the Current state
+        /// groups but have no settings folder here. Each regulator here has fifteen leaves in the
+        /// same order. The extra tuning slots run from ExtTune1 to ExtTune7.
+        /// </summary>
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_Type = "AllVariables.Tunes.Regulators.RtpGL.Type";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_Param = "AllVariables.Tunes.Regulators.RtpGL.Param";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_NomerKont = "AllVariables.Tunes.Regulators.RtpGL.NomerKont";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_NomerKontDp = "AllVariables.Tunes.Regulators.RtpGL.NomerKontDp";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_DpNZ = "AllVariables.Tunes.Regulators.RtpGL.DpNZ";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_InvLogic = "AllVariables.Tunes.Regulators.RtpGL.InvLogic";
+        /// <summary>
+        /// GraphikSwitch is a per-regulator setting. "Tunes.System" also has a leaf with the same
+        /// name, at a different path.
+        /// </summary>
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_GraphikSwitch = "AllVariables.Tunes.Regulators.RtpGL.GraphikSwitch";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_Tout = "AllVariables.Tunes.Regulators.RtpGL.Tout";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_ExtTune1 = "AllVariables.Tunes.Regulators.RtpGL.ExtTune1";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_ExtTune2 = "AllVariables.Tunes.Regulators.RtpGL.ExtTune2";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_ExtTune3 = "AllVariables.Tunes.Regulators.RtpGL.ExtTune3";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_ExtTune4 = "AllVariables.Tunes.Regulators.RtpGL.ExtTune4";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_ExtTune5 = "AllVariables.Tunes.Regulators.RtpGL.ExtTune5";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_ExtTune6 = "AllVariables.Tunes.Regulators.RtpGL.ExtTune6";
+        public const string KindAllVariables_Tunes_Regulators_RtpGL_ExtTune7 = "AllVariables.Tunes.Regulators.RtpGL.ExtTune7";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_Type = "AllVariables.Tunes.Regulators.RwzGL.Type";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_Param = "AllVariables.Tunes.Regulators.RwzGL.Param";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_NomerKont = "AllVariables.Tunes.Regulators.RwzGL.NomerKont";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_NomerKontDp = "AllVariables.Tunes.Regulators.RwzGL.NomerKontDp";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_DpNZ = "AllVariables.Tunes.Regulators.RwzGL.DpNZ";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_InvLogic = "AllVariables.Tunes.Regulators.RwzGL.InvLogic";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_GraphikSwitch = "AllVariables.Tunes.Regulators.RwzGL.GraphikSwitch";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_Tout = "AllVariables.Tunes.Regulators.RwzGL.Tout";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_ExtTune1 = "AllVariables.Tunes.Regulators.RwzGL.ExtTune1";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_ExtTune2 = "AllVariables.Tunes.Regulators.RwzGL.ExtTune2";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_ExtTune3 = "AllVariables.Tunes.Regulators.RwzGL.ExtTune3";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_ExtTune4 = "AllVariables.Tunes.Regulators.RwzGL.ExtTune4";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_ExtTune5 = "AllVariables.Tunes.Regulators.RwzGL.ExtTune5";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_ExtTune6 = "AllVariables.Tunes.Regulators.RwzGL.ExtTune6";
+        public const string KindAllVariables_Tunes_Regulators_RwzGL_ExtTune7 = "AllVariables.Tunes.Regulators.RwzGL.ExtTune7";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_Type = "AllVariables.Tunes.Regulators.RtpML.Type";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_Param = "AllVariables.Tunes.Regulators.RtpML.Param";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_NomerKont = "AllVariables.Tunes.Regulators.RtpML.NomerKont";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_NomerKontDp = "AllVariables.Tunes.Regulators.RtpML.NomerKontDp";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_DpNZ = "AllVariables.Tunes.Regulators.RtpML.DpNZ";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_InvLogic = "AllVariables.Tunes.Regulators.RtpML.InvLogic";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_GraphikSwitch = "AllVariables.Tunes.Regulators.RtpML.GraphikSwitch";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_Tout = "AllVariables.Tunes.Regulators.RtpML.Tout";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_ExtTune1 = "AllVariables.Tunes.Regulators.RtpML.ExtTune1";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_ExtTune2 = "AllVariables.Tunes.Regulators.RtpML.ExtTune2";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_ExtTune3 = "AllVariables.Tunes.Regulators.RtpML.ExtTune3";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_ExtTune4 = "AllVariables.Tunes.Regulators.RtpML.ExtTune4";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_ExtTune5 = "AllVariables.Tunes.Regulators.RtpML.ExtTune5";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_ExtTune6 = "AllVariables.Tunes.Regulators.RtpML.ExtTune6";
+        public const string KindAllVariables_Tunes_Regulators_RtpML_ExtTune7 = "AllVariables.Tunes.Regulators.RtpML.ExtTune7";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_Type = "AllVariables.Tunes.Regulators.RwzML.Type";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_Param = "AllVariables.Tunes.Regulators.RwzML.Param";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_NomerKont = "AllVariables.Tunes.Regulators.RwzML.NomerKont";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_NomerKontDp = "AllVariables.Tunes.Regulators.RwzML.NomerKontDp";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_DpNZ = "AllVariables.Tunes.Regulators.RwzML.DpNZ";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_InvLogic = "AllVariables.Tunes.Regulators.RwzML.InvLogic";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_GraphikSwitch = "AllVariables.Tunes.Regulators.RwzML.GraphikSwitch";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_Tout = "AllVariables.Tunes.Regulators.RwzML.Tout";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_ExtTune1 = "AllVariables.Tunes.Regulators.RwzML.ExtTune1";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_ExtTune2 = "AllVariables.Tunes.Regulators.RwzML.ExtTune2";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_ExtTune3 = "AllVariables.Tunes.Regulators.RwzML.ExtTune3";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_ExtTune4 = "AllVariables.Tunes.Regulators.RwzML.ExtTune4";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_ExtTune5 = "AllVariables.Tunes.Regulators.RwzML.ExtTune5";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_ExtTune6 = "AllVariables.Tunes.Regulators.RwzML.ExtTune6";
+        public const string KindAllVariables_Tunes_Regulators_RwzML_ExtTune7 = "AllVariables.Tunes.Regulators.RwzML.ExtTune7";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_Type = "AllVariables.Tunes.Regulators.RpsGL.Type";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_Param = "AllVariables.Tunes.Regulators.RpsGL.Param";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_NomerKont = "AllVariables.Tunes.Regulators.RpsGL.NomerKont";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_NomerKontDp = "AllVariables.Tunes.Regulators.RpsGL.NomerKontDp";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_DpNZ = "AllVariables.Tunes.Regulators.RpsGL.DpNZ";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_InvLogic = "AllVariables.Tunes.Regulators.RpsGL.InvLogic";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_GraphikSwitch = "AllVariables.Tunes.Regulators.RpsGL.GraphikSwitch";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_Tout = "AllVariables.Tunes.Regulators.RpsGL.Tout";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_ExtTune1 = "AllVariables.Tunes.Regulators.RpsGL.ExtTune1";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_ExtTune2 = "AllVariables.Tunes.Regulators.RpsGL.ExtTune2";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_ExtTune3 = "AllVariables.Tunes.Regulators.RpsGL.ExtTune3";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_ExtTune4 = "AllVariables.Tunes.Regulators.RpsGL.ExtTune4";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_ExtTune5 = "AllVariables.Tunes.Regulators.RpsGL.ExtTune5";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_ExtTune6 = "AllVariables.Tunes.Regulators.RpsGL.ExtTune6";
+        public const string KindAllVariables_Tunes_Regulators_RpsGL_ExtTune7 = "AllVariables.Tunes.Regulators.RpsGL.ExtTune7";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_Type = "AllVariables.Tunes.Regulators.RpsML.Type";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_Param = "AllVariables.Tunes.Regulators.RpsML.Param";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_NomerKont = "AllVariables.Tunes.Regulators.RpsML.NomerKont";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_NomerKontDp = "AllVariables.Tunes.Regulators.RpsML.NomerKontDp";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_DpNZ = "AllVariables.Tunes.Regulators.RpsML.DpNZ";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_InvLogic = "AllVariables.Tunes.Regulators.RpsML.InvLogic";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_GraphikSwitch = "AllVariables.Tunes.Regulators.RpsML.GraphikSwitch";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_Tout = "AllVariables.Tunes.Regulators.RpsML.Tout";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_ExtTune1 = "AllVariables.Tunes.Regulators.RpsML.ExtTune1";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_ExtTune2 = "AllVariables.Tunes.Regulators.RpsML.ExtTune2";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_ExtTune3 = "AllVariables.Tunes.Regulators.RpsML.ExtTune3";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_ExtTune4 = "AllVariables.Tunes.Regulators.RpsML.ExtTune4";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_ExtTune5 = "AllVariables.Tunes.Regulators.RpsML.ExtTune5";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_ExtTune6 = "AllVariables.Tunes.Regulators.RpsML.ExtTune6";
+        public const string KindAllVariables_Tunes_Regulators_RpsML_ExtTune7 = "AllVariables.Tunes.Regulators.RpsML.ExtTune7";
+        /// <summary>
+        /// Discrete sensor settings under "Tunes.SensorDp". In the path, the sensor name and the
+        /// field are joined by two underscores, as in "Fz__NomerKont". The constant name uses only
+        /// one underscore, as in KindAllVariables_Tunes_SensorDp_Fz_NomerKont. The constant name
+        /// therefore cannot be turned back into the path by swapping underscores for dots.
+        /// </summary>
+        public const string KindAllVariables_Tunes_SensorDp_Fz_NomerKont = "AllVariables.Tunes.SensorDp.Fz__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_Fz_DpNZ = "AllVariables.Tunes.SensorDp.Fz__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_Fz_tSensorDp = "AllVariables.Tunes.SensorDp.Fz__tSensorDp";
+        public const string KindAllVariables_Tunes_SensorDp_Fg_NomerKont = "AllVariables.Tunes.SensorDp.Fg__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_Fg_DpNZ = "AllVariables.Tunes.SensorDp.Fg__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_Fg_tSensorDp = "AllVariables.Tunes.SensorDp.Fg__tSensorDp";
+        public const string KindAllVariables_Tunes_SensorDp_PgrMax_NomerKont = "AllVariables.Tunes.SensorDp.PgrMax__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_PgrMax_DpNZ = "AllVariables.Tunes.SensorDp.PgrMax__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_PgrMax_tSensorDp = "AllVariables.Tunes.SensorDp.PgrMax__tSensorDp";
+        /// <summary>
+        /// For Pog_an the sensor name itself contains an underscore. The path "Pog_an__NomerKont"
+        /// has one underscore inside the name and two before the field. Splitting on the first
+        /// underscore would cut the sensor name in half.
+        /// </summary>
+        public const string KindAllVariables_Tunes_SensorDp_Pog_an_NomerKont = "AllVariables.Tunes.SensorDp.Pog_an__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_Pog_an_DpNZ = "AllVariables.Tunes.SensorDp.Pog_an__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_Pog_an_tSensorDp = "AllVariables.Tunes.SensorDp.Pog_an__tSensorDp";
+        public const string KindAllVariables_Tunes_SensorDp_UstGor_NomerKont = "AllVariables.Tunes.SensorDp.UstGor__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_UstGor_DpNZ = "AllVariables.Tunes.SensorDp.UstGor__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_UstGor_tSensorDp = "AllVariables.Tunes.SensorDp.UstGor__tSensorDp";
+        public const string KindAllVariables_Tunes_SensorDp_DS_NomerKont = "AllVariables.Tunes.SensorDp.DS__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_DS_DpNZ = "AllVariables.Tunes.SensorDp.DS__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_DS_tSensorDp = "AllVariables.Tunes.SensorDp.DS__tSensorDp";
+        public const string KindAllVariables_Tunes_SensorDp_NSpitD_NomerKont = "AllVariables.Tunes.SensorDp.NSpitD__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_NSpitD_DpNZ = "AllVariables.Tunes.SensorDp.NSpitD__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_NSpitD_tSensorDp = "AllVariables.Tunes.SensorDp.NSpitD__tSensorDp";
+        public const string KindAllVariables_Tunes_SensorDp_Pgr_NomerKont = "AllVariables.Tunes.SensorDp.Pgr__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_Pgr_DpNZ = "AllVariables.Tunes.SensorDp.Pgr__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_Pgr_tSensorDp = "AllVariables.Tunes.SensorDp.Pgr__tSensorDp";
+        public const string KindAllVariables_Tunes_SensorDp_SensGk_NomerKont = "AllVariables.Tunes.SensorDp.SensGk__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_SensGk_DpNZ = "AllVariables.Tunes.SensorDp.SensGk__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_SensGk_tSensorDp = "AllVariables.Tunes.SensorDp.SensGk__tSensorDp";
+        /// <summary>
+        /// General system settings are flat leaves under "Tunes.System", with no numbering.
+        /// </summary>
+        public const string KindAllVariables_Tunes_System_Power = "AllVariables.Tunes.System.Power";
+        public const string KindAllVariables_Tunes_System_GraphikSwitch = "AllVariables.Tunes.System.GraphikSwitch";
+        public const string KindAllVariables_Tunes_System_GorelkaType = "AllVariables.Tunes.System.GorelkaType";
+        public const string KindAllVariables_Tunes_System_KotelType = "AllVariables.Tunes.System.KotelType";
+        public const string KindAllVariables_Tunes_System_ToplivoType = "AllVariables.Tunes.System.ToplivoType";
+        public const string KindAllVariables_Tunes_System_RozjigType = "AllVariables.Tunes.System.RozjigType";
+        public const string KindAllVariables_Tunes_System_RaspolKZ = "AllVariables.Tunes.System.RaspolKZ";
+        public const string KindAllVariables_Tunes_System_PilotGorelka = "AllVariables.Tunes.System.PilotGorelka";
+        public const string KindAllVariables_Tunes_System_Opressovka = "AllVariables.Tunes.System.Opressovka";
+        public const string KindAllVariables_Tunes_System_SK1Regim = "AllVariables.Tunes.System.SK1Regim";
+        /// <summary>
+        /// Actuator settings IM.1 to IM.12 are numbered from 1, with the bare number as the leaf.
+        /// </summary>
+        public const string KindAllVariables_Tunes_IM_1 = "AllVariables.Tunes.IM.1";
+        public const string KindAllVariables_Tunes_IM_2 = "AllVariables.Tunes.IM.2";
+        public const string KindAllVariables_Tunes_IM_3 = "AllVariables.Tunes.IM.3";
+        public const string KindAllVariables_Tunes_IM_4 = "AllVariables.Tunes.IM.4";
+        public const string KindAllVariables_Tunes_IM_5 = "AllVariables.Tunes.IM.5";
+        public const string KindAllVariables_Tunes_IM_6 = "AllVariables.Tunes.IM.6";
+        public const string KindAllVariables_Tunes_IM_7 = "AllVariables.Tunes.IM.7";
+        public const string KindAllVariables_Tunes_IM_8 = "AllVariables.Tunes.IM.8";
+        public const string KindAllVariables_Tunes_IM_9 = "AllVariables.Tunes.IM.9";
+        public const string KindAllVariables_Tunes_IM_10 = "AllVariables.Tunes.IM.10";
+        public const string KindAllVariables_Tunes_IM_11 = "AllVariables.Tunes.IM.11";
+        public const string KindAllVariables_Tunes_IM_12 = "AllVariables.Tunes.IM.12";
+        /// <summary>
+        /// Setpoints Ustavki.1 to Ustavki.60 are numbered from 1, with the bare number as the leaf.
+        /// The constant for each slot takes its suffix from the same number.
+        /// </summary>
+        public const string KindAllVariables_Tunes_Ustavki_1 = "AllVariables.Tunes.Ustavki.1";
+        public const string KindAllVariables_Tunes_Ustavki_2 = "AllVariables.Tunes.Ustavki.2";
+        public const string KindAllVariables_Tunes_Ustavki_3 = "AllVariables.Tunes.Ustavki.3";
+        public const string KindAllVariables_Tunes_Ustavki_4 = "AllVariables.Tunes.Ustavki.4";
+        public const string KindAllVariables_Tunes_Ustavki_5 = "AllVariables.Tunes.Ustavki.5";
+        public const string KindAllVariables_Tunes_Ustavki_6 = "AllVariables.Tunes.Ustavki.6";
+        public const string KindAllVariables_Tunes_Ustavki_7 = "AllVariables.Tunes.Ustavki.7";
+        public const string KindAllVariables_Tunes_Ustavki_8 = "AllVariables.Tunes.Ustavki.8";
+        public const string KindAllVariables_Tunes_Ustavki_9 = "AllVariables.Tunes.Ustavki.9";
+        public const string KindAllVariables_Tunes_Ustavki_10 = "AllVariables.Tunes.Ustavki.10";
+        public const string KindAllVariables_Tunes_Ustavki_11 = "AllVariables.Tunes.Ustavki.11";
+        public const string KindAllVariables_Tunes_Ustavki_12 = "AllVariables.Tunes.Ustavki.12";
+        public const string KindAllVariables_Tunes_Ustavki_13 = "AllVariables.Tunes.Ustavki.13";
+        public const string KindAllVariables_Tunes_Ustavki_14 = "AllVariables.Tunes.Ustavki.14";
+        public const string KindAllVariables_Tunes_Ustavki_15 = "AllVariables.Tunes.Ustavki.15";
+        public const string KindAllVariables_Tunes_Ustavki_16 = "AllVariables.Tunes.Ustavki.16";
+        public const string KindAllVariables_Tunes_Ustavki_17 = "AllVariables.Tunes.Ustavki.17";
+        public const string KindAllVariables_Tunes_Ustavki_18 = "AllVariables.Tunes.Ustavki.18";
+        public const string KindAllVariables_Tunes_Ustavki_19 = "AllVariables.Tunes.Ustavki.19";
+        public const string KindAllVariables_Tunes_Ustavki_20 = "AllVariables.Tunes.Ustavki.20";
+        public const string KindAllVariables_Tunes_Ustavki_21 = "AllVariables.Tunes.Ustavki.21";
+        public const string KindAllVariables_Tunes_Ustavki_22 = "AllVariables.Tunes.Ustavki.22";
+        public const string KindAllVariables_Tunes_Ustavki_23 = "AllVariables.Tunes.Ustavki.23";
+        public const string KindAllVariables_Tunes_Ustavki_24 = "AllVariables.Tunes.Ustavki.24";
+        public const string KindAllVariables_Tunes_Ustavki_25 = "AllVariables.Tunes.Ustavki.25";
+        public const string KindAllVariables_Tunes_Ustavki_26 = "AllVariables.Tunes.Ustavki.26";
+        public const string KindAllVariables_Tunes_Ustavki_27 = "AllVariables.Tunes.Ustavki.27";
+        public const string KindAllVariables_Tunes_Ustavki_28 = "AllVariables.Tunes.Ustavki.28";
+        public const string KindAllVariables_Tunes_Ustavki_29 = "AllVariables.Tunes.Ustavki.29";
+        public const string KindAllVariables_Tunes_Ustavki_30 = "AllVariables.Tunes.Ustavki.30";
+        public const string KindAllVariables_Tunes_Ustavki_31 = "AllVariables.Tunes.Ustavki.31";
+        public const string KindAllVariables_Tunes_Ustavki_32 = "AllVariables.Tunes.Ustavki.32";
+        public const string KindAllVariables_Tunes_Ustavki_33 = "AllVariables.Tunes.Ustavki.33";
+        public const string KindAllVariables_Tunes_Ustavki_34 = "AllVariables.Tunes.Ustavki.34";
+        public const string KindAllVariables_Tunes_Ustavki_35 = "AllVariables.Tunes.Ustavki.35";
+        public const string KindAllVariables_Tunes_Ustavki_36 = "AllVariables.Tunes.Ustavki.36";
+        public const string KindAllVariables_Tunes_Ustavki_37 = "AllVariables.Tunes.Ustavki.37";
+        public const string KindAllVariables_Tunes_Ustavki_38 = "AllVariables.Tunes.Ustavki.38";
+        public const string KindAllVariables_Tunes_Ustavki_39 = "AllVariables.Tunes.Ustavki.39";
+        public const string KindAllVariables_Tunes_Ustavki_40 = "AllVariables.Tunes.Ustavki.40";
+        public const string KindAllVariables_Tunes_Ustavki_41 = "AllVariables.Tunes.Ustavki.41";
+        public const string KindAllVariables_Tunes_Ustavki_42 = "AllVariables.Tunes.Ustavki.42";
+        public const string KindAllVariables_Tunes_Ustavki_43 = "AllVariables.Tunes.Ustavki.43";
+        public const string KindAllVariables_Tunes_Ustavki_44 = "AllVariables.Tunes.Ustavki.44";
+        public const string KindAllVariables_Tunes_Ustavki_45 = "AllVariables.Tunes.Ustavki.45";
+        public const string KindAllVariables_Tunes_Ustavki_46 = "AllVariables.Tunes.Ustavki.46";
+        public const string KindAllVariables_Tunes_Ustavki_47 = "AllVariables.Tunes.Ustavki.47";
+        public const string KindAllVariables_Tunes_Ustavki_48 = "AllVariables.Tunes.Ustavki.48";
+        public const string KindAllVariables_Tunes_Ustavki_49 = "AllVariables.Tunes.Ustavki.49";
+        public const string KindAllVariables_Tunes_Ustavki_50 = "AllVariables.Tunes.Ustavki.50";
+        public const string KindAllVariables_Tunes_Ustavki_51 = "AllVariables.Tunes.Ustavki.51";
+        public const string KindAllVariables_Tunes_Ustavki_52 = "AllVariables.Tunes.Ustavki.52";
+        public const string KindAllVariables_Tunes_Ustavki_53 = "AllVariables.Tunes.Ustavki.53";
+        public const string KindAllVariables_Tunes_Ustavki_54 = "AllVariables.Tunes.Ustavki.54";
+        public const string KindAllVariables_Tunes_Ustavki_55 = "AllVariables.Tunes.Ustavki.55";
+        public const string KindAllVariables_Tunes_Ustavki_56 = "AllVariables.Tunes.Ustavki.56";
+        public const string KindAllVariables_Tunes_Ustavki_57 = "AllVariables.Tunes.Ustavki.57";
+        public const string KindAllVariables_Tunes_Ustavki_58 = "AllVariables.Tunes.Ustavki.58";
+        public const string KindAllVariables_Tunes_Ustavki_59 = "AllVariables.Tunes.Ustavki.59";
+        public const string KindAllVariables_Tunes_Ustavki_60 = "AllVariables.Tunes.Ustavki.60";
+        /// <summary>
+        /// Timing constants under "Tunes.BazaConst" are sixteen named leaves. TOpr1 to TOpr4 are
+        /// the only numbered ones.
+        /// </summary>
+        public const string KindAllVariables_Tunes_BazaConst_TpedVent = "AllVariables.Tunes.BazaConst.TpedVent";
+        public const string KindAllVariables_Tunes_BazaConst_TPovtVentil = "AllVariables.Tunes.BazaConst.TPovtVentil";
+        public const string KindAllVariables_Tunes_BazaConst_TfSapal = "AllVariables.Tunes.BazaConst.TfSapal";
+        public const string KindAllVariables_Tunes_BazaConst_TfGorG = "AllVariables.Tunes.BazaConst.TfGorG";
+        public const string KindAllVariables_Tunes_BazaConst_TfGorM = "AllVariables.Tunes.BazaConst.TfGorM";
+        public const string KindAllVariables_Tunes_BazaConst_TPogasGorG = "AllVariables.Tunes.BazaConst.TPogasGorG";
+        public const string KindAllVariables_Tunes_BazaConst_TPogasGorM = "AllVariables.Tunes.BazaConst.TPogasGorM";
+        public const string KindAllVariables_Tunes_BazaConst_Txd = "AllVariables.Tunes.BazaConst.Txd";
+        public const string KindAllVariables_Tunes_BazaConst_TsP = "AllVariables.Tunes.BazaConst.TsP";
+        public const string KindAllVariables_Tunes_BazaConst_TsadPwosd = "AllVariables.Tunes.BazaConst.TsadPwosd";
+        public const string KindAllVariables_Tunes_BazaConst_TPr = "AllVariables.Tunes.BazaConst.TPr";
+        public const string KindAllVariables_Tunes_BazaConst_TGk2 = "AllVariables.Tunes.BazaConst.TGk2";
+        public const string KindAllVariables_Tunes_BazaConst_TOpr1 = "AllVariables.Tunes.BazaConst.TOpr1";
+        public const string KindAllVariables_Tunes_BazaConst_TOpr2 = "AllVariables.Tunes.BazaConst.TOpr2";
+        public const string KindAllVariables_Tunes_BazaConst_TOpr3 = "AllVariables.Tunes.BazaConst.TOpr3";
+        public const string KindAllVariables_Tunes_BazaConst_TOpr4 = "AllVariables.Tunes.BazaConst.TOpr4";
+        /// <summary>
+        /// Temperature curves 1 to 5. Each curve is a folder holding a Param leaf followed by
+        /// points 1 to 8, so every curve has nine leaves and there are 45 in all. The curve number
+        /// and the point number are both separate path levels joined by dots, as in "1.3".
+        /// </summary>
+        public const string KindAllVariables_Tunes_TempGraphiks_1_Param = "AllVariables.Tunes.TempGraphiks.1.Param";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_1 = "AllVariables.Tunes.TempGraphiks.1.1";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_2 = "AllVariables.Tunes.TempGraphiks.1.2";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_3 = "AllVariables.Tunes.TempGraphiks.1.3";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_4 = "AllVariables.Tunes.TempGraphiks.1.4";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_5 = "AllVariables.Tunes.TempGraphiks.1.5";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_6 = "AllVariables.Tunes.TempGraphiks.1.6";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_7 = "AllVariables.Tunes.TempGraphiks.1.7";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_8 = "AllVariables.Tunes.TempGraphiks.1.8";
+        public const string KindAllVariables_Tunes_TempGraphiks_2_Param = "AllVariables.Tunes.TempGraphiks.2.Param";
+        public const string KindAllVariables_Tunes_TempGraphiks_2_1 = "AllVariables.Tunes.TempGraphiks.2.1";
+        public const string KindAllVariables_Tunes_TempGraphiks_2_2 = "AllVariables.Tunes.TempGraphiks.2.2";
+        public const string KindAllVariables_Tunes_TempGraphiks_2_3 = "AllVariables.Tunes.TempGraphiks.2.3";
+        public const string KindAllVariables_Tunes_TempGraphiks_2_4 = "AllVariables.Tunes.TempGraphiks.2.4";
+        public const string KindAllVariables_Tunes_TempGraphiks_2_5 = "AllVariables.Tunes.TempGraphiks.2.5";
+        public const string KindAllVariables_Tunes_TempGraphiks_2_6 = "AllVariables.Tunes.TempGraphiks.2.6";
+        public const string KindAllVariables_Tunes_TempGraphiks_2_7 = "AllVariables.Tunes.TempGraphiks.2.7";
+        public const string KindAllVariables_Tunes_TempGraphiks_2_8 = "AllVariables.Tunes.TempGraphiks.2.8";
+        public const string KindAllVariables_Tunes_TempGraphiks_3_Param = "AllVariables.Tunes.TempGraphiks.3.Param";
+        public const string KindAllVariables_Tunes_TempGraphiks_3_1 = "AllVariables.Tunes.TempGraphiks.3.1";
+        public const string KindAllVariables_Tunes_TempGraphiks_3_2 = "AllVariables.Tunes.TempGraphiks.3.2";
+        public const string KindAllVariables_Tunes_TempGraphiks_3_3 = "AllVariables.Tunes.TempGraphiks.3.3";
+        public const string KindAllVariables_Tunes_TempGraphiks_3_4 = "AllVariables.Tunes.TempGraphiks.3.4";
+        public const string KindAllVariables_Tunes_TempGraphiks_3_5 = "AllVariables.Tunes.TempGraphiks.3.5";
+        public const string KindAllVariables_Tunes_TempGraphiks_3_6 = "AllVariables.Tunes.TempGraphiks.3.6";
+        public const string KindAllVariables_Tunes_TempGraphiks_3_7 = "AllVariables.Tunes.TempGraphiks.3.7";
+        public const string KindAllVariables_Tunes_TempGraphiks_3_8 = "AllVariables.Tunes.TempGraphiks.3.8";
+        public const string KindAllVariables_Tunes_TempGraphiks_4_Param = "AllVariables.Tunes.TempGraphiks.4.Param";
+        public const string KindAllVariables_Tunes_TempGraphiks_4_1 = "AllVariables.Tunes.TempGraphiks.4.1";
+        public const string KindAllVariables_Tunes_TempGraphiks_4_2 = "AllVariables.Tunes.TempGraphiks.4.2";
+        public const string KindAllVariables_Tunes_TempGraphiks_4_3 = "AllVariables.Tunes.TempGraphiks.4.3";
+        public const string KindAllVariables_Tunes_TempGraphiks_4_4 = "AllVariables.Tunes.TempGraphiks.4.4";
+        public const string KindAllVariables_Tunes_TempGraphiks_4_5 = "AllVariables.Tunes.TempGraphiks.4.5";
+        public const string KindAllVariables_Tunes_TempGraphiks_4_6 = "AllVariables.Tunes.TempGraphiks.4.6";
+        public const string KindAllVariables_Tunes_TempGraphiks_4_7 = "AllVariables.Tunes.TempGraphiks.4.7";
+        public const string KindAllVariables_Tunes_TempGraphiks_4_8 = "AllVariables.Tunes.TempGraphiks.4.8";
+        public const string KindAllVariables_Tunes_TempGraphiks_5_Param = "AllVariables.Tunes.TempGraphiks.5.Param";
+        public const string KindAllVariables_Tunes_TempGraphiks_5_1 = "AllVariables.Tunes.TempGraphiks.5.1";
+        public const string KindAllVariables_Tunes_TempGraphiks_5_2 = "AllVariables.Tunes.TempGraphiks.5.2";
+        public const string KindAllVariables_Tunes_TempGraphiks_5_3 = "AllVariables.Tunes.TempGraphiks.5.3";
+        public const string KindAllVariables_Tunes_TempGraphiks_5_4 = "AllVariables.Tunes.TempGraphiks.5.4";
+        public const string KindAllVariables_Tunes_TempGraphiks_5_5 = "AllVariables.Tunes.TempGraphiks.5.5";
+        public const string KindAllVariables_Tunes_TempGraphiks_5_6 = "AllVariables.Tunes.TempGraphiks.5.6";
+        public const string KindAllVariables_Tunes_TempGraphiks_5_7 = "AllVariables.Tunes.TempGraphiks.5.7";
+        public const string KindAllVariables_Tunes_TempGraphiks_5_8 = "AllVariables.Tunes.TempGraphiks.5.8";
+        /// <summary>
+        /// The day schedule is three leaves: first hour, last hour and the day value.
+        /// </summary>
+        public const string KindAllVariables_Tunes_DayGraphik_HourFirst = "AllVariables.Tunes.DayGraphik.HourFirst";
+        public const string KindAllVariables_Tunes_DayGraphik_HourEnd = "AllVariables.Tunes.DayGraphik.HourEnd";
+        public const string KindAllVariables_Tunes_DayGraphik_tDay = "AllVariables.Tunes.DayGraphik.tDay";
+        /// <summary>
+        /// These are live values under "Current.RegulStv". They appear after the Tunes groups in
+        /// this file, but the order of constants here does not change their paths.
+        /// </summary>
+        public const string KindAllVariables_Current_RegulStv_Yes = "AllVariables.Current.RegulStv.Yes";
+        public const string KindAllVariables_Current_RegulStv_TO_GA = "AllVariables.Current.RegulStv.TO_GA";
+        public const string KindAllVariables_Current_RegulStv_tpc = "AllVariables.Current.RegulStv.tpc";
+        public const string KindAllVariables_Current_RegulStv_trtp = "AllVariables.Current.RegulStv.trtp";
+        public const string KindAllVariables_Current_RegulStv_tdzona = "AllVariables.Current.RegulStv.tdzona";
+        public const string KindAllVariables_Current_RegulStv_dZona = "AllVariables.Current.RegulStv.dZona";
+        public const string KindAllVariables_Current_RegulStv_CalcUst = "AllVariables.Current.RegulStv.CalcUst";
+        /// <summary>
+        /// Boiler state settings for boilers 1 to 3, four leaves per boiler. For the NumOnn,
+        /// AvarOnn and TimeDiagr leaves, the constant names begin with "Kindll" rather than
+        /// "KindAll". Code that refers to these members must use those names exactly as written.
+        /// The path strings still begin with "AllVariables".
+        /// </summary>
+        public const string KindAllVariables_Tunes_SOST_KOTL_1_NetOnn = "AllVariables.Tunes.SOST_KOTL.1.NetOnn";
+        public const string KindllVariables_Tunes_SOST_KOTL_1_NumOnn = "AllVariables.Tunes.SOST_KOTL.1.NumOnn";
+        public const string KindllVariables_Tunes_SOST_KOTL_1_AvarOnn = "AllVariables.Tunes.SOST_KOTL.1.AvarOnn";
+        public const string KindllVariables_Tunes_SOST_KOTL_1_TimeDiagr = "AllVariables.Tunes.SOST_KOTL.1.TimeDiagr";
+        public const string KindAllVariables_Tunes_SOST_KOTL_2_NetOnn = "AllVariables.Tunes.SOST_KOTL.2.NetOnn";
+        public const string KindllVariables_Tunes_SOST_KOTL_2_NumOnn = "AllVariables.Tunes.SOST_KOTL.2.NumOnn";
+        public const string KindllVariables_Tunes_SOST_KOTL_2_AvarOnn = "AllVariables.Tunes.SOST_KOTL.2.AvarOnn";
+        public const string KindllVariables_Tunes_SOST_KOTL_2_TimeDiagr = "AllVariables.Tunes.SOST_KOTL.2.TimeDiagr";
+        public const string KindAllVariables_Tunes_SOST_KOTL_3_NetOnn = "AllVariables.Tunes.SOST_KOTL.3.NetOnn";
+        public const string KindllVariables_Tunes_SOST_KOTL_3_NumOnn = "AllVariables.Tunes.SOST_KOTL.3.NumOnn";
+        public const string KindllVariables_Tunes_SOST_KOTL_3_AvarOnn = "AllVariables.Tunes.SOST_KOTL.3.AvarOnn";
+        public const string KindllVariables_Tunes_SOST_KOTL_3_TimeDiagr = "AllVariables.Tunes.SOST_KOTL.3.TimeDiagr";
+        /// <summary>
+        /// Burner settings for burners 1 to 3 have three leaves each: NumOnn, AvarOnn and
+        /// TimeDiagr. These leaf names are the same as in SOST_KOTL, but there is no NetOnn leaf,
+        /// and the parent folder is different.
+        /// </summary>
+        public const string KindAllVariables_Tunes_GorelkaNastr_1_NumOnn = "AllVariables.Tunes.GorelkaNastr.1.NumOnn";
+        public const string KindAllVariables_Tunes_GorelkaNastr_1_AvarOnn = "AllVariables.Tunes.GorelkaNastr.1.AvarOnn";
+        public const string KindAllVariables_Tunes_GorelkaNastr_1_TimeDiagr = "AllVariables.Tunes.GorelkaNastr.1.TimeDiagr";
+        public const string KindAllVariables_Tunes_GorelkaNastr_2_NumOnn = "AllVariables.Tunes.GorelkaNastr.2.NumOnn";
+        public const string KindAllVariables_Tunes_GorelkaNastr_2_AvarOnn = "AllVariables.Tunes.GorelkaNastr.2.AvarOnn";
+        public const string KindAllVariables_Tunes_GorelkaNastr_2_TimeDiagr = "AllVariables.Tunes.GorelkaNastr.2.TimeDiagr";
+        public const string KindAllVariables_Tunes_GorelkaNastr_3_NumOnn = "AllVariables.Tunes.GorelkaNastr.3.NumOnn";
+        public const string KindAllVariables_Tunes_GorelkaNastr_3_AvarOnn = "AllVariables.Tunes.GorelkaNastr.3.AvarOnn";
+        public const string KindAllVariables_Tunes_GorelkaNastr_3_TimeDiagr = "AllVariables.Tunes.GorelkaNastr.3.TimeDiagr";
+    }
+}

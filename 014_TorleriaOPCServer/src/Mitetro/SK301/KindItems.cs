@@ -1,0 +1,804 @@
+using System;
+
+namespace Torleria.OPC.Server.Mitetro.SK301 {
+    /// <summary>
+    /// Catalogue of the item paths the SK301 reader exposes, each held as a string constant. The
+    /// class has no access modifier, so it is internal and only this assembly can use these names.
+    /// Each constant name is its path with "Kind" in front and every dot turned into an underscore.
+    /// "AllVariables.Current.Params.Q1" becomes KindAllVariables_Current_Params_Q1. Keep that
+    /// mapping when adding entries so a name can be found from its path and back. The values are
+    /// the identifiers themselves. Renaming a constant is harmless, but any change to a string
+    /// value changes the item path that clients see.
+    /// </summary>
+    class KindItems {
+
+        /// <summary>
+        /// The first part of every path is "AllVariables". The second part splits the catalogue
+        /// into "Current" items, from here to the Display group, and "Tunes" items, from the
+        /// AnalogSensors group to the end.
+        /// </summary>
+        public const string KindAllVariables_Current_DateTime_DateTime = "AllVariables.Current.DateTime.DateTime";
+        /// <summary>
+        /// Params group: fourteen current readings, counting the DateTime entry above as a group of
+        /// its own. The short codes here come back as prefixes in the AvarPredSit group below.
+        /// Renaming one here without renaming its counterparts breaks that shared pattern.
+        /// </summary>
+        public const string KindAllVariables_Current_Params_TpWs = "AllVariables.Current.Params.TpWs";
+        public const string KindAllVariables_Current_Params_ToWs = "AllVariables.Current.Params.ToWs";
+        public const string KindAllVariables_Current_Params_TpgW = "AllVariables.Current.Params.TpgW";
+        public const string KindAllVariables_Current_Params_TzgW = "AllVariables.Current.Params.TzgW";
+        public const string KindAllVariables_Current_Params_TnWz = "AllVariables.Current.Params.TnWz";
+        public const string KindAllVariables_Current_Params_PpWs = "AllVariables.Current.Params.PpWs";
+        public const string KindAllVariables_Current_Params_PoWs = "AllVariables.Current.Params.PoWs";
+        public const string KindAllVariables_Current_Params_PpgW = "AllVariables.Current.Params.PpgW";
+        public const string KindAllVariables_Current_Params_PzgW = "AllVariables.Current.Params.PzgW";
+        public const string KindAllVariables_Current_Params_PCH4 = "AllVariables.Current.Params.PCH4";
+        public const string KindAllVariables_Current_Params_PCO2 = "AllVariables.Current.Params.PCO2";
+        public const string KindAllVariables_Current_Params_Q1 = "AllVariables.Current.Params.Q1";
+        public const string KindAllVariables_Current_Params_Q2 = "AllVariables.Current.Params.Q2";
+        
+        /// <summary>
+        /// AvarPredSit group. Most entries end in "_A", "_P", "_aW"/"_aN" or "_pW"/"_pN". The
+        /// "_aW"/"_aN" and "_pW"/"_pN" pairs follow the Params codes one to one, for example
+        /// TpWs_aW_A and TpWs_pW_P. The suffixes are part of the path string, so keep them exactly
+        /// as written.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_NasosXw_A = "AllVariables.Current.AvarPredSit.NasosXw_A";
+        public const string KindAllVariables_Current_AvarPredSit_NasosSw_A = "AllVariables.Current.AvarPredSit.NasosSw_A";
+        public const string KindAllVariables_Current_AvarPredSit_NasosRc_A = "AllVariables.Current.AvarPredSit.NasosRc_A";
+        public const string KindAllVariables_Current_AvarPredSit_NasosGWS_A = "AllVariables.Current.AvarPredSit.NasosGWS_A";
+        public const string KindAllVariables_Current_AvarPredSit_NasosGt_A = "AllVariables.Current.AvarPredSit.NasosGt_A";
+        public const string KindAllVariables_Current_AvarPredSit_Hgt1n_A = "AllVariables.Current.AvarPredSit.Hgt1n_A";
+        public const string KindAllVariables_Current_AvarPredSit_Hgt2n_A = "AllVariables.Current.AvarPredSit.Hgt2n_A";
+        public const string KindAllVariables_Current_AvarPredSit_PogarK_A = "AllVariables.Current.AvarPredSit.PogarK_A";
+        public const string KindAllVariables_Current_AvarPredSit_Sens0_4_A = "AllVariables.Current.AvarPredSit.Sens0_4_A";
+        public const string KindAllVariables_Current_AvarPredSit_TKG_Open_A = "AllVariables.Current.AvarPredSit.TKG_Open_A";
+        public const string KindAllVariables_Current_AvarPredSit_GTK_Open_A = "AllVariables.Current.AvarPredSit.GTK_Open_A";
+        public const string KindAllVariables_Current_AvarPredSit_Pgmax_A = "AllVariables.Current.AvarPredSit.Pgmax_A";
+        public const string KindAllVariables_Current_AvarPredSit_Pgmin_A = "AllVariables.Current.AvarPredSit.Pgmin_A";
+        public const string KindAllVariables_Current_AvarPredSit_TpWs_aW_A = "AllVariables.Current.AvarPredSit.TpWs_aW_A";
+        public const string KindAllVariables_Current_AvarPredSit_TpWs_aN_A = "AllVariables.Current.AvarPredSit.TpWs_aN_A";
+        public const string KindAllVariables_Current_AvarPredSit_ToWs_aW_A = "AllVariables.Current.AvarPredSit.ToWs_aW_A";
+        public const string KindAllVariables_Current_AvarPredSit_ToWs_aN_A = "AllVariables.Current.AvarPredSit.ToWs_aN_A";
+        public const string KindAllVariables_Current_AvarPredSit_TpgW_aW_A = "AllVariables.Current.AvarPredSit.TpgW_aW_A";
+        public const string KindAllVariables_Current_AvarPredSit_TpgW_aN_A = "AllVariables.Current.AvarPredSit.TpgW_aN_A";
+        public const string KindAllVariables_Current_AvarPredSit_TzgW_aW_A = "AllVariables.Current.AvarPredSit.TzgW_aW_A";
+        public const string KindAllVariables_Current_AvarPredSit_TzgW_aN_A = "AllVariables.Current.AvarPredSit.TzgW_aN_A";
+        public const string KindAllVariables_Current_AvarPredSit_TnWz_aW_A = "AllVariables.Current.AvarPredSit.TnWz_aW_A";
+        public const string KindAllVariables_Current_AvarPredSit_TnWz_aN_A = "AllVariables.Current.AvarPredSit.TnWz_aN_A";
+        public const string KindAllVariables_Current_AvarPredSit_PpWs_aW_A = "AllVariables.Current.AvarPredSit.PpWs_aW_A";
+        public const string KindAllVariables_Current_AvarPredSit_PpWs_aN_A = "AllVariables.Current.AvarPredSit.PpWs_aN_A";
+        public const string KindAllVariables_Current_AvarPredSit_PoWs_aW_A = "AllVariables.Current.AvarPredSit.PoWs_aW_A";
+        public const string KindAllVariables_Current_AvarPredSit_PoWs_aN_A = "AllVariables.Current.AvarPredSit.PoWs_aN_A";
+        public const string KindAllVariables_Current_AvarPredSit_PpgW_aW_A = "AllVariables.Current.AvarPredSit.PpgW_aW_A";
+        public const string KindAllVariables_Current_AvarPredSit_PpgW_aN_A = "AllVariables.Current.AvarPredSit.PpgW_aN_A";
+        public const string KindAllVariables_Current_AvarPredSit_PzgW_aW_A = "AllVariables.Current.AvarPredSit.PzgW_aW_A";
+        public const string KindAllVariables_Current_AvarPredSit_PzgW_aN_A = "AllVariables.Current.AvarPredSit.PzgW_aN_A";
+        /// <summary>
+        /// PCH4 and PCO2 have only a "_aW" entry, with no "_aN" partner and no trailing "_A". Q1
+        /// and Q2 also lack the trailing "_A". The values spell the paths exactly this way, so do
+        /// not copy a name from the TpWs rows and expect it to fit.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_PCH4_aW = "AllVariables.Current.AvarPredSit.PCH4_aW";
+        public const string KindAllVariables_Current_AvarPredSit_PCO2_aW = "AllVariables.Current.AvarPredSit.PCO2_aW";
+        public const string KindAllVariables_Current_AvarPredSit_Q1_aW = "AllVariables.Current.AvarPredSit.Q1_aW";
+        public const string KindAllVariables_Current_AvarPredSit_Q1_aN = "AllVariables.Current.AvarPredSit.Q1_aN";
+        public const string KindAllVariables_Current_AvarPredSit_Q2_aW = "AllVariables.Current.AvarPredSit.Q2_aW";
+        public const string KindAllVariables_Current_AvarPredSit_Q2_aN = "AllVariables.Current.AvarPredSit.Q2_aN";
+        public const string KindAllVariables_Current_AvarPredSit_Hw_A = "AllVariables.Current.AvarPredSit.Hw_A";
+        public const string KindAllVariables_Current_AvarPredSit_NsPpit_A = "AllVariables.Current.AvarPredSit.NsPpit_A";
+        public const string KindAllVariables_Current_AvarPredSit_NsACP_A = "AllVariables.Current.AvarPredSit.NsACP_A";
+        /// <summary>
+        /// T1 to T8 and P1 to P16 follow the "&lt;code&gt;_NsA" pattern. The numbering is
+        /// continuous, with eight T entries and sixteen P entries.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_T1_NsA = "AllVariables.Current.AvarPredSit.T1_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_T2_NsA = "AllVariables.Current.AvarPredSit.T2_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_T3_NsA = "AllVariables.Current.AvarPredSit.T3_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_T4_NsA = "AllVariables.Current.AvarPredSit.T4_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_T5_NsA = "AllVariables.Current.AvarPredSit.T5_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_T6_NsA = "AllVariables.Current.AvarPredSit.T6_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_T7_NsA = "AllVariables.Current.AvarPredSit.T7_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_T8_NsA = "AllVariables.Current.AvarPredSit.T8_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P1_NsA = "AllVariables.Current.AvarPredSit.P1_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P2_NsA = "AllVariables.Current.AvarPredSit.P2_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P3_NsA = "AllVariables.Current.AvarPredSit.P3_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P4_NsA = "AllVariables.Current.AvarPredSit.P4_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P5_NsA = "AllVariables.Current.AvarPredSit.P5_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P6_NsA = "AllVariables.Current.AvarPredSit.P6_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P7_NsA = "AllVariables.Current.AvarPredSit.P7_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P8_NsA = "AllVariables.Current.AvarPredSit.P8_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P9_NsA = "AllVariables.Current.AvarPredSit.P9_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P10_NsA = "AllVariables.Current.AvarPredSit.P10_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P11_NsA = "AllVariables.Current.AvarPredSit.P11_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P12_NsA = "AllVariables.Current.AvarPredSit.P12_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P13_NsA = "AllVariables.Current.AvarPredSit.P13_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P14_NsA = "AllVariables.Current.AvarPredSit.P14_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P15_NsA = "AllVariables.Current.AvarPredSit.P15_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_P16_NsA = "AllVariables.Current.AvarPredSit.P16_NsA";
+        public const string KindAllVariables_Current_AvarPredSit_TpWs_pW_P = "AllVariables.Current.AvarPredSit.TpWs_pW_P";
+        public const string KindAllVariables_Current_AvarPredSit_TpWs_pN_P = "AllVariables.Current.AvarPredSit.TpWs_pN_P";
+        public const string KindAllVariables_Current_AvarPredSit_ToWs_pW_P = "AllVariables.Current.AvarPredSit.ToWs_pW_P";
+        public const string KindAllVariables_Current_AvarPredSit_ToWs_pN_P = "AllVariables.Current.AvarPredSit.ToWs_pN_P";
+        public const string KindAllVariables_Current_AvarPredSit_TpgW_pW_P = "AllVariables.Current.AvarPredSit.TpgW_pW_P";
+        public const string KindAllVariables_Current_AvarPredSit_TpgW_pN_P = "AllVariables.Current.AvarPredSit.TpgW_pN_P";
+        public const string KindAllVariables_Current_AvarPredSit_TzgW_pW_P = "AllVariables.Current.AvarPredSit.TzgW_pW_P";
+        public const string KindAllVariables_Current_AvarPredSit_TzgW_pN_P = "AllVariables.Current.AvarPredSit.TzgW_pN_P";
+        public const string KindAllVariables_Current_AvarPredSit_TnWz_pW_P = "AllVariables.Current.AvarPredSit.TnWz_pW_P";
+        public const string KindAllVariables_Current_AvarPredSit_TnWz_pN_P = "AllVariables.Current.AvarPredSit.TnWz_pN_P";
+        public const string KindAllVariables_Current_AvarPredSit_PpWs_pW_P = "AllVariables.Current.AvarPredSit.PpWs_pW_P";
+        public const string KindAllVariables_Current_AvarPredSit_PpWs_pN_P = "AllVariables.Current.AvarPredSit.PpWs_pN_P";
+        public const string KindAllVariables_Current_AvarPredSit_PoWs_pW_P = "AllVariables.Current.AvarPredSit.PoWs_pW_P";
+        public const string KindAllVariables_Current_AvarPredSit_PoWs_pN_P = "AllVariables.Current.AvarPredSit.PoWs_pN_P";
+        public const string KindAllVariables_Current_AvarPredSit_PpgW_pW_P = "AllVariables.Current.AvarPredSit.PpgW_pW_P";
+        public const string KindAllVariables_Current_AvarPredSit_PpgW_pN_P = "AllVariables.Current.AvarPredSit.PpgW_pN_P";
+        public const string KindAllVariables_Current_AvarPredSit_PzgW_pW_P = "AllVariables.Current.AvarPredSit.PzgW_pW_P";
+        public const string KindAllVariables_Current_AvarPredSit_PzgW_pN_P = "AllVariables.Current.AvarPredSit.PzgW_pN_P";
+        /// <summary>
+        /// Same asymmetry as the "_aW" entries: PCH4 and PCO2 have only "_pW", and the Q entries
+        /// have no trailing "_P".
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_PCH4_pW = "AllVariables.Current.AvarPredSit.PCH4_pW";
+        public const string KindAllVariables_Current_AvarPredSit_PCO2_pW = "AllVariables.Current.AvarPredSit.PCO2_pW";
+        public const string KindAllVariables_Current_AvarPredSit_Q1_pW = "AllVariables.Current.AvarPredSit.Q1_pW";
+        public const string KindAllVariables_Current_AvarPredSit_Q1_pN = "AllVariables.Current.AvarPredSit.Q1_pN";
+        public const string KindAllVariables_Current_AvarPredSit_Q2_pW = "AllVariables.Current.AvarPredSit.Q2_pW";
+        public const string KindAllVariables_Current_AvarPredSit_Q2_pN = "AllVariables.Current.AvarPredSit.Q2_pN";
+        /// <summary>
+        /// Each Nasos kind has a "_P1"/"_P2" pair here, matching the single "_A" entry for the same
+        /// kind near the top of the group and the "1"/"2" pairs in SostIM.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_NasosXw_P1 = "AllVariables.Current.AvarPredSit.NasosXw_P1";
+        public const string KindAllVariables_Current_AvarPredSit_NasosXw_P2 = "AllVariables.Current.AvarPredSit.NasosXw_P2";
+        public const string KindAllVariables_Current_AvarPredSit_NasosSw_P1 = "AllVariables.Current.AvarPredSit.NasosSw_P1";
+        public const string KindAllVariables_Current_AvarPredSit_NasosSw_P2 = "AllVariables.Current.AvarPredSit.NasosSw_P2";
+        public const string KindAllVariables_Current_AvarPredSit_NasosRc_P1 = "AllVariables.Current.AvarPredSit.NasosRc_P1";
+        public const string KindAllVariables_Current_AvarPredSit_NasosRc_P2 = "AllVariables.Current.AvarPredSit.NasosRc_P2";
+        public const string KindAllVariables_Current_AvarPredSit_NasosGWS_P1 = "AllVariables.Current.AvarPredSit.NasosGWS_P1";
+        public const string KindAllVariables_Current_AvarPredSit_NasosGWS_P2 = "AllVariables.Current.AvarPredSit.NasosGWS_P2";
+        public const string KindAllVariables_Current_AvarPredSit_NasosGt_P1 = "AllVariables.Current.AvarPredSit.NasosGt_P1";
+        public const string KindAllVariables_Current_AvarPredSit_NasosGt_P2 = "AllVariables.Current.AvarPredSit.NasosGt_P2";
+        /// <summary>
+        /// H1n, H2n, H1w and H2w appear again under Tunes.SensorDp, together with Hgt1n, Hgt2n,
+        /// OnnDoor, WWOnn and several other codes from this group. Keep the spelling identical in
+        /// both places.
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_H1n_P = "AllVariables.Current.AvarPredSit.H1n_P";
+        public const string KindAllVariables_Current_AvarPredSit_H2n_P = "AllVariables.Current.AvarPredSit.H2n_P";
+        public const string KindAllVariables_Current_AvarPredSit_H1w_P = "AllVariables.Current.AvarPredSit.H1w_P";
+        public const string KindAllVariables_Current_AvarPredSit_H2w_P = "AllVariables.Current.AvarPredSit.H2w_P";
+        public const string KindAllVariables_Current_AvarPredSit_OnnDoor_P = "AllVariables.Current.AvarPredSit.OnnDoor_P";
+        public const string KindAllVariables_Current_AvarPredSit_WWOnn_P = "AllVariables.Current.AvarPredSit.WWOnn_P";
+        public const string KindAllVariables_Current_AvarPredSit_NsHour_P = "AllVariables.Current.AvarPredSit.NsHour_P";
+        public const string KindAllVariables_Current_AvarPredSit_NsFlash_P = "AllVariables.Current.AvarPredSit.NsFlash_P";
+        public const string KindAllVariables_Current_AvarPredSit_NsPit_P = "AllVariables.Current.AvarPredSit.NsPit_P";
+        public const string KindAllVariables_Current_AvarPredSit_NsACP_P = "AllVariables.Current.AvarPredSit.NsACP_P";
+        public const string KindAllVariables_Current_AvarPredSit_NsKsKalibr = "AllVariables.Current.AvarPredSit.NsKsKalibr";
+        public const string KindAllVariables_Current_AvarPredSit_NsKsNastr = "AllVariables.Current.AvarPredSit.NsKsNastr";
+        /// <summary>
+        /// This group ends with four BitArray entries, numbered 1 to 4. Other groups have none, one
+        /// unnumbered, or one numbered "_1".
+        /// </summary>
+        public const string KindAllVariables_Current_AvarPredSit_BitArray_1 = "AllVariables.Current.AvarPredSit.BitArray_1";
+        public const string KindAllVariables_Current_AvarPredSit_BitArray_2 = "AllVariables.Current.AvarPredSit.BitArray_2";
+        public const string KindAllVariables_Current_AvarPredSit_BitArray_3 = "AllVariables.Current.AvarPredSit.BitArray_3";
+        public const string KindAllVariables_Current_AvarPredSit_BitArray_4 = "AllVariables.Current.AvarPredSit.BitArray_4";
+        
+        /// <summary>
+        /// OnnNasos has five numbered items, 1 to 5, followed by a BitArray entry with no number
+        /// suffix. Its value likewise ends in ".BitArray", not ".BitArray_1".
+        /// </summary>
+        public const string KindAllVariables_Current_OnnNasos_1 = "AllVariables.Current.OnnNasos.1";
+        public const string KindAllVariables_Current_OnnNasos_2 = "AllVariables.Current.OnnNasos.2";
+        public const string KindAllVariables_Current_OnnNasos_3 = "AllVariables.Current.OnnNasos.3";
+        public const string KindAllVariables_Current_OnnNasos_4 = "AllVariables.Current.OnnNasos.4";
+        public const string KindAllVariables_Current_OnnNasos_5 = "AllVariables.Current.OnnNasos.5";
+        public const string KindAllVariables_Current_OnnNasos_BitArray = "AllVariables.Current.OnnNasos.BitArray";
+        
+        /// <summary>
+        /// SostInpReg and NsReg, below, use the same eight leaf names: four regulator codes, each
+        /// with an "_o" and a "_z" entry. SostReg and Tunes.Regulators use the same four codes
+        /// without the suffix. Adding a regulator means adding it to all four groups.
+        /// </summary>
+        public const string KindAllVariables_Current_SostInpReg_PWhL_o = "AllVariables.Current.SostInpReg.PWhL_o";
+        public const string KindAllVariables_Current_SostInpReg_PWhL_z = "AllVariables.Current.SostInpReg.PWhL_z";
+        public const string KindAllVariables_Current_SostInpReg_PWgrL_o = "AllVariables.Current.SostInpReg.PWgrL_o";
+        public const string KindAllVariables_Current_SostInpReg_PWgrL_z = "AllVariables.Current.SostInpReg.PWgrL_z";
+        public const string KindAllVariables_Current_SostInpReg_PWpsL_o = "AllVariables.Current.SostInpReg.PWpsL_o";
+        public const string KindAllVariables_Current_SostInpReg_PWpsL_z = "AllVariables.Current.SostInpReg.PWpsL_z";
+        public const string KindAllVariables_Current_SostInpReg_PWosL_o = "AllVariables.Current.SostInpReg.PWosL_o";
+        public const string KindAllVariables_Current_SostInpReg_PWosL_z = "AllVariables.Current.SostInpReg.PWosL_z";
+        /// <summary>
+        /// BitArray without a number, unlike NsReg, SostIM, SostOut, SostInpS and SostReg, which
+        /// end in BitArray_1.
+        /// </summary>
+        public const string KindAllVariables_Current_SostInpReg_BitArray = "AllVariables.Current.SostInpReg.BitArray";
+
+        public const string KindAllVariables_Current_NsReg_PWhL_o = "AllVariables.Current.NsReg.PWhL_o";
+        public const string KindAllVariables_Current_NsReg_PWhL_z = "AllVariables.Current.NsReg.PWhL_z";
+        public const string KindAllVariables_Current_NsReg_PWgrL_o = "AllVariables.Current.NsReg.PWgrL_o";
+        public const string KindAllVariables_Current_NsReg_PWgrL_z = "AllVariables.Current.NsReg.PWgrL_z";
+        public const string KindAllVariables_Current_NsReg_PWpsL_o = "AllVariables.Current.NsReg.PWpsL_o";
+        public const string KindAllVariables_Current_NsReg_PWpsL_z = "AllVariables.Current.NsReg.PWpsL_z";
+        public const string KindAllVariables_Current_NsReg_PWosL_o = "AllVariables.Current.NsReg.PWosL_o";
+        public const string KindAllVariables_Current_NsReg_PWosL_z = "AllVariables.Current.NsReg.PWosL_z";
+        public const string KindAllVariables_Current_NsReg_BitArray_1 = "AllVariables.Current.NsReg.BitArray_1";
+
+        /// <summary>
+        /// The SostIM entries reuse the five Nasos kinds from AvarPredSit, two per kind.
+        /// </summary>
+        public const string KindAllVariables_Current_SostIM_NasosXw1 = "AllVariables.Current.SostIM.NasosXw1";
+        public const string KindAllVariables_Current_SostIM_NasosXw2 = "AllVariables.Current.SostIM.NasosXw2";
+        public const string KindAllVariables_Current_SostIM_NasosSw1 = "AllVariables.Current.SostIM.NasosSw1";
+        public const string KindAllVariables_Current_SostIM_NasosSw2 = "AllVariables.Current.SostIM.NasosSw2";
+        public const string KindAllVariables_Current_SostIM_NasosRc1 = "AllVariables.Current.SostIM.NasosRc1";
+        public const string KindAllVariables_Current_SostIM_NasosRc2 = "AllVariables.Current.SostIM.NasosRc2";
+        public const string KindAllVariables_Current_SostIM_NasosGWS1 = "AllVariables.Current.SostIM.NasosGWS1";
+        public const string KindAllVariables_Current_SostIM_NasosGWS2 = "AllVariables.Current.SostIM.NasosGWS2";
+        public const string KindAllVariables_Current_SostIM_NasosGt1 = "AllVariables.Current.SostIM.NasosGt1";
+        public const string KindAllVariables_Current_SostIM_NasosGt2 = "AllVariables.Current.SostIM.NasosGt2";
+        public const string KindAllVariables_Current_SostIM_GTKL_o = "AllVariables.Current.SostIM.GTKL_o";
+        /// <summary>
+        /// The double underscore in this constant name is not a slip. The path segment itself
+        /// begins with an underscore ("._ACL_o"), and the dot-to-underscore rule turns it into
+        /// "__".
+        /// </summary>
+        public const string KindAllVariables_Current_SostIM__ACL_o = "AllVariables.Current.SostIM._ACL_o";
+        public const string KindAllVariables_Current_SostIM_WW = "AllVariables.Current.SostIM.WW";
+        public const string KindAllVariables_Current_SostIM_BitArray_1 = "AllVariables.Current.SostIM.BitArray_1";
+
+        
+        /// <summary>
+        /// SystemSost and NomerBlockZ each come as a "val" and "str" pair for the same quantity.
+        /// Add or remove both leaves together.
+        /// </summary>
+        public const string KindAllVariables_Current_SystemSost_val = "AllVariables.Current.SystemSost.val";
+        public const string KindAllVariables_Current_SystemSost_str = "AllVariables.Current.SystemSost.str";
+
+        public const string KindAllVariables_Current_NomerBlockZ_val = "AllVariables.Current.NomerBlockZ.val";
+        public const string KindAllVariables_Current_NomerBlockZ_str = "AllVariables.Current.NomerBlockZ.str";
+
+        /// <summary>
+        /// SostK and OnnK, below, both have items numbered 1 to 5. Only OnnK adds a BitArray entry.
+        /// </summary>
+        public const string KindAllVariables_Current_SostK_1 = "AllVariables.Current.SostK.1";
+        public const string KindAllVariables_Current_SostK_2 = "AllVariables.Current.SostK.2";
+        public const string KindAllVariables_Current_SostK_3 = "AllVariables.Current.SostK.3";
+        public const string KindAllVariables_Current_SostK_4 = "AllVariables.Current.SostK.4";
+        public const string KindAllVariables_Current_SostK_5 = "AllVariables.Current.SostK.5";
+
+        public const string KindAllVariables_Current_OnnK_1 = "AllVariables.Current.OnnK.1";
+        public const string KindAllVariables_Current_OnnK_2 = "AllVariables.Current.OnnK.2";
+        public const string KindAllVariables_Current_OnnK_3 = "AllVariables.Current.OnnK.3";
+        public const string KindAllVariables_Current_OnnK_4 = "AllVariables.Current.OnnK.4";
+        public const string KindAllVariables_Current_OnnK_5 = "AllVariables.Current.OnnK.5";
+        public const string KindAllVariables_Current_OnnK_BitArray = "AllVariables.Current.OnnK.BitArray";
+
+        /// <summary>
+        /// SostOut has items numbered 1 to 24, then BitArray_1. The numbers run continuously and
+        /// form part of the path.
+        /// </summary>
+        public const string KindAllVariables_Current_SostOut_1 = "AllVariables.Current.SostOut.1";
+        public const string KindAllVariables_Current_SostOut_2 = "AllVariables.Current.SostOut.2";
+        public const string KindAllVariables_Current_SostOut_3 = "AllVariables.Current.SostOut.3";
+        public const string KindAllVariables_Current_SostOut_4 = "AllVariables.Current.SostOut.4";
+        public const string KindAllVariables_Current_SostOut_5 = "AllVariables.Current.SostOut.5";
+        public const string KindAllVariables_Current_SostOut_6 = "AllVariables.Current.SostOut.6";
+        public const string KindAllVariables_Current_SostOut_7 = "AllVariables.Current.SostOut.7";
+        public const string KindAllVariables_Current_SostOut_8 = "AllVariables.Current.SostOut.8";
+        public const string KindAllVariables_Current_SostOut_9 = "AllVariables.Current.SostOut.9";
+        public const string KindAllVariables_Current_SostOut_10 = "AllVariables.Current.SostOut.10";
+        public const string KindAllVariables_Current_SostOut_11 = "AllVariables.Current.SostOut.11";
+        public const string KindAllVariables_Current_SostOut_12 = "AllVariables.Current.SostOut.12";
+        public const string KindAllVariables_Current_SostOut_13 = "AllVariables.Current.SostOut.13";
+        public const string KindAllVariables_Current_SostOut_14 = "AllVariables.Current.SostOut.14";
+        public const string KindAllVariables_Current_SostOut_15 = "AllVariables.Current.SostOut.15";
+        public const string KindAllVariables_Current_SostOut_16 = "AllVariables.Current.SostOut.16";
+        public const string KindAllVariables_Current_SostOut_17 = "AllVariables.Current.SostOut.17";
+        public const string KindAllVariables_Current_SostOut_18 = "AllVariables.Current.SostOut.18";
+        public const string KindAllVariables_Current_SostOut_19 = "AllVariables.Current.SostOut.19";
+        public const string KindAllVariables_Current_SostOut_20 = "AllVariables.Current.SostOut.20";
+        public const string KindAllVariables_Current_SostOut_21 = "AllVariables.Current.SostOut.21";
+        public const string KindAllVariables_Current_SostOut_22 = "AllVariables.Current.SostOut.22";
+        public const string KindAllVariables_Current_SostOut_23 = "AllVariables.Current.SostOut.23";
+        public const string KindAllVariables_Current_SostOut_24 = "AllVariables.Current.SostOut.24";
+        public const string KindAllVariables_Current_SostOut_BitArray_1 = "AllVariables.Current.SostOut.BitArray_1";
+        
+        /// <summary>
+        /// SostInpS has items numbered 1 to 32, then BitArray_1.
+        /// </summary>
+        public const string KindAllVariables_Current_SostInpS_1 = "AllVariables.Current.SostInpS.1";
+        public const string KindAllVariables_Current_SostInpS_2 = "AllVariables.Current.SostInpS.2";
+        public const string KindAllVariables_Current_SostInpS_3 = "AllVariables.Current.SostInpS.3";
+        public const string KindAllVariables_Current_SostInpS_4 = "AllVariables.Current.SostInpS.4";
+        public const string KindAllVariables_Current_SostInpS_5 = "AllVariables.Current.SostInpS.5";
+        public const string KindAllVariables_Current_SostInpS_6 = "AllVariables.Current.SostInpS.6";
+        public const string KindAllVariables_Current_SostInpS_7 = "AllVariables.Current.SostInpS.7";
+        public const string KindAllVariables_Current_SostInpS_8 = "AllVariables.Current.SostInpS.8";
+        public const string KindAllVariables_Current_SostInpS_9 = "AllVariables.Current.SostInpS.9";
+        public const string KindAllVariables_Current_SostInpS_10 = "AllVariables.Current.SostInpS.10";
+        public const string KindAllVariables_Current_SostInpS_11 = "AllVariables.Current.SostInpS.11";
+        public const string KindAllVariables_Current_SostInpS_12 = "AllVariables.Current.SostInpS.12";
+        public const string KindAllVariables_Current_SostInpS_13 = "AllVariables.Current.SostInpS.13";
+        public const string KindAllVariables_Current_SostInpS_14 = "AllVariables.Current.SostInpS.14";
+        public const string KindAllVariables_Current_SostInpS_15 = "AllVariables.Current.SostInpS.15";
+        public const string KindAllVariables_Current_SostInpS_16 = "AllVariables.Current.SostInpS.16";
+        public const string KindAllVariables_Current_SostInpS_17 = "AllVariables.Current.SostInpS.17";
+        public const string KindAllVariables_Current_SostInpS_18 = "AllVariables.Current.SostInpS.18";
+        public const string KindAllVariables_Current_SostInpS_19 = "AllVariables.Current.SostInpS.19";
+        public const string KindAllVariables_Current_SostInpS_20 = "AllVariables.Current.SostInpS.20";
+        public const string KindAllVariables_Current_SostInpS_21 = "AllVariables.Current.SostInpS.21";
+        public const string KindAllVariables_Current_SostInpS_22 = "AllVariables.Current.SostInpS.22";
+        public const string KindAllVariables_Current_SostInpS_23 = "AllVariables.Current.SostInpS.23";
+        public const string KindAllVariables_Current_SostInpS_24 = "AllVariables.Current.SostInpS.24";
+        public const string KindAllVariables_Current_SostInpS_25 = "AllVariables.Current.SostInpS.25";
+        public const string KindAllVariables_Current_SostInpS_26 = "AllVariables.Current.SostInpS.26";
+        public const string KindAllVariables_Current_SostInpS_27 = "AllVariables.Current.SostInpS.27";
+        public const string KindAllVariables_Current_SostInpS_28 = "AllVariables.Current.SostInpS.28";
+        public const string KindAllVariables_Current_SostInpS_29 = "AllVariables.Current.SostInpS.29";
+        public const string KindAllVariables_Current_SostInpS_30 = "AllVariables.Current.SostInpS.30";
+        public const string KindAllVariables_Current_SostInpS_31 = "AllVariables.Current.SostInpS.31";
+        public const string KindAllVariables_Current_SostInpS_32 = "AllVariables.Current.SostInpS.32";
+        public const string KindAllVariables_Current_SostInpS_BitArray_1 = "AllVariables.Current.SostInpS.BitArray_1";
+        
+
+        
+        
+        /// <summary>
+        /// SostReg lists the same four regulator codes as SostInpReg and NsReg, without the
+        /// "_o"/"_z" suffix.
+        /// </summary>
+        public const string KindAllVariables_Current_SostReg_PWhL = "AllVariables.Current.SostReg.PWhL";
+        public const string KindAllVariables_Current_SostReg_PWgrL = "AllVariables.Current.SostReg.PWgrL";
+        public const string KindAllVariables_Current_SostReg_PWpsL = "AllVariables.Current.SostReg.PWpsL";
+        public const string KindAllVariables_Current_SostReg_PWosL = "AllVariables.Current.SostReg.PWosL";
+        public const string KindAllVariables_Current_SostReg_BitArray_1 = "AllVariables.Current.SostReg.BitArray_1";
+       
+
+        /// <summary>
+        /// Display group: four items, and the last of the "Current" paths.
+        /// </summary>
+        public const string KindAllVariables_Current_Display_Content = "AllVariables.Current.Display.Content";
+        public const string KindAllVariables_Current_Display_Cursor = "AllVariables.Current.Display.Cursor";
+        public const string KindAllVariables_Current_Display_Mode = "AllVariables.Current.Display.Mode";
+        public const string KindAllVariables_Current_Display_KeyCode = "AllVariables.Current.Display.KeyCode";
+        
+        /// <summary>
+        /// AnalogSensors: sensors 1 to 18, each with the same nine fields in the same order:
+        /// LongType, Type, tn, tv, Hv, WesImp, MaxVal, MinVal, TFiltr. Sensor 1 therefore takes 9
+        /// entries, and all 18 sensors take 162. The sensor number and the field share one path
+        /// segment, joined by an underscore ("1_Type"), not split by a dot. A new sensor or field
+        /// must follow the same shape.
+        /// </summary>
+        public const string KindAllVariables_Tunes_AnalogSensors_1_LongType = "AllVariables.Tunes.AnalogSensors.1_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_Type = "AllVariables.Tunes.AnalogSensors.1_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_tn = "AllVariables.Tunes.AnalogSensors.1_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_tv = "AllVariables.Tunes.AnalogSensors.1_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_Hv = "AllVariables.Tunes.AnalogSensors.1_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_WesImp = "AllVariables.Tunes.AnalogSensors.1_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_MaxVal = "AllVariables.Tunes.AnalogSensors.1_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_MinVal = "AllVariables.Tunes.AnalogSensors.1_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_1_TFiltr = "AllVariables.Tunes.AnalogSensors.1_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_LongType = "AllVariables.Tunes.AnalogSensors.2_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_Type = "AllVariables.Tunes.AnalogSensors.2_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_tn = "AllVariables.Tunes.AnalogSensors.2_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_tv = "AllVariables.Tunes.AnalogSensors.2_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_Hv = "AllVariables.Tunes.AnalogSensors.2_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_WesImp = "AllVariables.Tunes.AnalogSensors.2_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_MaxVal = "AllVariables.Tunes.AnalogSensors.2_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_MinVal = "AllVariables.Tunes.AnalogSensors.2_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_2_TFiltr = "AllVariables.Tunes.AnalogSensors.2_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_LongType = "AllVariables.Tunes.AnalogSensors.3_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_Type = "AllVariables.Tunes.AnalogSensors.3_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_tn = "AllVariables.Tunes.AnalogSensors.3_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_tv = "AllVariables.Tunes.AnalogSensors.3_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_Hv = "AllVariables.Tunes.AnalogSensors.3_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_WesImp = "AllVariables.Tunes.AnalogSensors.3_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_MaxVal = "AllVariables.Tunes.AnalogSensors.3_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_MinVal = "AllVariables.Tunes.AnalogSensors.3_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_3_TFiltr = "AllVariables.Tunes.AnalogSensors.3_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_LongType = "AllVariables.Tunes.AnalogSensors.4_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_Type = "AllVariables.Tunes.AnalogSensors.4_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_tn = "AllVariables.Tunes.AnalogSensors.4_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_tv = "AllVariables.Tunes.AnalogSensors.4_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_Hv = "AllVariables.Tunes.AnalogSensors.4_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_WesImp = "AllVariables.Tunes.AnalogSensors.4_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_MaxVal = "AllVariables.Tunes.AnalogSensors.4_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_MinVal = "AllVariables.Tunes.AnalogSensors.4_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_4_TFiltr = "AllVariables.Tunes.AnalogSensors.4_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_LongType = "AllVariables.Tunes.AnalogSensors.5_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_Type = "AllVariables.Tunes.AnalogSensors.5_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_tn = "AllVariables.Tunes.AnalogSensors.5_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_tv = "AllVariables.Tunes.AnalogSensors.5_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_Hv = "AllVariables.Tunes.AnalogSensors.5_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_WesImp = "AllVariables.Tunes.AnalogSensors.5_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_MaxVal = "AllVariables.Tunes.AnalogSensors.5_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_MinVal = "AllVariables.Tunes.AnalogSensors.5_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_5_TFiltr = "AllVariables.Tunes.AnalogSensors.5_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_LongType = "AllVariables.Tunes.AnalogSensors.6_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_Type = "AllVariables.Tunes.AnalogSensors.6_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_tn = "AllVariables.Tunes.AnalogSensors.6_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_tv = "AllVariables.Tunes.AnalogSensors.6_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_Hv = "AllVariables.Tunes.AnalogSensors.6_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_WesImp = "AllVariables.Tunes.AnalogSensors.6_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_MaxVal = "AllVariables.Tunes.AnalogSensors.6_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_MinVal = "AllVariables.Tunes.AnalogSensors.6_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_6_TFiltr = "AllVariables.Tunes.AnalogSensors.6_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_LongType = "AllVariables.Tunes.AnalogSensors.7_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_Type = "AllVariables.Tunes.AnalogSensors.7_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_tn = "AllVariables.Tunes.AnalogSensors.7_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_tv = "AllVariables.Tunes.AnalogSensors.7_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_Hv = "AllVariables.Tunes.AnalogSensors.7_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_WesImp = "AllVariables.Tunes.AnalogSensors.7_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_MaxVal = "AllVariables.Tunes.AnalogSensors.7_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_MinVal = "AllVariables.Tunes.AnalogSensors.7_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_7_TFiltr = "AllVariables.Tunes.AnalogSensors.7_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_LongType = "AllVariables.Tunes.AnalogSensors.8_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_Type = "AllVariables.Tunes.AnalogSensors.8_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_tn = "AllVariables.Tunes.AnalogSensors.8_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_tv = "AllVariables.Tunes.AnalogSensors.8_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_Hv = "AllVariables.Tunes.AnalogSensors.8_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_WesImp = "AllVariables.Tunes.AnalogSensors.8_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_MaxVal = "AllVariables.Tunes.AnalogSensors.8_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_MinVal = "AllVariables.Tunes.AnalogSensors.8_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_8_TFiltr = "AllVariables.Tunes.AnalogSensors.8_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_LongType = "AllVariables.Tunes.AnalogSensors.9_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_Type = "AllVariables.Tunes.AnalogSensors.9_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_tn = "AllVariables.Tunes.AnalogSensors.9_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_tv = "AllVariables.Tunes.AnalogSensors.9_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_Hv = "AllVariables.Tunes.AnalogSensors.9_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_WesImp = "AllVariables.Tunes.AnalogSensors.9_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_MaxVal = "AllVariables.Tunes.AnalogSensors.9_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_MinVal = "AllVariables.Tunes.AnalogSensors.9_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_9_TFiltr = "AllVariables.Tunes.AnalogSensors.9_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_LongType = "AllVariables.Tunes.AnalogSensors.10_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_Type = "AllVariables.Tunes.AnalogSensors.10_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_tn = "AllVariables.Tunes.AnalogSensors.10_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_tv = "AllVariables.Tunes.AnalogSensors.10_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_Hv = "AllVariables.Tunes.AnalogSensors.10_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_WesImp = "AllVariables.Tunes.AnalogSensors.10_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_MaxVal = "AllVariables.Tunes.AnalogSensors.10_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_MinVal = "AllVariables.Tunes.AnalogSensors.10_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_10_TFiltr = "AllVariables.Tunes.AnalogSensors.10_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_LongType = "AllVariables.Tunes.AnalogSensors.11_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_Type = "AllVariables.Tunes.AnalogSensors.11_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_tn = "AllVariables.Tunes.AnalogSensors.11_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_tv = "AllVariables.Tunes.AnalogSensors.11_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_Hv = "AllVariables.Tunes.AnalogSensors.11_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_WesImp = "AllVariables.Tunes.AnalogSensors.11_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_MaxVal = "AllVariables.Tunes.AnalogSensors.11_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_MinVal = "AllVariables.Tunes.AnalogSensors.11_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_11_TFiltr = "AllVariables.Tunes.AnalogSensors.11_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_LongType = "AllVariables.Tunes.AnalogSensors.12_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_Type = "AllVariables.Tunes.AnalogSensors.12_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_tn = "AllVariables.Tunes.AnalogSensors.12_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_tv = "AllVariables.Tunes.AnalogSensors.12_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_Hv = "AllVariables.Tunes.AnalogSensors.12_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_WesImp = "AllVariables.Tunes.AnalogSensors.12_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_MaxVal = "AllVariables.Tunes.AnalogSensors.12_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_MinVal = "AllVariables.Tunes.AnalogSensors.12_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_12_TFiltr = "AllVariables.Tunes.AnalogSensors.12_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_LongType = "AllVariables.Tunes.AnalogSensors.13_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_Type = "AllVariables.Tunes.AnalogSensors.13_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_tn = "AllVariables.Tunes.AnalogSensors.13_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_tv = "AllVariables.Tunes.AnalogSensors.13_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_Hv = "AllVariables.Tunes.AnalogSensors.13_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_WesImp = "AllVariables.Tunes.AnalogSensors.13_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_MaxVal = "AllVariables.Tunes.AnalogSensors.13_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_MinVal = "AllVariables.Tunes.AnalogSensors.13_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_13_TFiltr = "AllVariables.Tunes.AnalogSensors.13_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_LongType = "AllVariables.Tunes.AnalogSensors.14_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_Type = "AllVariables.Tunes.AnalogSensors.14_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_tn = "AllVariables.Tunes.AnalogSensors.14_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_tv = "AllVariables.Tunes.AnalogSensors.14_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_Hv = "AllVariables.Tunes.AnalogSensors.14_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_WesImp = "AllVariables.Tunes.AnalogSensors.14_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_MaxVal = "AllVariables.Tunes.AnalogSensors.14_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_MinVal = "AllVariables.Tunes.AnalogSensors.14_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_14_TFiltr = "AllVariables.Tunes.AnalogSensors.14_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_LongType = "AllVariables.Tunes.AnalogSensors.15_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_Type = "AllVariables.Tunes.AnalogSensors.15_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_tn = "AllVariables.Tunes.AnalogSensors.15_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_tv = "AllVariables.Tunes.AnalogSensors.15_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_Hv = "AllVariables.Tunes.AnalogSensors.15_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_WesImp = "AllVariables.Tunes.AnalogSensors.15_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_MaxVal = "AllVariables.Tunes.AnalogSensors.15_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_MinVal = "AllVariables.Tunes.AnalogSensors.15_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_15_TFiltr = "AllVariables.Tunes.AnalogSensors.15_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_LongType = "AllVariables.Tunes.AnalogSensors.16_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_Type = "AllVariables.Tunes.AnalogSensors.16_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_tn = "AllVariables.Tunes.AnalogSensors.16_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_tv = "AllVariables.Tunes.AnalogSensors.16_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_Hv = "AllVariables.Tunes.AnalogSensors.16_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_WesImp = "AllVariables.Tunes.AnalogSensors.16_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_MaxVal = "AllVariables.Tunes.AnalogSensors.16_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_MinVal = "AllVariables.Tunes.AnalogSensors.16_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_16_TFiltr = "AllVariables.Tunes.AnalogSensors.16_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_LongType = "AllVariables.Tunes.AnalogSensors.17_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_Type = "AllVariables.Tunes.AnalogSensors.17_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_tn = "AllVariables.Tunes.AnalogSensors.17_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_tv = "AllVariables.Tunes.AnalogSensors.17_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_Hv = "AllVariables.Tunes.AnalogSensors.17_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_WesImp = "AllVariables.Tunes.AnalogSensors.17_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_MaxVal = "AllVariables.Tunes.AnalogSensors.17_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_MinVal = "AllVariables.Tunes.AnalogSensors.17_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_17_TFiltr = "AllVariables.Tunes.AnalogSensors.17_TFiltr";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_LongType = "AllVariables.Tunes.AnalogSensors.18_LongType";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_Type = "AllVariables.Tunes.AnalogSensors.18_Type";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_tn = "AllVariables.Tunes.AnalogSensors.18_tn";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_tv = "AllVariables.Tunes.AnalogSensors.18_tv";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_Hv = "AllVariables.Tunes.AnalogSensors.18_Hv";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_WesImp = "AllVariables.Tunes.AnalogSensors.18_WesImp";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_MaxVal = "AllVariables.Tunes.AnalogSensors.18_MaxVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_MinVal = "AllVariables.Tunes.AnalogSensors.18_MinVal";
+        public const string KindAllVariables_Tunes_AnalogSensors_18_TFiltr = "AllVariables.Tunes.AnalogSensors.18_TFiltr";
+
+
+
+        /// <summary>
+        /// Regulators: the same four codes as SostReg, each with fifteen fields: Type, Param,
+        /// NomerKont, NomerKontDp, DpNZ, InvLogic, GraphikSwitch, Tout and ExtTune1 to ExtTune7.
+        /// That gives 4 × 15 = 60 entries. Unlike AnalogSensors, the regulator code and the field
+        /// are separate segments joined by a dot.
+        /// </summary>
+        public const string KindAllVariables_Tunes_Regulators_PWhL_Type = "AllVariables.Tunes.Regulators.PWhL.Type";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_Param = "AllVariables.Tunes.Regulators.PWhL.Param";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_NomerKont = "AllVariables.Tunes.Regulators.PWhL.NomerKont";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_NomerKontDp = "AllVariables.Tunes.Regulators.PWhL.NomerKontDp";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_DpNZ = "AllVariables.Tunes.Regulators.PWhL.DpNZ";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_InvLogic = "AllVariables.Tunes.Regulators.PWhL.InvLogic";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_GraphikSwitch = "AllVariables.Tunes.Regulators.PWhL.GraphikSwitch";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_Tout = "AllVariables.Tunes.Regulators.PWhL.Tout";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_ExtTune1 = "AllVariables.Tunes.Regulators.PWhL.ExtTune1";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_ExtTune2 = "AllVariables.Tunes.Regulators.PWhL.ExtTune2";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_ExtTune3 = "AllVariables.Tunes.Regulators.PWhL.ExtTune3";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_ExtTune4 = "AllVariables.Tunes.Regulators.PWhL.ExtTune4";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_ExtTune5 = "AllVariables.Tunes.Regulators.PWhL.ExtTune5";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_ExtTune6 = "AllVariables.Tunes.Regulators.PWhL.ExtTune6";
+        public const string KindAllVariables_Tunes_Regulators_PWhL_ExtTune7 = "AllVariables.Tunes.Regulators.PWhL.ExtTune7";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_Type = "AllVariables.Tunes.Regulators.PWgrL.Type";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_Param = "AllVariables.Tunes.Regulators.PWgrL.Param";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_NomerKont = "AllVariables.Tunes.Regulators.PWgrL.NomerKont";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_NomerKontDp = "AllVariables.Tunes.Regulators.PWgrL.NomerKontDp";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_DpNZ = "AllVariables.Tunes.Regulators.PWgrL.DpNZ";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_InvLogic = "AllVariables.Tunes.Regulators.PWgrL.InvLogic";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_GraphikSwitch = "AllVariables.Tunes.Regulators.PWgrL.GraphikSwitch";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_Tout = "AllVariables.Tunes.Regulators.PWgrL.Tout";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_ExtTune1 = "AllVariables.Tunes.Regulators.PWgrL.ExtTune1";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_ExtTune2 = "AllVariables.Tunes.Regulators.PWgrL.ExtTune2";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_ExtTune3 = "AllVariables.Tunes.Regulators.PWgrL.ExtTune3";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_ExtTune4 = "AllVariables.Tunes.Regulators.PWgrL.ExtTune4";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_ExtTune5 = "AllVariables.Tunes.Regulators.PWgrL.ExtTune5";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_ExtTune6 = "AllVariables.Tunes.Regulators.PWgrL.ExtTune6";
+        public const string KindAllVariables_Tunes_Regulators_PWgrL_ExtTune7 = "AllVariables.Tunes.Regulators.PWgrL.ExtTune7";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_Type = "AllVariables.Tunes.Regulators.PWpsL.Type";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_Param = "AllVariables.Tunes.Regulators.PWpsL.Param";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_NomerKont = "AllVariables.Tunes.Regulators.PWpsL.NomerKont";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_NomerKontDp = "AllVariables.Tunes.Regulators.PWpsL.NomerKontDp";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_DpNZ = "AllVariables.Tunes.Regulators.PWpsL.DpNZ";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_InvLogic = "AllVariables.Tunes.Regulators.PWpsL.InvLogic";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_GraphikSwitch = "AllVariables.Tunes.Regulators.PWpsL.GraphikSwitch";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_Tout = "AllVariables.Tunes.Regulators.PWpsL.Tout";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_ExtTune1 = "AllVariables.Tunes.Regulators.PWpsL.ExtTune1";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_ExtTune2 = "AllVariables.Tunes.Regulators.PWpsL.ExtTune2";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_ExtTune3 = "AllVariables.Tunes.Regulators.PWpsL.ExtTune3";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_ExtTune4 = "AllVariables.Tunes.Regulators.PWpsL.ExtTune4";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_ExtTune5 = "AllVariables.Tunes.Regulators.PWpsL.ExtTune5";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_ExtTune6 = "AllVariables.Tunes.Regulators.PWpsL.ExtTune6";
+        public const string KindAllVariables_Tunes_Regulators_PWpsL_ExtTune7 = "AllVariables.Tunes.Regulators.PWpsL.ExtTune7";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_Type = "AllVariables.Tunes.Regulators.PWosL.Type";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_Param = "AllVariables.Tunes.Regulators.PWosL.Param";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_NomerKont = "AllVariables.Tunes.Regulators.PWosL.NomerKont";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_NomerKontDp = "AllVariables.Tunes.Regulators.PWosL.NomerKontDp";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_DpNZ = "AllVariables.Tunes.Regulators.PWosL.DpNZ";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_InvLogic = "AllVariables.Tunes.Regulators.PWosL.InvLogic";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_GraphikSwitch = "AllVariables.Tunes.Regulators.PWosL.GraphikSwitch";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_Tout = "AllVariables.Tunes.Regulators.PWosL.Tout";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_ExtTune1 = "AllVariables.Tunes.Regulators.PWosL.ExtTune1";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_ExtTune2 = "AllVariables.Tunes.Regulators.PWosL.ExtTune2";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_ExtTune3 = "AllVariables.Tunes.Regulators.PWosL.ExtTune3";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_ExtTune4 = "AllVariables.Tunes.Regulators.PWosL.ExtTune4";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_ExtTune5 = "AllVariables.Tunes.Regulators.PWosL.ExtTune5";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_ExtTune6 = "AllVariables.Tunes.Regulators.PWosL.ExtTune6";
+        public const string KindAllVariables_Tunes_Regulators_PWosL_ExtTune7 = "AllVariables.Tunes.Regulators.PWosL.ExtTune7";
+
+        /// <summary>
+        /// SensorDp: each sensor code has a NomerKont and a DpNZ pair. The code and the field are
+        /// joined by two underscores inside one segment ("H1n__NomerKont"), and the constant names
+        /// keep that doubled underscore. Every code listed here also appears as an alarm or status
+        /// entry in AvarPredSit.
+        /// </summary>
+        public const string KindAllVariables_Tunes_SensorDp_H1n__NomerKont = "AllVariables.Tunes.SensorDp.H1n__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_H1n__DpNZ = "AllVariables.Tunes.SensorDp.H1n__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_H2n__NomerKont = "AllVariables.Tunes.SensorDp.H2n__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_H2n__DpNZ = "AllVariables.Tunes.SensorDp.H2n__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_H1w__NomerKont = "AllVariables.Tunes.SensorDp.H1w__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_H1w__DpNZ = "AllVariables.Tunes.SensorDp.H1w__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_H2w__NomerKont = "AllVariables.Tunes.SensorDp.H2w__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_H2w__DpNZ = "AllVariables.Tunes.SensorDp.H2w__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_Hgt1n__NomerKont = "AllVariables.Tunes.SensorDp.Hgt1n__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_Hgt1n__DpNZ = "AllVariables.Tunes.SensorDp.Hgt1n__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_Hgt2n__NomerKont = "AllVariables.Tunes.SensorDp.Hgt2n__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_Hgt2n__DpNZ = "AllVariables.Tunes.SensorDp.Hgt2n__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_PogarK__NomerKont = "AllVariables.Tunes.SensorDp.PogarK__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_PogarK__DpNZ = "AllVariables.Tunes.SensorDp.PogarK__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_Sens0_4__NomerKont = "AllVariables.Tunes.SensorDp.Sens0_4__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_Sens0_4__DpNZ = "AllVariables.Tunes.SensorDp.Sens0_4__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_OnnDoor__NomerKont = "AllVariables.Tunes.SensorDp.OnnDoor__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_OnnDoor__DpNZ = "AllVariables.Tunes.SensorDp.OnnDoor__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_TKG_Open__NomerKont = "AllVariables.Tunes.SensorDp.TKG_Open__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_TKG_Open__DpNZ = "AllVariables.Tunes.SensorDp.TKG_Open__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_GTK_Open__NomerKont = "AllVariables.Tunes.SensorDp.GTK_Open__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_GTK_Open__DpNZ = "AllVariables.Tunes.SensorDp.GTK_Open__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_Pgmax__NomerKont = "AllVariables.Tunes.SensorDp.Pgmax__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_Pgmax__DpNZ = "AllVariables.Tunes.SensorDp.Pgmax__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_Pgmin__NomerKont = "AllVariables.Tunes.SensorDp.Pgmin__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_Pgmin__DpNZ = "AllVariables.Tunes.SensorDp.Pgmin__DpNZ";
+        public const string KindAllVariables_Tunes_SensorDp_WWOnn__NomerKont = "AllVariables.Tunes.SensorDp.WWOnn__NomerKont";
+        public const string KindAllVariables_Tunes_SensorDp_WWOnn__DpNZ = "AllVariables.Tunes.SensorDp.WWOnn__DpNZ";
+        
+        /// <summary>
+        /// GraphikSwitch appears both here at system level and once per regulator above. The paths
+        /// differ, so they are separate items.
+        /// </summary>
+        public const string KindAllVariables_Tunes_System_GraphikSwitch = "AllVariables.Tunes.System.GraphikSwitch";
+        public const string KindAllVariables_Tunes_System_BakiAccum = "AllVariables.Tunes.System.BakiAccum";
+
+        /// <summary>
+        /// IM has three numbered items, 1 to 3.
+        /// </summary>
+        public const string KindAllVariables_Tunes_IM_1 = "AllVariables.Tunes.IM.1";
+        public const string KindAllVariables_Tunes_IM_2 = "AllVariables.Tunes.IM.2";
+        public const string KindAllVariables_Tunes_IM_3 = "AllVariables.Tunes.IM.3";
+
+        /// <summary>
+        /// Ustavki has items numbered 1 to 52 with no gaps.
+        /// </summary>
+        public const string KindAllVariables_Tunes_Ustavki_1 = "AllVariables.Tunes.Ustavki.1";
+        public const string KindAllVariables_Tunes_Ustavki_2 = "AllVariables.Tunes.Ustavki.2";
+        public const string KindAllVariables_Tunes_Ustavki_3 = "AllVariables.Tunes.Ustavki.3";
+        public const string KindAllVariables_Tunes_Ustavki_4 = "AllVariables.Tunes.Ustavki.4";
+        public const string KindAllVariables_Tunes_Ustavki_5 = "AllVariables.Tunes.Ustavki.5";
+        public const string KindAllVariables_Tunes_Ustavki_6 = "AllVariables.Tunes.Ustavki.6";
+        public const string KindAllVariables_Tunes_Ustavki_7 = "AllVariables.Tunes.Ustavki.7";
+        public const string KindAllVariables_Tunes_Ustavki_8 = "AllVariables.Tunes.Ustavki.8";
+        public const string KindAllVariables_Tunes_Ustavki_9 = "AllVariables.Tunes.Ustavki.9";
+        public const string KindAllVariables_Tunes_Ustavki_10 = "AllVariables.Tunes.Ustavki.10";
+        public const string KindAllVariables_Tunes_Ustavki_11 = "AllVariables.Tunes.Ustavki.11";
+        public const string KindAllVariables_Tunes_Ustavki_12 = "AllVariables.Tunes.Ustavki.12";
+        public const string KindAllVariables_Tunes_Ustavki_13 = "AllVariables.Tunes.Ustavki.13";
+        public const string KindAllVariables_Tunes_Ustavki_14 = "AllVariables.Tunes.Ustavki.14";
+        public const string KindAllVariables_Tunes_Ustavki_15 = "AllVariables.Tunes.Ustavki.15";
+        public const string KindAllVariables_Tunes_Ustavki_16 = "AllVariables.Tunes.Ustavki.16";
+        public const string KindAllVariables_Tunes_Ustavki_17 = "AllVariables.Tunes.Ustavki.17";
+        public const string KindAllVariables_Tunes_Ustavki_18 = "AllVariables.Tunes.Ustavki.18";
+        public const string KindAllVariables_Tunes_Ustavki_19 = "AllVariables.Tunes.Ustavki.19";
+        public const string KindAllVariables_Tunes_Ustavki_20 = "AllVariables.Tunes.Ustavki.20";
+        public const string KindAllVariables_Tunes_Ustavki_21 = "AllVariables.Tunes.Ustavki.21";
+        public const string KindAllVariables_Tunes_Ustavki_22 = "AllVariables.Tunes.Ustavki.22";
+        public const string KindAllVariables_Tunes_Ustavki_23 = "AllVariables.Tunes.Ustavki.23";
+        public const string KindAllVariables_Tunes_Ustavki_24 = "AllVariables.Tunes.Ustavki.24";
+        public const string KindAllVariables_Tunes_Ustavki_25 = "AllVariables.Tunes.Ustavki.25";
+        public const string KindAllVariables_Tunes_Ustavki_26 = "AllVariables.Tunes.Ustavki.26";
+        public const string KindAllVariables_Tunes_Ustavki_27 = "AllVariables.Tunes.Ustavki.27";
+        public const string KindAllVariables_Tunes_Ustavki_28 = "AllVariables.Tunes.Ustavki.28";
+        public const string KindAllVariables_Tunes_Ustavki_29 = "AllVariables.Tunes.Ustavki.29";
+        public const string KindAllVariables_Tunes_Ustavki_30 = "AllVariables.Tunes.Ustavki.30";
+        public const string KindAllVariables_Tunes_Ustavki_31 = "AllVariables.Tunes.Ustavki.31";
+        public const string KindAllVariables_Tunes_Ustavki_32 = "AllVariables.Tunes.Ustavki.32";
+        public const string KindAllVariables_Tunes_Ustavki_33 = "AllVariables.Tunes.Ustavki.33";
+        public const string KindAllVariables_Tunes_Ustavki_34 = "AllVariables.Tunes.Ustavki.34";
+        public const string KindAllVariables_Tunes_Ustavki_35 = "AllVariables.Tunes.Ustavki.35";
+        public const string KindAllVariables_Tunes_Ustavki_36 = "AllVariables.Tunes.Ustavki.36";
+        public const string KindAllVariables_Tunes_Ustavki_37 = "AllVariables.Tunes.Ustavki.37";
+        public const string KindAllVariables_Tunes_Ustavki_38 = "AllVariables.Tunes.Ustavki.38";
+        public const string KindAllVariables_Tunes_Ustavki_39 = "AllVariables.Tunes.Ustavki.39";
+        public const string KindAllVariables_Tunes_Ustavki_40 = "AllVariables.Tunes.Ustavki.40";
+        public const string KindAllVariables_Tunes_Ustavki_41 = "AllVariables.Tunes.Ustavki.41";
+        public const string KindAllVariables_Tunes_Ustavki_42 = "AllVariables.Tunes.Ustavki.42";
+        public const string KindAllVariables_Tunes_Ustavki_43 = "AllVariables.Tunes.Ustavki.43";
+        public const string KindAllVariables_Tunes_Ustavki_44 = "AllVariables.Tunes.Ustavki.44";
+        public const string KindAllVariables_Tunes_Ustavki_45 = "AllVariables.Tunes.Ustavki.45";
+        public const string KindAllVariables_Tunes_Ustavki_46 = "AllVariables.Tunes.Ustavki.46";
+        public const string KindAllVariables_Tunes_Ustavki_47 = "AllVariables.Tunes.Ustavki.47";
+        public const string KindAllVariables_Tunes_Ustavki_48 = "AllVariables.Tunes.Ustavki.48";
+        public const string KindAllVariables_Tunes_Ustavki_49 = "AllVariables.Tunes.Ustavki.49";
+        public const string KindAllVariables_Tunes_Ustavki_50 = "AllVariables.Tunes.Ustavki.50";
+        public const string KindAllVariables_Tunes_Ustavki_51 = "AllVariables.Tunes.Ustavki.51";
+        public const string KindAllVariables_Tunes_Ustavki_52 = "AllVariables.Tunes.Ustavki.52";
+
+
+        /// <summary>
+        /// BazaConst: thirteen named constants. The first five follow the "t" plus Nasos kind
+        /// pattern, matching the Nasos kinds used in AvarPredSit and SostIM.
+        /// </summary>
+        public const string KindAllVariables_Tunes_BazaConst_tNasosXw = "AllVariables.Tunes.BazaConst.tNasosXw";
+        public const string KindAllVariables_Tunes_BazaConst_tNasosSw = "AllVariables.Tunes.BazaConst.tNasosSw";
+        public const string KindAllVariables_Tunes_BazaConst_tNasosRc = "AllVariables.Tunes.BazaConst.tNasosRc";
+        public const string KindAllVariables_Tunes_BazaConst_tNasosGWS = "AllVariables.Tunes.BazaConst.tNasosGWS";
+        public const string KindAllVariables_Tunes_BazaConst_tNasosGt = "AllVariables.Tunes.BazaConst.tNasosGt";
+        public const string KindAllVariables_Tunes_BazaConst_twkW = "AllVariables.Tunes.BazaConst.twkW";
+        public const string KindAllVariables_Tunes_BazaConst_tOnnTK = "AllVariables.Tunes.BazaConst.tOnnTK";
+        public const string KindAllVariables_Tunes_BazaConst_tWgr = "AllVariables.Tunes.BazaConst.tWgr";
+        public const string KindAllVariables_Tunes_BazaConst_tWgrWeit = "AllVariables.Tunes.BazaConst.tWgrWeit";
+        public const string KindAllVariables_Tunes_BazaConst_tWeitR = "AllVariables.Tunes.BazaConst.tWeitR";
+        public const string KindAllVariables_Tunes_BazaConst_tAwHw = "AllVariables.Tunes.BazaConst.tAwHw";
+        public const string KindAllVariables_Tunes_BazaConst_tPrs = "AllVariables.Tunes.BazaConst.tPrs";
+        public const string KindAllVariables_Tunes_BazaConst_tUstWk = "AllVariables.Tunes.BazaConst.tUstWk";
+
+        /// <summary>
+        /// TempGraphiks has a single numbered entry, 1. It holds a Param item and items 1 to 8,
+        /// each nested one segment deeper than the entry number.
+        /// </summary>
+        public const string KindAllVariables_Tunes_TempGraphiks_1_Param = "AllVariables.Tunes.TempGraphiks.1.Param";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_1 = "AllVariables.Tunes.TempGraphiks.1.1";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_2 = "AllVariables.Tunes.TempGraphiks.1.2";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_3 = "AllVariables.Tunes.TempGraphiks.1.3";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_4 = "AllVariables.Tunes.TempGraphiks.1.4";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_5 = "AllVariables.Tunes.TempGraphiks.1.5";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_6 = "AllVariables.Tunes.TempGraphiks.1.6";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_7 = "AllVariables.Tunes.TempGraphiks.1.7";
+        public const string KindAllVariables_Tunes_TempGraphiks_1_8 = "AllVariables.Tunes.TempGraphiks.1.8";
+
+
+        /// <summary>
+        /// The word "Nasoses" appears twice in these paths, and the constant names repeat it as
+        /// well. Entries 1 to 5 each have three fields: Purpose, DpNZ and Num. The count of five
+        /// matches the OnnNasos items.
+        /// </summary>
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_1_Purpose = "AllVariables.Tunes.Nasoses.Nasoses.1.Purpose";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_1_DpNZ = "AllVariables.Tunes.Nasoses.Nasoses.1.DpNZ";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_1_Num = "AllVariables.Tunes.Nasoses.Nasoses.1.Num";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_2_Purpose = "AllVariables.Tunes.Nasoses.Nasoses.2.Purpose";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_2_DpNZ = "AllVariables.Tunes.Nasoses.Nasoses.2.DpNZ";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_2_Num = "AllVariables.Tunes.Nasoses.Nasoses.2.Num";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_3_Purpose = "AllVariables.Tunes.Nasoses.Nasoses.3.Purpose";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_3_DpNZ = "AllVariables.Tunes.Nasoses.Nasoses.3.DpNZ";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_3_Num = "AllVariables.Tunes.Nasoses.Nasoses.3.Num";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_4_Purpose = "AllVariables.Tunes.Nasoses.Nasoses.4.Purpose";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_4_DpNZ = "AllVariables.Tunes.Nasoses.Nasoses.4.DpNZ";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_4_Num = "AllVariables.Tunes.Nasoses.Nasoses.4.Num";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_5_Purpose = "AllVariables.Tunes.Nasoses.Nasoses.5.Purpose";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_5_DpNZ = "AllVariables.Tunes.Nasoses.Nasoses.5.DpNZ";
+        public const string KindAllVariables_Tunes_Nasoses_Nasoses_5_Num = "AllVariables.Tunes.Nasoses.Nasoses.5.Num";
+
+
+        /// <summary>
+        /// SOST_KOTL has entries numbered 1 to 16, each with a NetOnn and a Type item. The
+        /// underscore in "SOST_KOTL" belongs to the segment name and is not a dot-replacement, so
+        /// the constant name alone cannot tell it apart from a separator.
+        /// </summary>
+        public const string KindAllVariables_Tunes_SOST_KOTL_1_NetOnn = "AllVariables.Tunes.SOST_KOTL.1.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_1_Type = "AllVariables.Tunes.SOST_KOTL.1.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_2_NetOnn = "AllVariables.Tunes.SOST_KOTL.2.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_2_Type = "AllVariables.Tunes.SOST_KOTL.2.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_3_NetOnn = "AllVariables.Tunes.SOST_KOTL.3.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_3_Type = "AllVariables.Tunes.SOST_KOTL.3.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_4_NetOnn = "AllVariables.Tunes.SOST_KOTL.4.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_4_Type = "AllVariables.Tunes.SOST_KOTL.4.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_5_NetOnn = "AllVariables.Tunes.SOST_KOTL.5.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_5_Type = "AllVariables.Tunes.SOST_KOTL.5.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_6_NetOnn = "AllVariables.Tunes.SOST_KOTL.6.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_6_Type = "AllVariables.Tunes.SOST_KOTL.6.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_7_NetOnn = "AllVariables.Tunes.SOST_KOTL.7.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_7_Type = "AllVariables.Tunes.SOST_KOTL.7.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_8_NetOnn = "AllVariables.Tunes.SOST_KOTL.8.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_8_Type = "AllVariables.Tunes.SOST_KOTL.8.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_9_NetOnn = "AllVariables.Tunes.SOST_KOTL.9.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_9_Type = "AllVariables.Tunes.SOST_KOTL.9.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_10_NetOnn = "AllVariables.Tunes.SOST_KOTL.10.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_10_Type = "AllVariables.Tunes.SOST_KOTL.10.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_11_NetOnn = "AllVariables.Tunes.SOST_KOTL.11.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_11_Type = "AllVariables.Tunes.SOST_KOTL.11.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_12_NetOnn = "AllVariables.Tunes.SOST_KOTL.12.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_12_Type = "AllVariables.Tunes.SOST_KOTL.12.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_13_NetOnn = "AllVariables.Tunes.SOST_KOTL.13.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_13_Type = "AllVariables.Tunes.SOST_KOTL.13.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_14_NetOnn = "AllVariables.Tunes.SOST_KOTL.14.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_14_Type = "AllVariables.Tunes.SOST_KOTL.14.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_15_NetOnn = "AllVariables.Tunes.SOST_KOTL.15.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_15_Type = "AllVariables.Tunes.SOST_KOTL.15.Type";
+        public const string KindAllVariables_Tunes_SOST_KOTL_16_NetOnn = "AllVariables.Tunes.SOST_KOTL.16.NetOnn";
+        public const string KindAllVariables_Tunes_SOST_KOTL_16_Type = "AllVariables.Tunes.SOST_KOTL.16.Type";
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+
+namespace Torleria.OPC.Server.Mitetro.SK314
+{
+    /// <summary>
+    /// This is a typed ArrayList of Modbus commands, with range-checked GetAt.
+    /// </summary>
+    class ModbusCommandArray
+    {
+        private ArrayList _Array = new ArrayList();
+        public ModbusCommandArray()
+        {
+        }
+        ~ModbusCommandArray()
+        {
+        }
+
+        public void Add(ModbusCommand attr)
+        {
+            _Array.Add(attr);
+        }
+
+        public ModbusCommand GetAt(int pos)
+        {
+            if (pos >= _Array.Count || pos < 0)
+                throw new ArgumentOutOfRangeException("Индекс элемента за пределами размера массива!");
+            return ((ModbusCommand)_Array[pos]);
+        }
+
+        public int GetCount()
+        {
+            return (_Array.Count);
+        }
+
+        public void Remove(ModbusCommand d)
+        {
+            _Array.Remove(d);
+        }
+        public void Clear()
+        {
+            _Array.Clear();
+        }
+    }
+}

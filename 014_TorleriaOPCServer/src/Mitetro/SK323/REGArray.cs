@@ -1,0 +1,31 @@
+using AlvaVio.MasterOpc.Common;
+
+namespace Torleria.OPC.Server.Mitetro.SK323
+{
+	/// <summary>
+	/// Holds 50 regulator records created up front; Clear resets each one and the used count but
+	/// never drops them.
+	/// </summary>
+	internal class REGArray
+	{
+		public IServices _Services;
+		public int _UsedParamsCnt;
+		public REG[] _Regs = new REG[50];
+
+		public REGArray(IServices Services)
+		{
+			_Services = Services;
+			for(int i=0; i<_Regs.GetLength(0); i++)
+				_Regs[i] = new REG(_Services);
+
+			Clear();
+		}
+
+		public void Clear()
+		{
+			_UsedParamsCnt = 0;
+			for(int i=0; i<_Regs.GetLength(0); i++)
+				_Regs[i].Clear();
+		}
+	}
+}
