@@ -11,9 +11,9 @@ namespace DescriptionGenerator
             string dir = "";
 
             dir = System.Windows.Forms.Application.ExecutablePath;
-            // Cuts the file name off the executable path; without a backslash the whole path is
+            // Cuts the file name off the executable path; without a separator the whole path is
             // kept.
-            int index = dir.LastIndexOf("\\");
+            int index = dir.LastIndexOf(Path.DirectorySeparatorChar);
 	        if (index != -1)
 	        {
 		        dir = dir.Substring(0, index);
@@ -22,25 +22,25 @@ namespace DescriptionGenerator
             // to build the description; a missing file is not an error for File.Delete.
             try
             {
-                File.Delete(dir + "\\Description.str");
+                File.Delete(Path.Combine(dir, "Description.str"));
             }
             catch (Exception)
             {
             }
             try
             {
-                File.Delete(dir + "\\DescriptionAddGroups.str");
+                File.Delete(Path.Combine(dir, "DescriptionAddGroups.str"));
             }
             catch (Exception)
             {
             }
 
             Torleria.OPC.Server.DescriptionGenerator doc = new Torleria.OPC.Server.DescriptionGenerator(dir);
-            string str = doc.CreateDescription();
+            string str = doc.Description;
  
             StreamWriter sw;
             // Overwrites any existing Description.xml.
-            sw = new StreamWriter(dir + "\\Description.xml");
+            sw = new StreamWriter(Path.Combine(dir, "Description.xml"));
 	        if (sw != null)
 	        {
 	            sw.Write(str);

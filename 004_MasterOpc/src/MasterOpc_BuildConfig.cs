@@ -33,6 +33,13 @@ namespace MasterOpc
 
 
     }
+    /// <summary>
+    /// Defaults that the service reads from Guides.crp at start.
+    /// </summary>
+    public class MasterOpc_BuildConfig_Defaults
+    {
+        public static bool IsEnableLogging = false;
+    }
     public enum Guard_Level
     {
         /// <summary>

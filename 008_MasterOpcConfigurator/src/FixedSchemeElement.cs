@@ -277,7 +277,7 @@ namespace MasterOpc.Configurator
 		{
 			// Lefts are wrappers with no source any more and are removed; Rights are new sources,
 			// each wrapped under the same parent.
-			Synchronizer.SynchroResults res=Synchronizer.Synchronize(items, source, new Functors.IsEqualFunctor(IsEqualElements));
+			Synchronizer.SynchroResults res=Synchronizer.Synchronize(items, source, new FenlaVio.Library.Functors.IsEqualFunctor(IsEqualElements));
 			foreach(FixedSchemeElement element in (object[])res.Lefts)
 				{
 					items.Remove(element);

@@ -10,7 +10,7 @@ namespace MasterOpc.Configurator
   /// an item path; it has no children, no persisted form and no properties of its own.
   /// </summary>
   [TypeConverterAttribute(typeof (SchemeElementConverter))]
-  public class RuntimePropertySchemeElement : ISchemeElement
+  public class RuntimePropertySchemeElement : ISchemeElement, ISchemeElementData, ISchemeTreeElement, ISchemeElementServices
   {
     /// <summary>
     /// Only keeps the references; the parent is not told about this element, so it never appears in

@@ -12,7 +12,7 @@ namespace MasterOpc.Configurator
   /// built-in ones, and its tree name is kept unique among its siblings.
   /// </summary>
   [TypeConverter(typeof (SchemeElementConverter))]
-  public class SchemeElement : ISchemeElement, IChangeTickable
+  public class SchemeElement : ISchemeElement, ISchemeElementData, ISchemeTreeElement, ISchemeElementServices, IChangeTickable
   {
     /// <summary>
     /// Starts dirty so the first read of AllProperties builds the list.

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms.Design;
 using System.Collections;
 using System.Drawing.Design;
+using FenlaVio.Library;
 
 namespace MasterOpc.Configurator
 {

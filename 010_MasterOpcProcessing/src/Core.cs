@@ -9,10 +9,8 @@ using AlvaVio.MasterOpc.Common;
 using FenlaVio.Library.Xml;
 using FenlaVio.Library;
 using FenlaVio.Library.Functors;
-using FenlaVio.Opc.Interfaces;
 
 using MasterOpc.Configurator;
-using MasterOpc.InternalInterfaces;
 
 namespace MasterOpc.Processing
 {
@@ -333,10 +331,37 @@ namespace MasterOpc.Processing
         {
             if (this.form == null || this.form.IsDisposed)
             {
-                form = NewForm(serverLocker);
-                this.form.Show();
+                iamLoad = true;
+                try
+                {
+                    form = NewForm(serverLocker);
+                    this.form.Show();
+                }
+                finally
+                {
+                    iamLoad = false;
+                }
             }
             form.BringToFront();
+        }
+
+        private bool iamLoad = false;
+        /// <summary>
+        /// True while the window is being made and the project loaded.
+        /// </summary>
+        public bool IAMLOAD
+        {
+            get { return iamLoad; }
+        }
+
+        public Form GetMainForm()
+        {
+            return this.form;
+        }
+
+        public void StopAllProcesses()
+        {
+            this.Processing.StopDriver();
         }
 
 
@@ -1025,8 +1050,7 @@ namespace MasterOpc.Processing
         }
 
         /// <summary>
-        /// The cast is to LoggerMessage, while the frames buffer holds the LoggerFrame entries
-        /// added by AddFrame. An empty buffer returns DateTime ticks 0.
+        /// An empty buffer returns DateTime ticks 0.
         /// </summary>
         public System.DateTime FrameAddedLastTick
         {
@@ -1034,7 +1058,7 @@ namespace MasterOpc.Processing
             {
                 if (_frames.Count == 0)
                     return new DateTime(0);
-                return ((FenlaVio.OpcServer.LoggerMessage)ArrayHlp.LastElement(_frames)).Time;
+                return ((FenlaVio.OpcServer.LoggerFrame)ArrayHlp.LastElement(_frames)).Time;
             }
         }
 

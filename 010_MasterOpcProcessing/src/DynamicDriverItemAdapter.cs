@@ -91,7 +91,7 @@ namespace MasterOpc.Processing
 			{
 				Hashtable dynamicElements;
 				driverElements = 
-					DriverStructurer.BuildDriverItems(schemeElement, driverElement, processingItems, out dynamicElements);
+					DriverStructurer.BuildDriverItems(schemeElement, (IDriverElement)driverElement, processingItems, out dynamicElements);
 				
 				// The timer time is stored rather than the ChangeTick, so a rebuild happens again
 				// only once ChangeTick passes that time.

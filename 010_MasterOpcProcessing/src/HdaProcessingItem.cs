@@ -10,7 +10,6 @@ namespace MasterOpc.Processing
     using FenlaVio.Library.Win32;
     using FenlaVio.Opc.Hard;
     using FenlaVio.Opc.HDA;
-    using AlvaVio.Library;
 
     /// <summary>
     /// Server-side item for one scheme element. One instance serves live (DA) subscribers and

@@ -8,7 +8,6 @@ using AlvaVio.OPC;
 using FenlaVio.Library;
 using FenlaVio.Library.Win32;
 using System.Xml.Serialization;
-using FenlaVio.Working.Agregates;
 using FenlaVio.Opc.Hard;
 using MasterOpc.Engine;
 using FenlaVio.Opc.HDA;
@@ -17,7 +16,6 @@ using MasterOpc.Configurator;
 namespace MasterOpc.Processing
 {
     using FenlaVio.Library.Opc;
-    using Configurator.Schemer;
     using FenlaVio.OpcServer;
     using MasterOpc_Gui;
     using Alvavio.Opc;
@@ -95,7 +93,7 @@ namespace MasterOpc.Processing
         {
             DynamicDriverItemAdapter res = this.DynamicDriverItems.Find(element);
             return res == null
-                ? new FixedSchemeElementCollection(element)
+                ? new FixedSchemeElementCollection(element, new FixedPersistElement[0])
                 : res.Elements;
         }
         public ProcessingItems ProcessingItems
@@ -113,7 +111,7 @@ namespace MasterOpc.Processing
         public IHdaProcessingItem RegisterItem(IHdaClientItem client)
         {
             string fullName = client.Id;
-            ISchemeElement element = this.Root.GetChildByFullName(fullName);
+            ISchemeElement element = SchemeElementHlp.GetChildByFullName(this.Root, fullName);
             // The element may be null when the name is not found. It is still passed to AddOrFind,
             // where Hashtable rejects a null key.
             return this.ProcessingItems.AddOrFind(element);
@@ -121,11 +119,11 @@ namespace MasterOpc.Processing
 
         public IHdaRegisteredAggregates RegisterAggregates(IHdaClientItem client)
         {
-            ISchemeElement opcGroup = this.Root.GetChildByFullName(client.Id);
+            ISchemeElement opcGroup = SchemeElementHlp.GetChildByFullName(this.Root, client.Id);
             Hashtable aggregates = new Hashtable();
             foreach (ISchemeElement e in opcGroup.TreeElement.ChildElements)
             {
-                Property aggregate = e.Data.Properties.FindProperty("AggregateId");
+                Property aggregate = PropertiesHlp.FindProperty(e.Data.Properties, "AggregateId");
                 // Ключевое слово OPC - AggregateId
                 // если не не указан, то игнорируем переменную
                 // если такой переменной нет, то игнорируем
@@ -276,7 +274,7 @@ namespace MasterOpc.Processing
         FenlaVio.OpcServer.IProcessingItem FenlaVio.OpcServer.IProcessing.RegisterItem(IOpcItem item)
         {
             string fullName = item.GetFullName();
-            ISchemeElement element = this.Root.GetChildByFullName(fullName);
+            ISchemeElement element = SchemeElementHlp.GetChildByFullName(this.Root, fullName);
             HdaProcessingItem pi = this.ProcessingItems.AddOrFind(element);
             pi.AdviseItem(item);
             return pi;

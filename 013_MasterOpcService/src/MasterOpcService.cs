@@ -91,8 +91,7 @@ namespace MasterOpc.Service
 
         public string GetExePath()
         {
-            string modulePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            modulePath = modulePath.Substring(6, modulePath.Length - 6);
+            string modulePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             return modulePath;
         }
 
@@ -253,9 +252,8 @@ namespace MasterOpc.Service
         [MTAThread]
         static void Main(string[] args)
         {
-            var modulePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            modulePath = modulePath.Substring(6, modulePath.Length - 6);
-            var GuidesConfigNameFile = modulePath + "\\" + "Guides.crp";
+            var modulePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            var GuidesConfigNameFile = Path.Combine(modulePath, "Guides.crp");
             if (File.Exists(GuidesConfigNameFile))
             {
                 if (!LoadXmlDocument(GuidesConfigNameFile))
@@ -482,6 +480,8 @@ namespace MasterOpc.Service
             CoreLocker coreLocker;
             public GuiShower()
             {
+                coreLocker = new CoreLocker(false, "Gui shower");
+                coreLocker.Core.ShowGui();
             }
             ~GuiShower()
             {
@@ -626,10 +626,17 @@ namespace MasterOpc.Service
                 
                 TraceHlp.WriteArgs("before CoRegister");
                 var reg = new RegistrationServices();
+                try
+                {
                 reg.RegisterTypeForComClients(typeof(ServerLocker), ref MasterOpc_BuildConfig.Clsid_ServerLocker);
                 TraceHlp.WriteArgs("registered ServerLocker");
                 reg.RegisterTypeForComClients(typeof(GuiShower), ref MasterOpc_BuildConfig.Clsid_GuiShower);
                 TraceHlp.WriteArgs("registered GuiShower");
+                }
+                catch (Exception ex)
+                {
+                    TraceHlp.WriteException(ex);
+                }
                 ServerStarter.RegisterTypeForComClients();
                 TraceHlp.WriteArgs("OnRun. register finished");
                 isAsyncHda = false;
@@ -654,7 +661,14 @@ namespace MasterOpc.Service
                 while (isRun)
                 {
                     System.Windows.Forms.Application.DoEvents();
-                    MsgWaitForMultipleObjects(0, null, false, 300, QS_ALLEVENTS);
+                    try
+                    {
+                        MsgWaitForMultipleObjects(0, null, false, 300, QS_ALLEVENTS);
+                    }
+                    catch (DllNotFoundException)
+                    {
+                        Thread.Sleep(300);
+                    }
                     int dataServerPortCount = 0;
                     int historyServerPortCount = 0;
                     if (CoreLocker.RawCore != null)
@@ -711,12 +725,18 @@ namespace MasterOpc.Service
 
         private void OnRun1(bool isExe, bool isAsyncHda, bool isAsyncDa)
         {
-
+            try
+            {
             var reg = new RegistrationServices();
             reg.RegisterTypeForComClients(typeof(ServerLocker), ref MasterOpc_BuildConfig.Clsid_ServerLocker);
             TraceHlp.WriteArgs("registered ServerLocker");
             reg.RegisterTypeForComClients(typeof(GuiShower), ref MasterOpc_BuildConfig.Clsid_GuiShower);
             TraceHlp.WriteArgs("registered GuiShower");
+            }
+            catch (Exception ex)
+            {
+                TraceHlp.WriteException(ex);
+            }
             ServerStarter.RegisterTypeForComClients();
 
         }

@@ -25,9 +25,8 @@ namespace MasterOpc.Service
 			// This call is required by the Designer.
 			InitializeComponent();
             string GuidesConfigNameFile;
-            var modulePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            modulePath = modulePath.Substring(6, modulePath.Length - 6);
-            GuidesConfigNameFile = modulePath + "\\" + "Guides.crp";        
+            var modulePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            GuidesConfigNameFile = Path.Combine(modulePath, "Guides.crp");        
             if (! MasterOpcService.LoadXmlDocument(GuidesConfigNameFile))
             {
                 Logger.EnableLogging();

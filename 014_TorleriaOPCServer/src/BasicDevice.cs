@@ -26,7 +26,13 @@ namespace Torleria.OPC.Server
 			/// <summary>
 			/// Once set, the device is no longer polled.
 			/// </summary>
-			SKIP	= 2   // драйвер посчитал устройство неисправным и больше к нему не обращается
+			SKIP	= 2,  // драйвер посчитал устройство неисправным и больше к нему не обращается
+			// Имена того же состояния (устройство не ответило), под которыми его ставят устройства
+			ERROR		= SKIP,
+			COMM_ERR	= SKIP,
+			NOT_CONNECT	= SKIP,
+			SLEEP		= SKIP,
+			WAIT		= SKIP
 		}
 
 		// Внутренние переменные, описывающие состояние канала
@@ -222,7 +228,7 @@ namespace Torleria.OPC.Server
 				// A modem link whose session has dropped reports failure even if _connectionStatus
 				// still says connected, so the modem state takes precedence.
 				if (this._commPort != null &&
-					this._commPort._ConnectType == AlvaVio.MasterOpc.Common.CommPort.TConnectType.ModemConnect &&
+					this._commPort._ConnectType == CommPort.TConnectType.ModemConnect &&
 					this._commPort._ModemConnected == 0)
 				{
 					return new OpcValue((object)0, OpcQuality.CommFailure, DateTime.Now);
@@ -245,7 +251,7 @@ namespace Torleria.OPC.Server
 				if (this._commPort != null)
 				{
 					if (this.
-						_commPort._ConnectType == AlvaVio.MasterOpc.Common.CommPort.TConnectType.ModemConnect)
+						_commPort._ConnectType == CommPort.TConnectType.ModemConnect)
 					{
 						return new OpcValue((object)(this._object_connected), OpcQuality.Good, DateTime.Now);
 					}
@@ -266,7 +272,7 @@ namespace Torleria.OPC.Server
 				if (this._commPort != null)
 				{
 					if (this.
-						_commPort._ConnectType == AlvaVio.MasterOpc.Common.CommPort.TConnectType.ModemConnect)
+						_commPort._ConnectType == CommPort.TConnectType.ModemConnect)
 					{
 						// Quality is Good only while the modem session is up; otherwise the last
 						// flag is still returned, but with CommFailure.
@@ -294,7 +300,7 @@ namespace Torleria.OPC.Server
 				if (this._commPort != null)
 				{
 					if (this.
-						_commPort._ConnectType == AlvaVio.MasterOpc.Common.CommPort.TConnectType.ModemConnect)
+						_commPort._ConnectType == CommPort.TConnectType.ModemConnect)
 					{
 						// Same rule as Ready4Disconnect: the stored flag is returned, and its
 						// quality depends on whether the modem session is established.
@@ -685,7 +691,7 @@ namespace Torleria.OPC.Server
 					// If the modem session itself has dropped, a checksum message would be
 					// misleading, so it is suppressed and only 0 is returned.
 					if (this._commPort != null && 
-						this._commPort._ConnectType == AlvaVio.MasterOpc.Common.CommPort.TConnectType.ModemConnect &&  
+						this._commPort._ConnectType == CommPort.TConnectType.ModemConnect &&  
 						this._commPort._ModemConnected == (int)0)
 					{
 						Not_Ready = false;

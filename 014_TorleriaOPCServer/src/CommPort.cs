@@ -517,7 +517,7 @@ namespace Torleria.OPC.Server
             _writeCount = poket_len;
             byte[] ar = new byte[poket_len];
             Array.Copy(tosend, 0, ar, 0, poket_len);
-            _Services.Logger.AddFrame(ar, FrameKind.Tx);
+            _Services.Logger.AddFrame(ar, FrameKind.Send);
 
             int timeout = 10000;
             // The event is reset before WriteFile so a signal left over from an earlier write
@@ -746,7 +746,7 @@ namespace Torleria.OPC.Server
                                 tmp_array = new byte[(int)NumBytes];
                                 Array.Copy(_InBuffer, tmp_array, (int)NumBytes);
                                 
-                                _Services.Logger.AddFrame(tmp_array, FrameKind.Rx);
+                                _Services.Logger.AddFrame(tmp_array, FrameKind.Receive);
                                 
                                 // Modem replies are checked only in modem mode and while
                                 // _ModemConnected is positive.

@@ -73,7 +73,7 @@ namespace Torleria.OPC.Server
                 for (io = 0; io < shortTitle.GetLength(0); io++)
                 {
                     string fname = shortTitle[io];
-                    StreamReader sr = new StreamReader(appPath + "\\" + fname);
+                    StreamReader sr = new StreamReader(Path.Combine(appPath, fname));
                     descr += sr.ReadToEnd();
                 }
 

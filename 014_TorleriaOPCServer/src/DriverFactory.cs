@@ -18,7 +18,7 @@ namespace Torleria.OPC.Server
                     _appPath = System.Windows.Forms.Application.ExecutablePath;
                     // Keeps only the folder of the executable, without a trailing backslash;
                     // DescriptionGenerator adds one when building file paths.
-                    int n = _appPath.LastIndexOf("\\");
+                    int n = _appPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     if (n != -1) _appPath = _appPath.Substring(0, n);
                     System.Diagnostics.Trace.WriteLine("Создается фабрика драйвера");
                 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using AlvaVio.MasterOpc.Common;
-using AlvaVio.MasterOpc.Drivers.Interop;
 using AlvaVio.OPC;
 
 
@@ -53,6 +52,18 @@ namespace Torleria.OPC.Server
 
         //This flag is true then this item is subscribed
         public bool _IsAdvised;
+
+        /// <summary>
+        /// Переменная устройства device
+        /// </summary>
+        public DriverItem(IElementOptions options, MainDriver driver, IItemCallback callback, BasicDevice device)
+            : base(options, driver, callback)
+        {
+            _device = device;
+            _clienCmd = new ClientCommandArray();
+            advisings = new ArrayList();
+            _PrevVal = new OpcValue();
+        }
 
         #region overridable methods of masterOPC technology
 

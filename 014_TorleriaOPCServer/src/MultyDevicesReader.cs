@@ -93,6 +93,10 @@ namespace Torleria.OPC.Server
 
         public void MainThread() //Запускается в отдельном потоке
         {
+          // An exception ends this reader only (a refused device, an unsupported link): the
+          // message is already in the log, and the rest of the server keeps running.
+          try
+          {
             // Releases the waiting constructor first, then pauses one second before reading the
             // settings.
             _startThreadEvent.Set();
@@ -154,6 +158,14 @@ namespace Torleria.OPC.Server
                 MainThreadByCommon( loc_devSettings );
             else
                 MainThreadByModem( loc_devSettings );
+          }
+          catch (ThreadAbortException)
+          {
+          }
+          catch (Exception ex)
+          {
+              System.Diagnostics.Trace.WriteLine(ex.ToString());
+          }
         }
 
         /// <summary>
@@ -629,5 +641,29 @@ namespace Torleria.OPC.Server
                 } // end for i (list devOnPhone)
             }   //end while
         }   //end MainThreadByModem
+
+        /// <summary>
+        /// Расписание дозвона на сутки: время первого звонка и далее через каждый период.
+        /// Нулевой период дает один звонок в сутки.
+        /// </summary>
+        /// <param name="callTime">Время дозвона (от начала суток)</param>
+        /// <param name="callPeriod">Период перезвона</param>
+        public static DateArray4ReglamentArray CreateDateArray4Reglament(TimeSpan callTime, TimeSpan callPeriod)
+        {
+            DateArray4ReglamentArray outArray = new DateArray4ReglamentArray();
+            TimeSpan day = TimeSpan.FromDays(1);
+            TimeSpan offset = TimeSpan.Zero;
+
+            do
+            {
+                DateArray4Reglament date = new DateArray4Reglament();
+                date._date = TimeSpan.FromTicks((callTime + offset).Ticks % day.Ticks);
+                outArray.Add(date);
+                offset += callPeriod;
+            }
+            while (callPeriod > TimeSpan.Zero && offset < day);
+
+            return outArray;
+        }
     }
 }

@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using System.Timers;
 using System.IO;
 using System.Windows.Forms;
-using AlvaVio.Library.Interop;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server
@@ -131,7 +130,7 @@ namespace Torleria.OPC.Server
 		{
 			try
 			{
-				_Services.Logger.AddFrame(out_buffer, FrameKind.Transmitted);
+				_Services.Logger.AddFrame(out_buffer, FrameKind.Send);
 				_Socket.SendTo(out_buffer, _EndPoint);
 				return RetCode.fSUCCESS;
 			}
@@ -172,7 +171,7 @@ namespace Torleria.OPC.Server
 					ipEndPoint = (IPEndPoint)endPoint;
 					in_buffer = new byte[i_read];
 					Array.Copy(read_buffer, 0, in_buffer, 0, i_read);
-					_Services.Logger.AddFrame(in_buffer, FrameKind.Received);
+					_Services.Logger.AddFrame(in_buffer, FrameKind.Receive);
 					return RetCode.fSUCCESS;
 				}
 				else

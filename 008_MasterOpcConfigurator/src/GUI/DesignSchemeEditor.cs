@@ -5,6 +5,7 @@ using MasterOpc.Engine;
 using FenlaVio.Library;
 using FenlaVio.Library.GUI;
 using FenlaVio.Library.GUI.AdditionalMenuItems;
+using StandartSchemeActionKinds = MasterOpc.Engine.ActionKinds;
 
 namespace MasterOpc.Configurator.GUI
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using MasterOpc.Engine;
 using FenlaVio.Library;
 using FenlaVio.Library.GUI;
+using StandartSchemeActionKinds = MasterOpc.Engine.ActionKinds;
 
 namespace MasterOpc.Configurator.GUI
 {

@@ -19,7 +19,7 @@ using MasterOpc.Client;
 using MasterOpc.Configurator;
 using MasterOpc.Configurator.GUI;
 
-using MasterOpc_Gui.Gui.AboutDialog;
+using Gui.AboutDialog;
 
 namespace MasterOpc_Gui
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using AlvaVio.MasterOpc.Common;
-using AlvaVio.MasterOpc.Drivers.Interop;
 using AlvaVio.OPC;
 
 namespace Torleria.OPC.Server.Mitetro
@@ -26,6 +25,8 @@ namespace Torleria.OPC.Server.Mitetro
             {
                 TimeSpan subscribePeriod = (TimeSpan)p.Value;
                 _ParentSubscribePeriod = subscribePeriod;
+                // The device polls its subscribed items at the shortest period among them.
+                _device.ChangeSubscribeInterval(this, subscribePeriod);
                 _timerSpySend = new TimeWatcher(subscribePeriod, new TimeWatcher.CallbackDelegate(TimerSpySend));
                 // Sends an initial value at creation, without waiting a full period.
                 TimerSpySend(System.DateTime.Now);

@@ -59,6 +59,15 @@ namespace Torleria.OPC.Server.Mitetro
         {
         }
 
+        /// <summary>
+        /// The models of the later firmware are created with the program type of the driver;
+        /// the device itself does not depend on it.
+        /// </summary>
+        public MitetroDevice(IElementOptions options, MainDriver driver, IItemCallback callback, IServices Services, MainDriver.ProgTypes DriverType)
+            : this(options, driver, callback, Services)
+        {
+        }
+
         public enum ACCESS // тип дотупа к полю
         {
             READ_ACCESS = 0, // полный доступ на чтение

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AlvaVio.Library.Interop;
 using AlvaVio.MasterOpc.Common;
 using Torleria.OPC.Server;
 

@@ -37,7 +37,14 @@ namespace MasterOpc.Engine
         {
           // The COM locker is created before the core and released after it, so it outlives the
           // core while any locker is live.
-          comLocker = Activator.CreateInstance( Type.GetTypeFromCLSID( MasterOpc_BuildConfig.Clsid_ServerLocker ) );
+          try
+          {
+             comLocker = Activator.CreateInstance( Type.GetTypeFromCLSID( MasterOpc_BuildConfig.Clsid_ServerLocker ) );
+          }
+          catch( Exception ex )
+          {
+             Trace.WriteLine( new Exception( "Ошибка создания ServerLocker", ex ) );
+          }
           // If creation fails this stays null, so the next locker retries and Core may return
           // null.
           _Core = CreateCore( isRuntime );
@@ -53,6 +60,22 @@ namespace MasterOpc.Engine
       public ICore Core
       {
         get { return _Core; }
+      }
+
+      /// <summary>
+      /// The shared core, if any locker has created it.
+      /// </summary>
+      public static ICore RawCore
+      {
+        get { return _Core; }
+      }
+
+      /// <summary>
+      /// Number of live lockers.
+      /// </summary>
+      public static int CreateCount
+      {
+        get { return count; }
       }
 
       /// <summary>

@@ -101,5 +101,16 @@ namespace MasterOpc.Engine
         IList DataServers { get; }
 
 
+        /// <summary>
+        /// True while the core is loading its window, so that the server does not end meanwhile.
+        /// </summary>
+        bool IAMLOAD { get; }
+        System.Windows.Forms.Form GetMainForm();
+        /// <summary>
+        /// Stops the driver before the process ends.
+        /// </summary>
+        void StopAllProcesses();
+
+
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections;
 using MasterOpc.Engine;
 using MasterOpc;
-using FenlaVio.Opc.Interfaces;
 
 namespace MasterOpc.Engine
 {

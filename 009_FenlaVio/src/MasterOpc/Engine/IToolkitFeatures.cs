@@ -19,7 +19,13 @@ namespace MasterOpc.Engine
    {
       Internal,
       WithKey,
-      Demo
+      Demo,
+      FullVersion = Internal,
+      Standard = Internal,
+      ByKey = WithKey,
+      KeyMaster = WithKey,
+      DemoVersion = Demo,
+      Demonstration = Demo
    }
 
 

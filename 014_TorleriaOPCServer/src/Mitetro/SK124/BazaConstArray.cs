@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using AlvaVio.MasterOpc;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK124

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using AlvaVio.MasterOpc;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK124

@@ -1,5 +1,4 @@
 using System;
-using AlvaVio.Library;
 
 namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 {

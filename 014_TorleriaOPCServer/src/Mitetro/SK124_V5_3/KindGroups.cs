@@ -1,4 +1,3 @@
-using Alvavio.OPC.DA;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK124_V5_3

@@ -17,6 +17,8 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
         public float _tDay;
         public bool _IsUnknown = true;
 
+        public enum NsReg { HourFirst, HourEnd, tDay }
+
         public DayGraphik(IServices Services)
         {
             _Services = Services;

@@ -81,6 +81,8 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
             Opressovka,         //8 Опрессовка
             Sk1Regim,           //9 Работа от СК1
             Size,               //10
+
+            SST_CO = 0,         // значение _SysK водогрейного котла (система ЦО)
         }
 
         /// <summary>

@@ -21,6 +21,11 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
         public float[,] _Vals = new Single[8, 2];
         public MbAnalogParams.TLongType _Param = MbAnalogParams.TLongType.SizeWork;
 
+        /// <summary>
+        /// Номер поля графика: 0..7 - точки графика, Param - регулируемый параметр.
+        /// </summary>
+        public enum NsReg { Param = 8 }
+
         public TempGraphik(IServices Services)
         {
             _Services = Services;

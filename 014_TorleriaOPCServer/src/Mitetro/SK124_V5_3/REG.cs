@@ -136,7 +136,8 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
             CLOSE,
             MITT,
             ZonaS,
-            Nest
+            Nest,
+            SizePos = ZonaS // число положений о/с/з
         }
 
         private TDisbalans Disbalans;

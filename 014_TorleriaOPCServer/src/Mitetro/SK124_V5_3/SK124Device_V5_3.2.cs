@@ -3,7 +3,7 @@ using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 {
-    internal class SK124Device_V5_3 : MitetroDevice
+    internal partial class SK124Device_V5_3 : MitetroDevice
     {
         /// <summary>
         /// Classifies a configured tag path as ITEM (a readable value), GROUP (a folder) or

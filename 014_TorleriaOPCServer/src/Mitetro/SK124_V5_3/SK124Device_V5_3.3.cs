@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-using Alvavio.Opc;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
@@ -19,7 +18,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
                 throw new UserException("Недопустимый аргумент в SetItemAttributese",_Services);
             KindOfItem kind;
             kind = GetKindOfItem(item._options);
-            if (KindOfItem.NONE == kind)
+            if (KindOfItem.UNKNOWN == kind)
                 throw new UserException(String.Format("Несоответствие категорий! Неизвестное kind=={0}", item._options.Kind),_Services);
             else if (KindOfItem.GROUP == kind)
                 throw new UserException(String.Format("Недопустимый kind элемента {0}", item._options.Kind),_Services);
@@ -1041,7 +1040,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
                    iAttr._DriverItem._writing = null;
                    return 1;
                }
-               iAttr._DriverItem._writing.OnWrite(ResultCodes.S_OK );
+               iAttr._DriverItem._writing.OnWrite(0);
                iAttr._DriverItem._writing = null;
                // After a successful key press the current values are reread, so the display and
                // states reflect it. This reread's result does not affect the write outcome.

@@ -1,12 +1,9 @@
 using System;
 using AlvaVio.OPC;
 using System.Collections;
-using AlvaVio.Library.Interop.MasterOpc;
-using AlvaVio.Library.Interop.Opc;
+using AlvaVio.MasterOpc.Common;
 using CTorleriaCommon;
 
-using OpcHcw;
-using OpcHcw.Da;
 
 namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 {

@@ -12,7 +12,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
             {
                 MbAnalogParams analogSensor = m_MbAnalogParams._Params[iAttr._NsRegInd];
 
-                if (analogSensor._IsUnknown || _connectionStatus == DMConnectionStatus.PointConnectFailed)
+                if (analogSensor._IsUnknown || _connectionStatus == 0)
                 {
                     switch (iAttr._AnalogSensTune)
                     {
@@ -307,7 +307,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
             {
                 REG reg = m_Regs._Regs[(int)iAttr._RegPurpose];
 
-                if (reg._IsUnknown || _connectionStatus == DMConnectionStatus.PointConnectFailed)
+                if (reg._IsUnknown || _connectionStatus == 0)
                 {
                     switch (iAttr._RegTunes)
                     {
@@ -600,7 +600,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
             {
                 SensorDpStandart spDp = m_SensorDp._Vals[(int)iAttr._SensDpType];
 
-                if (spDp._IsUnknown || _connectionStatus == DMConnectionStatus.PointConnectFailed)
+                if (spDp._IsUnknown || _connectionStatus == 0)
                 {
                     switch (iAttr._SensDpTune)
                     {
@@ -732,7 +732,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
             {
                 SystemStandart sys = m_System;
 
-                if (sys._IsUnknown || _connectionStatus == DMConnectionStatus.PointConnectFailed)
+                if (sys._IsUnknown || _connectionStatus == 0)
                 {
                     switch (iAttr._SysTune)
                     {

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using AlvaVio.OPC;
-using AlvaVio.MasterOpc;
 using AlvaVio.MasterOpc.Common;
 using CTorleriaCommon;
-using Torleria.OPC.Client.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 {
@@ -47,7 +45,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 			// The index comes from ParseIM, so it is expected to lie in 0..10.
 			IM im = m_IM._Vals[iAttr._NsRegInd];
 
-			if(im._IsUnknown || _connectionStatus == (int)IConnectStatus.ERR_UNKNOWN)
+			if(im._IsUnknown || _connectionStatus == 0)
 			{
 				return new OpcValue("", OpcQuality.BadCommFailure, System.DateTime.Now);
 			}
@@ -98,7 +96,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 		/// </summary>
 		public OpcValue GetOpcValueByItem4Ustavki(ItemAttributesSk124_V5_3 iAttr)
 		{
-			if (m_Ustavki._IsUnknown || _connectionStatus == (int)IConnectStatus.ERR_UNKNOWN)
+			if (m_Ustavki._IsUnknown || _connectionStatus == 0)
 			{
 				return new OpcValue(0d, OpcQuality.BadCommFailure, System.DateTime.Now);
 			}
@@ -173,7 +171,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 
 		public OpcValue GetOpcValueByItem4BazaC(ItemAttributesSk124_V5_3 iAttr)
 		{
-			if(m_BazaConst._IsUnknown || _connectionStatus == (int)IConnectStatus.ERR_UNKNOWN)
+			if(m_BazaConst._IsUnknown || _connectionStatus == 0)
 			{
 				return new OpcValue(0, OpcQuality.BadCommFailure, System.DateTime.Now);
 			}
@@ -232,7 +230,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 		public OpcValue GetOpcValueByItem4TempGraphik(ItemAttributesSk124_V5_3 iAttr)
 		{
 			TempGraphik tg = m_TempGraphiks._Vals[iAttr._TempGraphNo];
-			if(tg._IsUnknown || _connectionStatus == (int)IConnectStatus.ERR_UNKNOWN)
+			if(tg._IsUnknown || _connectionStatus == 0)
 			{
 				return new OpcValue(0, OpcQuality.BadCommFailure, System.DateTime.Now);
 			}
@@ -309,7 +307,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 		{
 			// While data is unknown, each field keeps its own type: the hours are reported as int
 			// and tDay as double.
-			if(m_DayGraphik._IsUnknown || _connectionStatus == (int)IConnectStatus.ERR_UNKNOWN)
+			if(m_DayGraphik._IsUnknown || _connectionStatus == 0)
 			{
 				switch((DayGraphik.NsReg)iAttr._NsRegInd)
 				{
@@ -329,11 +327,10 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 				switch((DayGraphik.NsReg)iAttr._NsRegInd)
 				{
 					case DayGraphik.NsReg.HourFirst:
-						// HourFirst is reported from _HourEnd, and HourEnd from _HourFirst.
-						ret = new OpcValue((int)m_DayGraphik._HourEnd, OpcQuality.GoodNonSpecific, System.DateTime.Now);
+						ret = new OpcValue((int)m_DayGraphik._HourFirst, OpcQuality.GoodNonSpecific, System.DateTime.Now);
 						break;
 					case DayGraphik.NsReg.HourEnd:
-						ret = new OpcValue((int)m_DayGraphik._HourFirst, OpcQuality.GoodNonSpecific, System.DateTime.Now);
+						ret = new OpcValue((int)m_DayGraphik._HourEnd, OpcQuality.GoodNonSpecific, System.DateTime.Now);
 						break;
 					case DayGraphik.NsReg.tDay:						
 						ret = new OpcValue((double)m_DayGraphik._tDay, OpcQuality.GoodNonSpecific, System.DateTime.Now);
@@ -507,7 +504,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 				default:
 					throw new UserException(string.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", ((IOptions)iAttr._DriverItem._options).Kind), _Services);
 			}
-			if(currentChrono._IsUnknown || _connectionStatus == (int)IConnectStatus.ERR_UNKNOWN)
+			if(currentChrono._IsUnknown || _connectionStatus == 0)
 			{
 				return new OpcValue(new DateTime(0L), OpcQuality.BadCommFailure, System.DateTime.Now);
 			}
@@ -551,10 +548,10 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 			_CurrentRecord.m_PredAvarSituations._Avar = inBuffer[(offset)++];
 			_CurrentRecord.m_PredAvarSituations._AvarReg = inBuffer[(offset)++];
 
-			numb = FindStructNoByName((int)StructNames.AvarPredSits);
+			numb = FindStructNoByName((int)TModbusNames.CodeWorkAwarPredSit);
 			if(numb == -1)
 			{
-				throw new UserException(string.Format("Не найдено описание для элемента {0}", (int)StructNames.AvarPredSits), _Services);
+				throw new UserException(string.Format("Не найдено описание для элемента {0}", (int)TModbusNames.CodeWorkAwarPredSit), _Services);
 			}
 			GetMaxStructCnt(m_InfoModbus[numb]);
 			_CurrentRecord.m_PredAvarSituations.m_AvarPredSitsArray._ByteArray.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[numb], IsMemberOfStruct, _IsStandartModbus);

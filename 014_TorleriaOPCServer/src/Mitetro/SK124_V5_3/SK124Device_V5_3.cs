@@ -1,7 +1,6 @@
 using System;
 
 using AlvaVio.MasterOpc.Common;
-using Alvavio.Opc;
 using System.Threading;
 
 

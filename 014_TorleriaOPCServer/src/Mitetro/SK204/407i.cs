@@ -364,11 +364,11 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                     switch (clientCmd._type)
                     {
                         case ClientCommand.TType.DirectWrite:
-                            // A write to a read-only item is answered with E_NOT_WRITING and the
+                            // A write to a read-only item is answered with OPC_E_BADRIGHTS and the
                             // item's pending write is cleared.
                             if (!attr._WriteEnable)
                             {
-                                clientCmd._writing_answer.OnWrite((int)Errors.E_NOT_WRITING);
+                                clientCmd._writing_answer.OnWrite(OpcBadRightsCode);
                                 item._writing = null;
                             }
                             else
@@ -382,15 +382,15 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                             // Only a failed read is answered here. A successful read is expected
                             // to answer through Read.
                             if (Read(item) < 1)
-                                clientCmd._reading_answer.OnRead((int)Errors.E_FAIL);
+                                clientCmd._reading_answer.OnRead(GeneralFailureCode);
                             break;
                         // Subscriptions and history reads are not served by this device and are
                         // always answered with E_FAIL.
                         case ClientCommand.TType.Advise:
-                            clientCmd._advise_answer.OnRead((int)Errors.E_FAIL);
+                            clientCmd._advise_answer.OnRead(GeneralFailureCode);
                             break;
                         case ClientCommand.TType.HistoryRead:
-                            clientCmd._history_read_answer.OnRead((int)Errors.E_FAIL);
+                            clientCmd._history_read_answer.OnRead(GeneralFailureCode);
                             break;
                         case ClientCommand.TType.Change:
                             // An unsupported command throws before Remove, so it stays at the head

@@ -1,7 +1,5 @@
 using System.IO.Ports;
 using System.Net.Sockets;
-using Torleria.OPC.Server.Mitetro.Device;
-using Browser = Torleria.OPC.Server.Mitetro.Device.Browser;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK204
@@ -35,5 +33,17 @@ namespace Torleria.OPC.Server.Mitetro.SK204
 			WRITE_KEY_CODE
 		}
 		public ModbusCommand.CommandEnum _Command;
+		public ModbusCommand(CommandEnum command, System.TimeSpan interval)
+		{
+			_Command = command;
+			_interval = interval;
+			_LastTime = new System.DateTime(0);
+			_Val4Write = null;
+		}
+		public ModbusCommand(CommandEnum command, System.TimeSpan interval, byte[] val4Write)
+			: this(command, interval)
+		{
+			_Val4Write = (byte[])val4Write.Clone();
+		}
 	}
 }

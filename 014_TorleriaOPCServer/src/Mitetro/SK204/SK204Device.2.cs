@@ -28,7 +28,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 throw new UserException("Недопустимый аргумент в SetItemAttributese", _Services);
             }
             KindOfItem kind = GetKindOfItem(item._options);
-            if (kind == KindOfItem.ERROR_KIND)
+            if (kind == KindOfItem.UNKNOWN)
             {
                 throw new UserException(string.Format("Несоответствие категорий! Неизвестное kind=={0}",
                                                       item._options.Kind), _Services);
@@ -61,10 +61,10 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 {
                     ModbusCommand CurrentCmd = CmdArray.GetAt(i);
                     loc_resp_length = SendSingleQuery(CurrentCmd);
-                    _connectionStatus = ConnectionStatus.CONNECT;
+                    _connectionStatus = 1;
                     if (loc_resp_length < 1)
                     {
-                        _connectionStatus = ConnectionStatus.NOT_CONNECT;
+                        _connectionStatus = 0;
                         break;
                     }
                 }
@@ -104,7 +104,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                     // address. Later ones take their address from entry 0.
                     address = (m_MbWorkInd == 0) ? (ushort)InfoModbusStructM :
                         GetAddress(m_InfoModbus[0], m_MbWorkInd);
-                    MakeCommonReadQuery((byte)_NetAddress, address, _IsStandartModbus ? InfoModbus18Size : InfoModbus12Size, m_MbWorkCount);
+                    MakeCommonReadQuery((byte)_NetAddress, address, _IsStandartModbus ? INFO_MODBUS._SizeOf : INFO_MODBUS._SizeOfOld, m_MbWorkCount);
                     break;
                 case ModbusCommand.CommandEnum.READ_ANALOG_SENSORS:
                 case ModbusCommand.CommandEnum.READ_REGULATORS:
@@ -323,7 +323,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
             m_MbWorkInd++;
             // Entry 0 holds the total number of descriptions. The count is stored in a byte.
             int mbWorkCount = m_InfoModbusCnt = (byte)GetMaxStructCnt(m_InfoModbus[0]);
-            int cntBytesForStructs = ((_IsStandartModbus) ? InfoModbus18Size : InfoModbus12Size);
+            int cntBytesForStructs = ((_IsStandartModbus) ? INFO_MODBUS._SizeOf : INFO_MODBUS._SizeOfOld);
             // Batches are limited so the reply fits the one-byte length field. Examples: 255 / 12
             // = 21 entries per query, or 255 / 18 = 14.
             int structCntInOneQuery = 255 / cntBytesForStructs;

@@ -150,6 +150,20 @@ namespace Torleria.OPC.Server.Mitetro.SK204
             byte b_ = buffer[NomerBit / 8];
             return ((b_ & mask) != 0);
         }
+
+        /// <summary>
+        /// запись в маcсив значения бита по его номеру в массиве (нумерация как в GetBit)
+        /// </summary>
+        private void PutBit(byte[] buffer, int NomerBit, byte Var, bool IsSostOut)
+        {
+            if (IsSostOut)
+            {
+                NomerBit = NomerBit < 8 ? (7 - NomerBit) : NomerBit;
+            }
+            byte mask = (byte)(128 >> (NomerBit % 8));
+            if (Var > 0) buffer[NomerBit / 8] |= mask;
+            else buffer[NomerBit / 8] = (byte)(~(~buffer[NomerBit / 8] | mask));
+        }
         public byte GetEnableBit4AvarPredSit(int type)
         {
             switch ( (AvarPredSit.Avar_PredSit) type)

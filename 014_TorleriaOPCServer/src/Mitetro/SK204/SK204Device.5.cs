@@ -2,7 +2,6 @@ using System;
 using Microsoft.Win32;
 using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
-using Torleria.OPC.Driver.DiscreteDevice;
 using System.Collections;
 
 using Torleria.OPC.Server;

@@ -2,20 +2,19 @@ using System;
 using System.Timers;
 using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
-using Lifetime;
 
 namespace Torleria.OPC.Server.Mitetro.SK204
 {
     partial class SK204Device : MitetroDevice
     {
-        /// <summary>
-        /// Tuning snapshots read from the device. The GetOpcValueByItem4* methods index into these
-        /// and into m_System, so each one must be set before a value is requested.
-        /// </summary>
-        public MbAnalogParamsArray m_MbAnalogParams = null;
-        public REGArray m_Regs = null;
-        public SensorDpStandartArray m_SensorDp = null;
-        public SystemStandart m_System = null;
+        // /// <summary>
+        // /// Tuning snapshots read from the device. The GetOpcValueByItem4* methods index into these
+        // /// and into m_System, so each one must be set before a value is requested.
+        // /// </summary>
+        // public MbAnalogParamsArray m_MbAnalogParams = null;
+        // public REGArray m_Regs = null;
+        // public SensorDpStandartArray m_SensorDp = null;
+        // public SystemStandart m_System = null;
 
 		/*******************************************************************************************
                                         Работа с аналоговыми датчиками
@@ -68,7 +67,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
 					case MbAnalogParams.SensorTune.LongType: 
 						// _LongType is used as a direct index into the parameter name table, with
 						// no bounds check at this point.
-						if (_sensorIsUse) return new OpcValue(_analogSens._StrAnalogParamNames[_analogSens._LongType], OpcQuality.GOOD, DateTime.Now);
+						if (_sensorIsUse) return new OpcValue(_analogSens._StrAnalogParamNames[(int)_analogSens._LongType], OpcQuality.GOOD, DateTime.Now);
 						else return new OpcValue("Не используется", OpcQuality.BAD_CONFIG_ERROR, DateTime.Now);
 					case MbAnalogParams.SensorTune.Type: 
 						if (_sensorIsUse) return GetStrSensorType4AnalogSensor(_analogSens);
@@ -267,7 +266,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
 						{
 							// The bounds check guards _StrRegTypes. A code outside the table is
 							// reported as "Неизвестный" with quality BAD.
-							if (_reg.Reg < _reg._StrRegTypes.GetLength(0)) 
+							if ((int)_reg.Reg < _reg._StrRegTypes.GetLength(0)) 
 								return new OpcValue(_reg._StrRegTypes[(int)_reg.Reg], OpcQuality.GOOD, DateTime.Now);
 							else
 								return new OpcValue("Неизвестный", OpcQuality.BAD, DateTime.Now);
@@ -279,8 +278,8 @@ namespace Torleria.OPC.Server.Mitetro.SK204
 							// This instance is created only to reach the analog parameter name
 							// table, which is used to name the regulated parameter.
 							MbAnalogParams mb = new MbAnalogParams(_Services);
-							if (_reg.NameParam < mb._StrAnalogParamNames.GetLength(0)) 
-								return new OpcValue(mb._StrAnalogParamNames[_reg.NameParam], OpcQuality.GOOD, DateTime.Now);
+							if ((int)_reg.NameParam < mb._StrAnalogParamNames.GetLength(0)) 
+								return new OpcValue(mb._StrAnalogParamNames[(int)_reg.NameParam], OpcQuality.GOOD, DateTime.Now);
 							else
 								return new OpcValue("Неизвестный", OpcQuality.BAD, DateTime.Now);
 						}

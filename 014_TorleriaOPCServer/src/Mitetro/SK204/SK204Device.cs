@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using AlvaVio.MasterOpc.Common;
-using AlvaVio.MasterOpc.Common.Dump;
 
 namespace Torleria.OPC.Server.Mitetro.SK204
 {
@@ -28,6 +27,66 @@ namespace Torleria.OPC.Server.Mitetro.SK204
 		#endregion
 
 		ModbusCommandArray _SubscribeMdsCmdArray;
+
+		public SK204Device(IElementOptions options, MainDriver driver, IItemCallback callback, IServices Services, MainDriver.ProgTypes DriverType)
+			: base(options, driver, callback, Services, DriverType)
+		{
+			_NetAddress = 0;
+			for (int i = 0; i < m_InfoModbus.GetLength(0); i++)
+			{
+				m_InfoModbus[i] = new INFO_MODBUS(_Services);
+			}
+			_attributesArrayAll = new ItemAttributesSk204Array();
+			_attributesArraySubscribe = new ItemAttributesSk204Array();
+			_attributesArrayDirectRead = new ItemAttributesSk204Array();
+			_attributesArrayWrite = new ItemAttributesSk204Array();
+			_RegTime = DateTime.Now;
+			_deviceConnected = new ManualResetEvent(false);
+			_ConnectedTime = new DateTime(0);
+
+			// Подписанные элементы обновляются одним чтением полной рабочей записи.
+			_SubscribeMdsCmdArray = new ModbusCommandArray();
+			_SubscribeMdsCmdArray.Add(new ModbusCommand(ModbusCommand.CommandEnum.READ_FULL_RECORD_WITH_EXT_PARAMS, new TimeSpan()));
+
+			m_MbAnalogParams = new MbAnalogParamsArray(_Services);
+			m_Regs = new REGArray(_Services);
+			m_SensorDp = new SensorDpStandartArray(_Services);
+			m_System = new SystemStandart(_Services);
+			m_IM = new IMArray(_Services);
+			m_Ustavki = new UstavkiArray();
+			m_BazaConst = new BazaConstArray();
+			m_TempGraphiks = new TempGraphikArray(_Services);
+			m_DayGraphik = new DayGraphik(_Services);
+
+			_CurrentRecord = new WorkAlles(_Services);
+		}
+
+		/// <summary>
+		/// Вид элемента по его Kind: корневые переменные устройства и пути из KindItems - ITEM,
+		/// пути из KindGroups - GROUP, остальное - UNKNOWN.
+		/// </summary>
+		public KindOfItem GetKindOfItem(IElementOptions options)
+		{
+			string kind = options.Kind;
+			switch (kind)
+			{
+				case "SK204Device":
+				case "Connection":
+				case "ModemConnected":
+				case "Ready4Disconnect":
+				case "CanDisconnect":
+					return KindOfItem.ITEM;
+			}
+			foreach (System.Reflection.FieldInfo field in typeof(KindItems).GetFields())
+			{
+				if ((string)field.GetValue(null) == kind) return KindOfItem.ITEM;
+			}
+			foreach (System.Reflection.FieldInfo field in typeof(KindGroups).GetFields())
+			{
+				if ((string)field.GetValue(null) == kind) return KindOfItem.GROUP;
+			}
+			return KindOfItem.UNKNOWN;
+		}
 
 		/// <summary>
 		/// Picks the element class from the kind reported for the options. Every element kind

@@ -1,8 +1,6 @@
 using System;
 
 using AlvaVio.OPC;
-using AlvaVio.OPC.Da;
-using Mitetro.Srv;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK205
@@ -44,7 +42,7 @@ namespace Torleria.OPC.Server.Mitetro.SK205
             // values are already overwritten, and _IsUnknown is left unchanged.
             for (int i = 0; i < ValCnt; i++)
             {
-                _Vals[StartVal + i] = MitetroService.GetAndReverseSingleFromArray(buffer, offset, _Services);
+                _Vals[StartVal + i] = Service.GetAndReverseSingleFromArray(buffer, offset, _Services);
                     offset += sizeof(Single); 
             }
 

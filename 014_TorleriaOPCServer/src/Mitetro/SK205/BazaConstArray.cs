@@ -1,8 +1,6 @@
 using System;
 
 using AlvaVio.OPC;
-using AlvaVio.OPC.Da;
-using Mitetro.Srv;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK205
@@ -77,7 +75,7 @@ namespace Torleria.OPC.Server.Mitetro.SK205
             // StartVal + ValCnt must stay within 30 or indexing throws mid-read.
             for (int i = 0; i < ValCnt; i++)
             {
-                _Vals[StartVal + i] = MitetroService.GetAndReverseUshortFromArray(buffer, offset, _Services);
+                _Vals[StartVal + i] = Service.GetAndReverseUshortFromArray(buffer, offset, _Services);
                     offset += sizeof(UInt16);
             }
 

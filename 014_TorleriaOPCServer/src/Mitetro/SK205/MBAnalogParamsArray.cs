@@ -1,6 +1,4 @@
 using AlvaVio.OPC;
-using AlvaVio.OPC.Da;
-using Mitetro.Srv;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK205

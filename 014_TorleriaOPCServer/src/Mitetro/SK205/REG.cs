@@ -1,9 +1,7 @@
 using System;
 
 using AlvaVio.OPC;
-using AlvaVio.OPC.Da;
 
-using Mitetro.Srv;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK205
@@ -258,18 +256,18 @@ namespace Torleria.OPC.Server.Mitetro.SK205
             SostReg = buffer[offset++];
 
             //Tout Мы не часто его пользуем
-            Tout = MitetroService.GetAndReverseUshortFromArray(buffer, offset, _Services);
+            Tout = Service.GetAndReverseUshortFromArray(buffer, offset, _Services);
                 // The read order below is the wire layout: 12 single bytes, 2 + 2 for Tout/ToutTz,
                 // 7 × 4 = 28 for Nastr, 9 for Disbalans and 1 for NomerKontDpS, giving 54 =
                 // _SizeOf.
                 offset += sizeof(UInt16);
             //ToutTz
-            ToutTz = MitetroService.GetAndReverseUshortFromArray(buffer, offset, _Services);
+            ToutTz = Service.GetAndReverseUshortFromArray(buffer, offset, _Services);
                 offset += sizeof(UInt16);
             //Nastr
             for (int i = 0; i < Nastr.GetLength(0); i++)
             {
-                Nastr[i] = MitetroService.GetAndReverseSingleFromArray(buffer, offset, _Services);
+                Nastr[i] = Service.GetAndReverseSingleFromArray(buffer, offset, _Services);
                     offset += sizeof(Single);
             }
             //Дисбаланс

@@ -1,9 +1,7 @@
 using System;
 
 using AlvaVio.OPC;
-using AlvaVio.OPC.Da;
 
-using Mitetro.Srv;
 using AlvaVio.MasterOpc.Common;
 
 
@@ -54,7 +52,7 @@ namespace Torleria.OPC.Server.Mitetro.SK205
         /// </summary>
         public void GetFromBuffer(byte[] buffer, ref int offset)
         {
-            _Year = MitetroService.GetAndReverseUshortFromArray(buffer, offset, _Services);
+            _Year = Service.GetAndReverseUshortFromArray(buffer, offset, _Services);
                 offset += sizeof(UInt16);
             _Month = buffer[offset++];
             _Day = buffer[offset++];

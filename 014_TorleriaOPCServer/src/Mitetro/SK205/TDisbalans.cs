@@ -1,8 +1,6 @@
 using System;
 
 using AlvaVio.OPC;
-using AlvaVio.OPC.Da;
-using Mitetro.Srv;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK205
@@ -37,11 +35,11 @@ namespace Torleria.OPC.Server.Mitetro.SK205
             //FirstTime
             FirstTime = buffer[offset++];
             //D_prev
-            D_prev = MitetroService.GetAndReverseSingleFromArray(buffer, offset, _Services);
+            D_prev = Service.GetAndReverseSingleFromArray(buffer, offset, _Services);
                 offset += sizeof(Single);
 
             //e_prev
-            e_prev = MitetroService.GetAndReverseSingleFromArray(buffer, offset, _Services);
+            e_prev = Service.GetAndReverseSingleFromArray(buffer, offset, _Services);
                 offset += sizeof(Single);
 
             _IsUnknown = false;

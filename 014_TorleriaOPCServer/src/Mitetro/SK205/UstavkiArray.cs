@@ -1,8 +1,6 @@
 using System;
 
 using AlvaVio.OPC;
-using AlvaVio.OPC.Da;
-using Mitetro.Srv;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK205
@@ -45,7 +43,7 @@ namespace Torleria.OPC.Server.Mitetro.SK205
             // floats into _Vals[StartVal..StartVal+11]. The 60 slots hold 15 sensors.
             for (int i = 0; i < ValCnt * ((int)MbAnalogParams.SensorTune.SizeTune - (int)MbAnalogParams.SensorTune.WesImp); i++)
             {
-                _Vals[StartVal + i] = MitetroService.GetAndReverseSingleFromArray(buffer, offset, _Services);
+                _Vals[StartVal + i] = Service.GetAndReverseSingleFromArray(buffer, offset, _Services);
                     offset += sizeof(Single);
             }
 

@@ -1,8 +1,6 @@
 using System;
 
 using AlvaVio.OPC;
-using AlvaVio.OPC.Da;
-using Mitetro.Srv;
 
 using AlvaVio.MasterOpc.Common;
 
@@ -48,17 +46,17 @@ namespace Torleria.OPC.Server.Mitetro.SK205
             // Bytes are taken as they come, so Yes and TO_GA may hold values other than 0 and 1.
             Yes = buffer[offset++];
             TO_GA = buffer[offset++];
-            tpc = MitetroService.GetAndReverseUshortFromArray(buffer, offset, _Services);
+            tpc = Service.GetAndReverseUshortFromArray(buffer, offset, _Services);
                 offset += sizeof(UInt16);
-            trtp = MitetroService.GetAndReverseUshortFromArray(buffer, offset, _Services);
+            trtp = Service.GetAndReverseUshortFromArray(buffer, offset, _Services);
                 offset += sizeof(UInt16);
-            tdzona = MitetroService.GetAndReverseUshortFromArray(buffer, offset, _Services);
+            tdzona = Service.GetAndReverseUshortFromArray(buffer, offset, _Services);
                 offset += sizeof(UInt16);
             
             //Не важно, что будет обменом 32-битных типов
-            dZona = MitetroService.GetAndReverseSingleFromArray(buffer, offset, _Services);
+            dZona = Service.GetAndReverseSingleFromArray(buffer, offset, _Services);
                 offset += sizeof(Single);
-            CalcUst = MitetroService.GetAndReverseSingleFromArray(buffer, offset, _Services);
+            CalcUst = Service.GetAndReverseSingleFromArray(buffer, offset, _Services);
                 offset += sizeof(Single);
 
             // This is the only place _IsUnknown changes; the constructor leaves it true and the

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using Alvavio.OPCData;
 using AlvaVio.MasterOpc.Common;
-using Alvavio.Opc;
 
 namespace Torleria.OPC.Server.Mitetro.SK214
 {

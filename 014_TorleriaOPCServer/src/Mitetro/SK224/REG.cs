@@ -125,7 +125,8 @@ namespace Torleria.OPC.Server.Mitetro.SK224
         {
             NORM_RAZOMKN = 0,
             NORM_ZAMKN,
-            NO_SENS
+            NO_SENS,
+            SIZE_KONT = NO_SENS // граница значений
         }
 
         #endregion

@@ -1,4 +1,3 @@
-using Alvavio.Opc;
 using System;
 using System.Linq;
 using AlvaVio.MasterOpc.Common;

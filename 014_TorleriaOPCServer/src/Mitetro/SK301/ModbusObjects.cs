@@ -147,7 +147,8 @@ namespace Torleria.OPC.Server.Mitetro.SK301
             PCO2 = 10,        //расход СО2 или сигнал ПИ
             Q1 = 11,        //Q1
             Q2 = 12,        //Q2
-            SizeWork = 13
+            SizeWork = 13,
+            Status = SizeWork  // граница значений
         };
 
         public TLongType _LongType;

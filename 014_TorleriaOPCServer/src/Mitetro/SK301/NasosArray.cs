@@ -1,4 +1,3 @@
-using Alvavio.Opc;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK301

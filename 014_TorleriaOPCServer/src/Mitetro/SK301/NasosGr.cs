@@ -1,4 +1,3 @@
-using Alvavio.Opc;
 using System;
 using AlvaVio.MasterOpc.Common;
 

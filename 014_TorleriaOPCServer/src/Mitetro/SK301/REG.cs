@@ -71,7 +71,7 @@ namespace Torleria.OPC.Server.Mitetro.SK301
 		
 		public string[] _StrKontType = new string[] { "норм. разомк.", "норм. замк.", "не исп." };
 
-		public enum TKontType {NORM_RAZOMKN, NORM_ZAMKN, NO_SENS};
+		public enum TKontType {NORM_RAZOMKN, NORM_ZAMKN, NO_SENS, NO_NASOS = NO_SENS};
 
 		public enum TRegSost {OPEN, CLOSE, ZonaS, Nest};
 

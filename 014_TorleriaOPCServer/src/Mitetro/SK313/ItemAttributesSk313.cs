@@ -1,10 +1,7 @@
 using System;
 using AlvaVio.OPC;
-using AlvaVio.OPC.Da;
 
-using Alvavio.Opc;
 
-using ServerLib;
 
 namespace Torleria.OPC.Server.Mitetro.SK313
 {

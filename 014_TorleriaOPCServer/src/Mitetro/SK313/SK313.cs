@@ -1,7 +1,5 @@
 using System.IO.Ports;
 using System.Net.Sockets;
-using Torleria.OPC.Server.Mitetro.Device;
-using Browser = Torleria.OPC.Server.Mitetro.Device.Browser;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK313

@@ -876,7 +876,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 
 				case ModbusCommand.CommandEnum.WRITE_KEY_CODE:
 				{
-					MakeCommonWriteQueryByName((byte)TModbusNames.CodeKeyWork, command._Val4Write);
+					MakeCommonWriteQueryByName((byte)TModbusNames.CodeCodeKl, command._Val4Write);
 					break;
 				}
 
@@ -1964,9 +1964,9 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			int i;
 
 
-			i = FindStructNoByName((int)TModbusNames.CodeTx);
+			i = FindStructNoByName((int)TModbusNames.CodeWorkValM);
 			if (i == -1)
-				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeTx), _Services);
+				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeWorkValM), _Services);
 			int MaxInfoModbusCnt = GetMaxStructCnt(m_InfoModbus[i]);
 
 			_CurrentRecord.m_AnalogValues.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[i], 0, MaxInfoModbusCnt, _IsStandartModbus);
@@ -1981,9 +1981,9 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			int i;
 
 
-			i = FindStructNoByName((int)TModbusNames.CodeAvarPredSit);
+			i = FindStructNoByName((int)TModbusNames.CodeWorkAwarPredSit);
 			if (i == -1)
-				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeAvarPredSit), _Services);
+				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeWorkAwarPredSit), _Services);
 			int MaxInfoModbusCnt = GetMaxStructCnt(m_InfoModbus[i]);
 
 			_CurrentRecord.m_AvarPredSitsArray._ByteArray.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[i], IsMemberOfStruct, _IsStandartModbus);
@@ -2008,9 +2008,9 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			int i;
 
 
-			i = FindStructNoByName((int)TModbusNames.CodeImInp);
+			i = FindStructNoByName((int)TModbusNames.CodeSostIm);
 			if (i == -1)
-				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeImInp), _Services);
+				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeSostIm), _Services);
 			int MaxInfoModbusCnt = GetMaxStructCnt(m_InfoModbus[i]);
 
 			_CurrentRecord.m_SostImInp.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[i], IsMemberOfStruct, _IsStandartModbus);
@@ -2025,9 +2025,9 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			int i;
 
 
-			i = FindStructNoByName((int)TModbusNames.CodeSostS);
+			i = FindStructNoByName((int)TModbusNames.CodeSost);
 			if (i == -1)
-				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeAvarPredSit), _Services);
+				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeWorkAwarPredSit), _Services);
 			int MaxInfoModbusCnt = GetMaxStructCnt(m_InfoModbus[i]);
 
 			_CurrentRecord.m_SystemSost.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[i], IsMemberOfStruct, _IsStandartModbus);
@@ -2059,9 +2059,9 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			int i;
 
 
-			i = FindStructNoByName((int)TModbusNames.CodeSostOutD);
+			i = FindStructNoByName((int)TModbusNames.CodeSostOut);
 			if (i == -1)
-				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeAvarPredSit), _Services);
+				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeWorkAwarPredSit), _Services);
 			int MaxInfoModbusCnt = GetMaxStructCnt(m_InfoModbus[i]);
 
 			_CurrentRecord.m_SostOut.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[i], IsMemberOfStruct, _IsStandartModbus);
@@ -2076,9 +2076,9 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			int i;
 
 
-			i = FindStructNoByName((int)TModbusNames.CodeInp);
+			i = FindStructNoByName((int)TModbusNames.CodeSostInp);
 			if (i == -1)
-				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeAvarPredSit), _Services);
+				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeWorkAwarPredSit), _Services);
 			int MaxInfoModbusCnt = GetMaxStructCnt(m_InfoModbus[i]);
 
 			_CurrentRecord.m_SostInpS.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[i], IsMemberOfStruct, _IsStandartModbus);
@@ -2093,9 +2093,9 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			int i;
 
 
-			i = FindStructNoByName((int)TModbusNames.CodeInp);
+			i = FindStructNoByName((int)TModbusNames.CodeSostInp);
 			if (i == -1)
-				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeAvarPredSit), _Services);
+				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeWorkAwarPredSit), _Services);
 			int MaxInfoModbusCnt = GetMaxStructCnt(m_InfoModbus[i]);
 
 			_CurrentRecord.m_SostInpM.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[i], IsMemberOfStruct, _IsStandartModbus);
@@ -2112,7 +2112,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 
 			i = FindStructNoByName((int)TModbusNames.CodeDisplay);
 			if (i == -1)
-				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeAvarPredSit), _Services);
+				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeWorkAwarPredSit), _Services);
 
 			_CurrentRecord.m_Display.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[i], IsMemberOfStruct, _IsStandartModbus);
 
@@ -2126,9 +2126,9 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			int i;
 
 
-			i = FindStructNoByName((int)TModbusNames.CodeRegSost);
+			i = FindStructNoByName((int)TModbusNames.CodeSostReg);
 			if (i == -1)
-				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeRegSost), _Services);
+				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeSostReg), _Services);
 
 			_CurrentRecord.m_SostReg.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[i], IsMemberOfStruct, _IsStandartModbus);
 			return 1;
@@ -4062,7 +4062,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 
 			int i = FindStructNoByName((int)TModbusNames.CodeSostOut);
 			if (i == -1)
-				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeAvarPredSit), _Services);
+				throw new UserException(String.Format("Не найдено описание для элемента {0}", (int) TModbusNames.CodeWorkAwarPredSit), _Services);
 
 			// SostOut is not read on from where the previous block ended. Its offset is recomputed
 			// as 3 plus the size given in the CodeSostOut descriptor, and SostInpS and Display

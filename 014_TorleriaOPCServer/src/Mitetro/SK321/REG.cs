@@ -46,6 +46,8 @@ namespace Torleria.OPC.Server.Mitetro.SK321
 					{ NORM_RAZOMKN = 0,	//норм. разомкн.
 					  NORM_ZAMKN   = 1,	//норм. замкн.
 					  NO_SENS      = 2,	//тип не задан
+					  NZ_DPkont    = NO_SENS,	//граница значений
+					  NZ_DP_Event  = NO_SENS,	//граница значений
 					}					
 	    public enum TSizeLR_K			//Кол-во информации о регуляторе в массиве ЛоготипаРегулятора
 					{ SizeLR_K     = 32

@@ -1,5 +1,5 @@
 using AlvaVio.MasterOpc.Common;
-using Service = CTorleriaCommon.TSPTService;
+using Service = Torleria.OPC.Server.Service;
 
 namespace Torleria.OPC.Server.Mitetro.SK323
 {

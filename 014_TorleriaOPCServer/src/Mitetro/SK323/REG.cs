@@ -1,6 +1,6 @@
 using System;
 using AlvaVio.MasterOpc.Common;
-using Service = CTorleriaCommon.TSPTService;
+using Service = Torleria.OPC.Server.Service;
 
 namespace Torleria.OPC.Server.Mitetro.SK323
 {

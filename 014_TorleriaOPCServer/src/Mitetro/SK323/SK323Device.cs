@@ -1252,7 +1252,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
             _poketLength = 6;
             // The CRC covers only the 6 header bytes written above. It is appended low byte first,
             // which Modbus RTU requires.
-            ushort Crc16 = Service.Crc16(_outBuffer, (ulong)_poketLength);
+            ushort Crc16 = CommPortEx.Crc16(_outBuffer, (ulong)_poketLength);
             _outBuffer[this._poketLength] = (byte)(Crc16 & 255);
             _outBuffer[this._poketLength + 1] = (byte)((Crc16 >> 8) & 255);
             _poketLength += 2;
@@ -1965,11 +1965,11 @@ namespace Torleria.OPC.Server.Mitetro.SK323
 
         private int GetFromBuffer_AnalogValues(byte[] inBuffer, ref int offset)
         {
-            int AnalogValuesStructNo = FindStructNoByName((int)TModbusNames.CodeAnalog);
+            int AnalogValuesStructNo = FindStructNoByName((int)TModbusNames.CodeWorkValM);
             int residue = 0;
             if (AnalogValuesStructNo == -1)
             {
-                throw new UserException(string.Format("Не найдено описание для элемента {0}", (int)TModbusNames.CodeAnalog), _Services);
+                throw new UserException(string.Format("Не найдено описание для элемента {0}", (int)TModbusNames.CodeWorkValM), _Services);
             }
             residue = GetMaxStructCnt(this.m_InfoModbus[AnalogValuesStructNo]);
 
@@ -1980,10 +1980,10 @@ namespace Torleria.OPC.Server.Mitetro.SK323
 
         private int GetFromBuffer_AvarPredSits(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int AvarPredsitsStructNo = FindStructNoByName((int)TModbusNames.CodeAvr);
+            int AvarPredsitsStructNo = FindStructNoByName((int)TModbusNames.CodeWorkAwarPredSit);
             if (AvarPredsitsStructNo == -1)
             {
-                throw new UserException(string.Format("Не найдено описание для элемента {0}", (int)TModbusNames.CodeAvr), _Services);
+                throw new UserException(string.Format("Не найдено описание для элемента {0}", (int)TModbusNames.CodeWorkAwarPredSit), _Services);
             }
             int residue = GetMaxStructCnt(m_InfoModbus[AvarPredsitsStructNo]);
 
@@ -2003,10 +2003,10 @@ namespace Torleria.OPC.Server.Mitetro.SK323
 
         private int GetFromBuffer_Display(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int DisplayPredsitsStructNo = FindStructNoByName((int)TModbusNames.CodeSimple);
+            int DisplayPredsitsStructNo = FindStructNoByName((int)TModbusNames.CodeDisplay);
             if (DisplayPredsitsStructNo == -1)
             {
-                throw new UserException(string.Format("Не найдено описание для элемента {0}", (int)TModbusNames.CodeAvr), _Services);
+                throw new UserException(string.Format("Не найдено описание для элемента {0}", (int)TModbusNames.CodeWorkAwarPredSit), _Services);
             }
 
             int residue = GetMaxStructCnt(m_InfoModbus[DisplayPredsitsStructNo]);
@@ -2061,10 +2061,10 @@ namespace Torleria.OPC.Server.Mitetro.SK323
             GetFromBuffer_ByteArray(_inBuffer, ref offset, true, _CurrentRecord.m_SostOut, TModbusNames.CodeSostOut);
             GetFromBuffer_ByteArray(_inBuffer, ref offset, true, _CurrentRecord.m_SostReg, TModbusNames.CodeSostReg);
 
-            int DiskretStructNo = FindStructNoByName((int)TModbusNames.CodeDiscrW);
+            int DiskretStructNo = FindStructNoByName((int)TModbusNames.CodeWorkAlles);
             if (DiskretStructNo == -1)
             {
-                throw new UserException(string.Format("Не найдено описание для элемента {0}", (int)TModbusNames.CodeAvr), _Services);
+                throw new UserException(string.Format("Не найдено описание для элемента {0}", (int)TModbusNames.CodeWorkAwarPredSit), _Services);
             }
             // The display is not located from the running offset. It starts right after the
             // discrete-input structure, counted from byte 3, so it does not depend on how far the

@@ -142,7 +142,8 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             /// The names table below must list exactly this many entries, in the same order, since
             /// the enum value indexes it.
             /// </summary>
-            SizeNameParam // 27
+            SizeNameParam, // 27
+            Temper1 = Hbp // нижняя граница значений
         }
 
         public enum TSizeWork    // порядковые номера аналоговых значений в массиве Work

@@ -1,4 +1,3 @@
-using Alvavio.OPC.DA;
 using System;
 
 namespace Torleria.OPC.Server.Mitetro.SK324

@@ -1,4 +1,3 @@
-using Inat.AlvaVio.Opc;
 
 
 namespace Torleria.OPC.Server.Mitetro.SK324

@@ -2,11 +2,8 @@ using System;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using AlvaVio.OPC;
-using MasterOpc.Utils;
 using AlvaVio.MasterOpc.Common;
 using Torleria.OPC.Server;
-using AlvaVio.Library.Interop.MasterOpc;
-using AlvaVio.Library.Channel.ChannelStreamSocket;
 
 namespace Torleria.OPC.Server.Mitetro.SK324
 {

@@ -51,7 +51,8 @@ namespace Torleria.OPC.Server.Mitetro.SK324
         {
             NORM_RAZOMKN = 0,
             NORM_ZAMKN,
-            NO_SENS
+            NO_SENS,
+            DIGITAL_SENS // граница значений
         }
         #endregion
 

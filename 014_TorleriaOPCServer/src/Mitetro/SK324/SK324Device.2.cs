@@ -1,8 +1,5 @@
 using System;
-using AlvaVio.Library.Collections;
-using Alvavio.OPCRoot;
 using AlvaVio.MasterOpc.Common;
-using Torleria.OPC.Server.Mitetro.SK32.Algorithms;
 
 namespace Torleria.OPC.Server.Mitetro.SK324
 {

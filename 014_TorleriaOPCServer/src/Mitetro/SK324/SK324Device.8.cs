@@ -2,7 +2,6 @@ using System;
 using AlvaVio.OPC;
 using System.Collections;
 using AlvaVio.MasterOpc.Common;
-using TGlobal = Torleria.OPC.Server.Global;
 
 namespace Torleria.OPC.Server.Mitetro.SK324
 {
@@ -75,7 +74,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             }
             // Stale data and a failed connection both give BadCommFailure with a zero or false
             // value. The raw bytes are not read in that case.
-            if (bArray._IsUnknown || _connectionStatus == (int)OPC_DEVICE_STATUS.OPC_STATUS_FAILED)
+            if (bArray._IsUnknown || _connectionStatus == 0)
             {
                 if (iAttr._NsRegInd == SOST_INPUTS_BIT_ARRAY_IND)
                 {
@@ -331,7 +330,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             try
             {
                 ImInp im = m_ImInp._ImInp[iAttr._RegPurpose];
-                if (im._IsUnknown || _connectionStatus == (int)OPC_DEVICE_STATUS.OPC_STATUS_FAILED)
+                if (im._IsUnknown || _connectionStatus == 0)
                 {
                     switch (iAttr._RegTunes)
                     {
@@ -537,7 +536,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                 default:
                     throw new UserException(String.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", (((IOptions)iAttr._DriverItem._options).Kind)), _Services);
             }
-            if (bArray._IsUnknown || _connectionStatus == (int)OPC_DEVICE_STATUS.OPC_STATUS_FAILED)
+            if (bArray._IsUnknown || _connectionStatus == 0)
             {
                 return new OpcValue(0, OpcQuality.BadCommFailure, DateTime.Now);
             }
@@ -596,7 +595,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                 default:
                     throw new UserException(String.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", (((IOptions)iAttr._DriverItem._options).Kind)), _Services);
             }
-            if (bArray._IsUnknown || _connectionStatus == (int)OPC_DEVICE_STATUS.OPC_STATUS_FAILED)
+            if (bArray._IsUnknown || _connectionStatus == 0)
             {
                 return new OpcValue(0, OpcQuality.BadCommFailure, DateTime.Now);
             }
@@ -654,7 +653,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                 default:
                     throw new UserException(String.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", (((IOptions)iAttr._DriverItem._options).Kind)), _Services);
             }
-            if (bArray._IsUnknown || _connectionStatus == (int)OPC_DEVICE_STATUS.OPC_STATUS_FAILED)
+            if (bArray._IsUnknown || _connectionStatus == 0)
             {
                 return new OpcValue(0, OpcQuality.BadCommFailure, DateTime.Now);
             }

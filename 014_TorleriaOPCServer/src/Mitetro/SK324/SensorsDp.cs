@@ -43,7 +43,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
         {
             if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != _SizeOf)
             {
-                throw new AlvaVio.Library.UserException("Недопустимый размер структуры системы!", _Services);
+                throw new UserException("Недопустимый размер структуры системы!", _Services);
             }
             int startOffset = offset;
             byte tmp;

@@ -52,7 +52,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
         {
             if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != _SizeOf)
             {
-                throw new AlvaVio.Library.UserException("Недопустимый размер структуры системы!", _Services);
+                throw new UserException("Недопустимый размер структуры системы!", _Services);
             }
             // Kept so the offset can be advanced by the Modbus structure size rather than by the
             // bytes actually read.

@@ -1,5 +1,4 @@
 using System;
-using Alvavio.Opc;
 
 namespace Torleria.OPC.Server.Mitetro.SK501
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Forms;
-using AlvaVio.Library.Opc.Exception;
-using AlvaVio.Library.Opc;
-using Torleria.OPC.Server.Mitetro.Items;
 
 namespace Torleria.OPC.Server.Mitetro.SK501
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Alvavio.Opc;
 
 namespace Torleria.OPC.Server.Mitetro.SK501
 {

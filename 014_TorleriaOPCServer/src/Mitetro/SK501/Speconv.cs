@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing;
-using AlvaVio.Library.Interop;
 using AlvaVio.MasterOpc.Common;
 using Torleria.OPC.Server;
 

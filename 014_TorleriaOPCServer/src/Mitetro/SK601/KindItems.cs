@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Torleria.OPC.ServerCommon;
 
 namespace Torleria.OPC.Server.Mitetro.SK601
 {

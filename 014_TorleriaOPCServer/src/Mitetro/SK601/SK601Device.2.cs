@@ -4,21 +4,11 @@ using System;
 
 using AlvaVio.MasterOpc.Common;
 
-using Alvavio.Opc;
-
-using AlvaVio.MasterOpc.Da;
-
-using Alvavio.Opc.Server.AnalogItem;
-using Alvavio.Opc.Server.DataItem;
-
-using Torleria.OPC.Server.Properties;
 
 
-using Torleria.OPC.Server.Mitetro.SK9200;
-using Torleria.OPC.Server.Mitetro.SK9210;
-using Torleria.OPC.Server.Mitetro.SK9140;
-using Torleria.OPC.Server.Mitetro.SK9130;
-using Torleria.OPC.Server.Mitetro.SK9220;
+
+
+
 
 using System.Windows.Forms;
 

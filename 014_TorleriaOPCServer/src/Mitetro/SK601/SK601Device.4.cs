@@ -1,20 +1,19 @@
 using System;
-using Torleria.OPC.Server.Mitetro.Interface;
 namespace Torleria.OPC.Server.Mitetro.SK601
 {
     partial class SK601Device : MitetroDevice
     {
-        /// <summary>
-        /// The record that the GetFromBuffer_* methods below fill while the full current-state
-        /// reply is being parsed. GetOpcValueByItem4* readers take their values from it.
-        /// </summary>
-        private WorkAlles _CurrentRecord;
+        // /// <summary>
+        // /// The record that the GetFromBuffer_* methods below fill while the full current-state
+        // /// reply is being parsed. GetOpcValueByItem4* readers take their values from it.
+        // /// </summary>
+        // private WorkAlles _CurrentRecord;
 
-        public ItemAttributesSk601Array _attributesArrayAll;
-        /// <summary>
-        /// Элементы подлежащие разбору (подписке)
-        /// </summary>
-        public ItemAttributesSk601Array _attributesArraySubscribe;
+        // public ItemAttributesSk601Array _attributesArrayAll;
+        // /// <summary>
+        // /// Элементы подлежащие разбору (подписке)
+        // /// </summary>
+        // public ItemAttributesSk601Array _attributesArraySubscribe;
         /// <summary>
         /// Appends to excludedIAttrArray each item of iAttrArray whose group is not yet present in
         /// it. All current-state sources (date/time, analog values, alarms, register, output and
@@ -194,11 +193,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
 
             // The request size is taken from the structure description. Without that description
             // the request length is unknown, so the call throws instead of guessing.
-            int iStructNo = FindStructNoByName((int)InfoModbus.CODE_ALLES_NEW);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeWorkAllesNew);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.CODE_ALLES_NEW), _Services);
+                    (int)TModbusNames.CodeWorkAllesNew), _Services);
             }
             if (CommonRead(TModbusNames.CodeWorkAllesNew, MitetroService.GetModbusStructSize(m_InfoModbus[iStructNo], _IsStandartModbus),
                 ModbusCommand.CommandEnum.READ_FULL_RECORD_WITH_EXT_PARAMS, cmdArray) < 1)
@@ -221,12 +220,12 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         /// </summary>
         int GetFromBuffer_AnalogValues(byte[] inBuffer, ref int offset)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.StrucAnalog_value_new);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeWorkValM);
             int cnt = 0;
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.StrucAnalog_value_new), _Services);
+                    (int)TModbusNames.CodeWorkValM), _Services);
             }
             cnt = GetMaxStructCnt(m_InfoModbus[iStructNo]);
 
@@ -239,11 +238,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         /// </summary>
         int GetFromBuffer_AvarPredSits(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.BitStr_onee_avar);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeWorkAwarPredSit);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.BitStr_onee_avar), _Services);
+                    (int)TModbusNames.CodeWorkAwarPredSit), _Services);
             }
 
             // The return value is discarded here and in the similar readers below. Only the
@@ -271,11 +270,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         }
         int GetFromBuffer_SostInpReg(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.BitStruct_sost_vhod_registrov);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeSostInpReg);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.BitStruct_sost_vhod_registrov), _Services);
+                    (int)TModbusNames.CodeSostInpReg), _Services);
             }
 
             GetMaxStructCnt(m_InfoModbus[iStructNo]);
@@ -292,11 +291,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         /// </summary>
         int GetFromBuffer_NsReg(byte[] inBuffer, ref int offset, bool IsMemberOfStruct, ByteValuesArray ar)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.BitStruct_n_suster_registra);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeNsReg);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.BitStruct_n_suster_registra), _Services);
+                    (int)TModbusNames.CodeNsReg), _Services);
             }
 
             GetMaxStructCnt(m_InfoModbus[iStructNo]);
@@ -310,11 +309,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         }
         int GetFromBuffer_SostIM(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.BitStruct_sost_impulse_running);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeSostIm);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.BitStruct_sost_impulse_running), _Services);
+                    (int)TModbusNames.CodeSostIm), _Services);
             }
 
             GetMaxStructCnt(m_InfoModbus[iStructNo]);
@@ -328,11 +327,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         }
         int GetFromBuffer_SystemSost(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.BitStr_status);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeSost);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.BitStr_status), _Services);
+                    (int)TModbusNames.CodeSost), _Services);
             }
 
             GetMaxStructCnt(m_InfoModbus[iStructNo]);
@@ -346,11 +345,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         }
         int GetFromBuffer_NomerBlockZ(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.StructZbBlock_member);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeNumBlokZ);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.StructZbBlock_member), _Services);
+                    (int)TModbusNames.CodeNumBlokZ), _Services);
             }
 
             GetMaxStructCnt(m_InfoModbus[iStructNo]);
@@ -364,11 +363,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         }
         int GetFromBuffer_SostOut(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.BitStruct_status_out);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeSostOut);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.BitStruct_status_out), _Services);
+                    (int)TModbusNames.CodeSostOut), _Services);
             }
 
             GetMaxStructCnt(m_InfoModbus[iStructNo]);
@@ -382,11 +381,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         }
         int GetFromBuffer_SostInpS(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.BitStruct_sost_vhod_suster);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeSostInp);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.BitStruct_sost_vhod_suster), _Services);
+                    (int)TModbusNames.CodeSostInp), _Services);
             }
 
             GetMaxStructCnt(m_InfoModbus[iStructNo]);
@@ -400,11 +399,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         }
         int GetFromBuffer_Display(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.DSP_rus);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeDisplayN);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.DSP_rus), _Services);
+                    (int)TModbusNames.CodeDisplayN), _Services);
             }
 
             GetMaxStructCnt(m_InfoModbus[iStructNo]);
@@ -422,11 +421,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
         /// </summary>
         int GetFromBuffer_SostReg(byte[] inBuffer, ref int offset, bool IsMemberOfStruct)
         {
-            int iStructNo = FindStructNoByName((int)InfoModbus.StructNormDginSost);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeSostReg);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.StructNormDginSost), _Services);
+                    (int)TModbusNames.CodeSostReg), _Services);
             }
 
             _CurrentRecord.m_SostReg.GetFromBuffer(inBuffer, ref offset, m_InfoModbus[iStructNo],
@@ -464,11 +463,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
             GetFromBuffer_NomerBlockZ(_inBuffer, ref offset, true);
             // The remaining blocks are located from the size of the StrucPred_avar_sost structure,
             // not from where the readers above stopped.
-            int iStructNo = FindStructNoByName((int)InfoModbus.StrucPred_avar_sost);
+            int iStructNo = FindStructNoByName((int)TModbusNames.CodeWorkAlles);
             if (iStructNo == -1)
             {
                 throw new UserException(string.Format("Не найдено описание для элемента {0}",
-                    (int)InfoModbus.StrucPred_avar_sost), _Services);
+                    (int)TModbusNames.CodeWorkAlles), _Services);
             }
             // Sets an absolute position: the 3 header bytes plus that structure's size. Example: a
             // size of 90 makes the output-state block start at offset 93, whatever offset the

@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using AlvaVio.Library.BalTools;
 using AlvaVio.MasterOpc.Common;
 using AlvaVio.OPC;
 

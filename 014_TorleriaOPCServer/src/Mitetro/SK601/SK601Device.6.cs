@@ -4,18 +4,9 @@ using System.Windows.Forms;
 using Torleria.OPC.Server.Mitetro;
 using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
-using AlvaVio.Library.Interfaces;
-using AlvaVio.Library.Resources.Localization;
-using Torleria.Library.Database.Configuration;
-using AlvaVio.OPC.Service.Lib;
 using System.IO.Ports;
-using AlvaVio.Library.Bases;
-using AlvaVio.IO;
 using System.Timers;
 using System.Runtime.CompilerServices;
-using Torleria.OPC.Server.Mitetro.Common;
-using Torleria.OPC.Server.Mitetro.Common.Modbus;
-using Torleria.OPC.Server.Mitetro.Common.Modbus.Command;
 
 namespace Torleria.OPC.Server.Mitetro.SK601
 {

@@ -1,9 +1,7 @@
 using System;
 using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
-using AlvaVio.MasterOpc.Library;
 using System.Windows.Forms;
-using AlvaVio.MasterOpc.All;
 using Torleria.OPC.Server.Mitetro.SK601;
 
 
@@ -327,7 +325,7 @@ namespace Torleria.OPC.Server.Mitetro.SK601
               {
                 // Reg is compared with the length of _StrRegTypes so that an unknown type code
                 // reports Bad instead of throwing.
-                if (regToDriver.Reg < (REG.TRegulators) regToDriver._StrRegTypes.GetLength(0))
+                if (regToDriver.Reg < (REG.TTypeReg) regToDriver._StrRegTypes.GetLength(0))
                 {
                   return new OpcValue((object) regToDriver._StrRegTypes[(int) regToDriver.Reg],
                     OpcQuality.Good, DateTime.Now);
@@ -343,7 +341,7 @@ namespace Torleria.OPC.Server.Mitetro.SK601
               {
                 // A fresh MbAnalogParams is created only to reach its parameter name table.
                 MbAnalogParams analogParam = new MbAnalogParams(_Services);
-                if (regToDriver.NameParam < (MbAnalogParams.TShortType) analogParam._StrAnalogParamNames.GetLength(0))
+                if (regToDriver.NameParam < (MbAnalogParams.TLongType) analogParam._StrAnalogParamNames.GetLength(0))
                 {
                   return new OpcValue((object) analogParam._StrAnalogParamNames[(int) regToDriver.NameParam],
                     OpcQuality.Good, DateTime.Now);

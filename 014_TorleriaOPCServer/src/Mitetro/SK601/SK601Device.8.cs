@@ -9,11 +9,11 @@ namespace Torleria.OPC.Server.Mitetro.SK601
     /// </summary>
     internal partial class SK601Device : MitetroDevice
     {
-        /// <summary>
-        /// HRESULT returned to a client that writes to an item whose attributes do not allow
-        /// writing.
-        /// </summary>
-        private const int OPC_E_BADRIGHTS = unchecked((int)0xC0040006);
+        // /// <summary>
+        // /// HRESULT returned to a client that writes to an item whose attributes do not allow
+        // /// writing.
+        // /// </summary>
+        // private const int OPC_E_BADRIGHTS = unchecked((int)0xC0040006);
         /// <summary>
         /// Generic failure HRESULT returned for reads that produce nothing and for unsupported
         /// advise and history requests.

@@ -1,10 +1,7 @@
 using System;
 using System.Threading;
-using AlvaVio.Library.Interop.OPCAutomation40;
 using AlvaVio.MasterOpc.Common;
-using AlvaVio.Library.Common;
 
-using Torleria.OPC.Server._Constants;
 using Torleria.OPC.Server;
 
 namespace Torleria.OPC.Server.Mitetro.SK601

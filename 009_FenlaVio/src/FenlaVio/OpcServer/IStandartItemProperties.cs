@@ -1,0 +1,9 @@
+namespace FenlaVio.OpcServer
+{
+    /// <summary>
+    /// All standard item properties: analog and discrete.
+    /// </summary>
+    public interface IStandartItemProperties : IAnalogStandartItemProperties, IDiscreteStandartItemProperties
+    {
+    }
+}

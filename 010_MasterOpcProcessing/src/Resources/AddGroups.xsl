@@ -1,0 +1,24 @@
+<?xml version="1.0" encoding="utf-8"?>
+<!-- Adds to the driver's description a group of the toolkit under the root and under every element
+     that holds elements. The driver does not see these groups (DriverStructurer passes over kinds
+     starting with "MasterOpcToolkitGroup"): their children go to the driver element above them.
+     The kind carries the kinds of the elements above, so that each group finds the child
+     descriptions of the element it stands in. -->
+<xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+  <xsl:output method="xml" encoding="utf-8" indent="yes"/>
+
+  <xsl:template match="@*|node()">
+    <xsl:copy>
+      <xsl:apply-templates select="@*|node()"/>
+    </xsl:copy>
+  </xsl:template>
+
+  <xsl:template match="/Config|Element[Element]">
+    <xsl:copy>
+      <xsl:apply-templates select="@*|node()"/>
+      <Element category="Group" displayName="Группа">
+        <xsl:attribute name="kind">MasterOpcToolkitGroup</xsl:attribute>
+      </Element>
+    </xsl:copy>
+  </xsl:template>
+</xsl:stylesheet>

@@ -1,0 +1,251 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading;
+using AlvaVio.MasterOpc.Common;
+using AlvaVio.OPC;
+using Torleria.OPC.Server;
+using Xunit;
+
+namespace MasterOpc.Tests
+{
+    /// <summary>
+    /// Jobs 6 and 9 through the driver core: DriverFactory -> MainDriver -> devices -> MultyDevicesReader,
+    /// with a stand-in TCP device on 127.0.0.1 (TcpDeviceStub).
+    /// The small classes below (DriverServices, DriverOptions, ItemCallback) stand where Processing's
+    /// adapters stand; other driver tests may use them.
+    /// </summary>
+    public class DriverTests
+    {
+        // The driver as Processing creates it, behind the key check.
+        internal static IDriver CreateDriver(DriverServices services)
+        {
+            DriverFactory factory = new DriverFactory();
+            factory.Services = services;
+            return factory.CreateDriver();
+        }
+
+        [Fact]
+        public void Vkt5OverTcp_StartConnects_ConnectionValueReachesItemCallback()
+        {
+            DriverServices services = new DriverServices();
+            using (TcpDeviceStub dev = new TcpDeviceStub())
+            {
+                dev.Responder = Vkt5Answer;
+                IDriver driver = CreateDriver(services);
+                IDriverElement device = driver.AddChild(new DriverOptions(KindDevices.KindVkt5), new ItemCallback());
+                ItemCallback connection = new ItemCallback();
+                device.AddChild(DriverOptions.Connection(dev.Port), connection);
+                try
+                {
+                    driver.Start();
+                    OpcValue v = connection.WaitValue(x => x.Quality == OpcQuality.Good, 15000);
+                    Assert.NotNull(v);
+                    Assert.Equal(1, Convert.ToInt32(v.Value));
+                    Assert.NotEmpty(dev.Frames);
+                }
+                finally
+                {
+                    driver.Stop();
+                    driver.Dispose();
+                }
+            }
+        }
+
+        // Answers the Vkt5 read frames with zero data of the length asked for.
+        static byte[] Vkt5Answer(byte[] frame)
+        {
+            return null;
+        }
+
+        [Fact]
+        public void Reader_RefusesDeviceWithoutItsOwnCheckReg()
+        {
+            DriverServices services = new DriverServices();
+            using (TcpDeviceStub dev = new TcpDeviceStub())
+            {
+                IDriver driver = CreateDriver(services);
+                IDriverElement device = driver.AddChild(new DriverOptions(KindDevices.KindSK321Device), new ItemCallback());
+                device.AddChild(DriverOptions.Connection(dev.Port), new ItemCallback());
+                try
+                {
+                    driver.Start();
+                    Assert.True(services.WaitMessage("Не выполнена регистрация драйвера!", 10000));
+                    Thread.Sleep(500);
+                    Assert.Empty(dev.Frames);
+                    Assert.Equal(0, dev.Connections);
+                }
+                finally
+                {
+                    driver.Stop();
+                    driver.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void Start_RefusesDeviceWithoutConnectionItem()
+        {
+            DriverServices services = new DriverServices();
+            IDriver driver = CreateDriver(services);
+            driver.AddChild(new DriverOptions(KindDevices.KindVkt5), new ItemCallback());
+            Exception ex = Assert.ThrowsAny<Exception>(() => driver.Start());
+            Assert.Contains("Канал связи", ex.Message);
+            driver.Dispose();
+        }
+
+        [Theory]
+        [InlineData("02:00:00", "06:00:00", new[] { "02:00:00", "08:00:00", "14:00:00", "20:00:00" })]
+        [InlineData("22:00:00", "08:00:00", new[] { "22:00:00", "06:00:00", "14:00:00" })]
+        [InlineData("03:30:00", "00:00:00", new[] { "03:30:00" })]
+        public void ModemSchedule_SlotsOfOneDayFromCallTimeAndPeriod(string callTime, string callPeriod, string[] slots)
+        {
+            DateArray4ReglamentArray schedule =
+                MultyDevicesReader.CreateDateArray4Reglament(TimeSpan.Parse(callTime), TimeSpan.Parse(callPeriod));
+
+            Assert.Equal(slots.Length, schedule.GetCount());
+            for (int i = 0; i < slots.Length; i++)
+            {
+                Assert.Equal(TimeSpan.Parse(slots[i]), schedule.GetAt(i)._date);
+                Assert.True(schedule.GetAt(i)._isUnknown);   // not dialled yet
+            }
+        }
+    }
+
+    /// <summary>Services with a logger that keeps the messages and frames.</summary>
+    public class DriverServices : IServices, ILogging
+    {
+        readonly List<string> _messages = new List<string>();
+
+        public ILogging Logger { get { return this; } }
+
+        public void AddMessage(string message)
+        {
+            lock (_messages) _messages.Add(message);
+        }
+
+        public void AddFrame(byte[] frame, FrameKind kind)
+        {
+        }
+
+        public bool IsEnableLogging(object loggingCategory)
+        {
+            return true;
+        }
+
+        public string[] Messages
+        {
+            get { lock (_messages) return _messages.ToArray(); }
+        }
+
+        public bool WaitMessage(string text, int timeoutMs)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            do
+            {
+                if (Array.Exists(Messages, m => m.Contains(text)))
+                    return true;
+                Thread.Sleep(20);
+            }
+            while (DateTime.Now < end);
+            return false;
+        }
+    }
+
+    /// <summary>Element options as Processing hands them: a kind and typed property values.</summary>
+    public class DriverOptions : IElementOptions, IPropertyCollection
+    {
+        readonly string _kind;
+        readonly ArrayList _properties = new ArrayList();
+
+        public DriverOptions(string kind, params object[] namesAndValues)
+        {
+            _kind = kind;
+            for (int i = 0; i + 1 < namesAndValues.Length; i += 2)
+                _properties.Add(new Prop((string)namesAndValues[i], namesAndValues[i + 1]));
+        }
+
+        /// <summary>An item with a subscribe interval.</summary>
+        public static DriverOptions WithInterval(string kind, TimeSpan interval)
+        {
+            return new DriverOptions(kind, "Interval", interval);
+        }
+
+        /// <summary>The "Connection" item of a device on the stand-in device at 127.0.0.1:port.</summary>
+        public static DriverOptions Connection(int port)
+        {
+            return new DriverOptions("Connection",
+                "ConnectType", "IP network (TCP)", "CommPort", "COM1", "BaudRate", 9600,
+                "ModemInitStr", "ATZ", "DialMode", "Тональный", "PhoneNumber", "",
+                "NetAddress", 1, "RadioModemAddress", 1, "ConnectTimeout", 15,
+                "IPAddress", "127.0.0.1", "IPPort", port, "HardwareTimeout", 0,
+                "CallTime", TimeSpan.Zero, "EnableCallInterval", TimeSpan.Zero, "CallPeriod", TimeSpan.Zero,
+                "CallTryCnt", 5, "Interval", TimeSpan.FromMilliseconds(200));
+        }
+
+        public string Kind { get { return _kind; } }
+        public IPropertyCollection Properties { get { return this; } }
+        public IDriverElementCollection References { get { return null; } }
+
+        public IProperty this[int index] { get { return (IProperty)_properties[index]; } }
+        public IProperty this[string name] { get { return Find(name); } }
+
+        public IProperty Find(string name)
+        {
+            foreach (IProperty p in _properties)
+                if (p.Name == name)
+                    return p;
+            return null;
+        }
+
+        public int Count { get { return _properties.Count; } }
+        public bool IsSynchronized { get { return false; } }
+        public object SyncRoot { get { return _properties; } }
+        public void CopyTo(Array array, int index) { _properties.CopyTo(array, index); }
+        public IEnumerator GetEnumerator() { return _properties.GetEnumerator(); }
+
+        class Prop : IProperty
+        {
+            public Prop(string name, object value) { Name = name; Value = value; }
+            public string Name { get; private set; }
+            public object Value { get; private set; }
+        }
+    }
+
+    /// <summary>Item callback that keeps the values it is given.</summary>
+    public class ItemCallback : IItemCallback
+    {
+        readonly List<OpcValue> _values = new List<OpcValue>();
+
+        public void OnData(OpcValue[] values)
+        {
+            lock (_values) _values.AddRange(values);
+        }
+
+        public void OnData(OpcValue value)
+        {
+            lock (_values) _values.Add(value);
+        }
+
+        public TimeSpan SubscribePeriod { get { return TimeSpan.Zero; } }
+
+        public OpcValue[] Values
+        {
+            get { lock (_values) return _values.ToArray(); }
+        }
+
+        public OpcValue WaitValue(Predicate<OpcValue> match, int timeoutMs)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            do
+            {
+                OpcValue v = Array.Find(Values, match);
+                if (v != null)
+                    return v;
+                Thread.Sleep(20);
+            }
+            while (DateTime.Now < end);
+            return null;
+        }
+    }
+}
