@@ -1,6 +1,7 @@
 // Stand-in for the outside library OPC.Data (a .NET client of OPC DA COM servers: OpcServer, OpcGroup,
 // item definitions/results/states, data change events, Com.VarType). There is no OPC COM server to
-// reach here, so Connect fails as the real client does when the server cannot be created.
+// reach here, so Connect fails as the real client does when the server cannot be created (under Mono,
+// Type.GetTypeFromProgID itself throws NotImplementedException).
 using System;
 using System.Runtime.InteropServices;
 

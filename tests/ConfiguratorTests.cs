@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.IO;
 using System.Xml;
+using FenlaVio.Library.GUI;
 using MasterOpc.Configurator;
 using MasterOpc.Configurator.GUI;
 using MasterOpc.Engine;
@@ -12,12 +13,13 @@ namespace MasterOpc.Tests
 {
     /// <summary>
     /// Jobs 2 and 3: the project tree is built from a description, edited through the design editor
-    /// the main form uses, and written to and read from project, library and export files.
+    /// the main form uses, and written to and read from project, library and export files as the
+    /// Schemer and the main form do.
     /// </summary>
     public class ConfiguratorTests : IDisposable
     {
-        // A small description in the schema RootDescription reads, with the category names the
-        // driver's description uses.
+        // A small description in the schema RootDescription reads, with the category names of the
+        // driver's description.
         const string DescriptionXml = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <Config>
   <Category name="""" displayName=""Карта переменных""><ChildCategory name=""GroupDevice""/><ChildCategory name=""Group""/><ChildCategory name=""DriverItem""/></Category>
@@ -25,8 +27,8 @@ namespace MasterOpc.Tests
   <Category name=""Group"" displayName=""Группа""><ChildCategory name=""Group""/><ChildCategory name=""DriverItem""/></Category>
   <Category name=""GroupDevice"" displayName=""ВКТ-5""><ChildCategory name=""Group""/><ChildCategory name=""DriverItem""/></Category>
   <Type name=""Address"" valueType=""System.Int32""><Interval min=""1"" max=""247""/></Type>
-  <Element category=""GroupDevice"" kind=""Vkt5"" displayName=""ВКТ-5"">
-    <Property name=""Address"" displayName=""Адрес"" typeref=""Address"" defaultValue=""1""/>
+  <Element category=""GroupDevice"" kind=""DeviceVkt5"" displayName=""ВКТ-5"">
+    <Property name=""NetAddress"" displayName=""Сетевой адрес прибора"" typeref=""Address"" defaultValue=""1""/>
     <Element category=""Group"" kind=""Current"" displayName=""Текущие"">
       <Element category=""DriverItem"" kind=""T1"" displayName=""T1""/>
     </Element>
@@ -36,6 +38,14 @@ namespace MasterOpc.Tests
         class RootContainer : IRootContainer
         {
             public ISchemeElement Root { get; set; }
+        }
+
+        // What the map dialog (SelectItemsFromTreeDialog) hands on for a checked node.
+        class MapNode : ISelectedTreeNode
+        {
+            public MapNode(ITreeElement tag, params ISelectedTreeNode[] childs) { Tag = tag; SelectedChilds = childs; }
+            public object Tag { get; private set; }
+            public ISelectedTreeNode[] SelectedChilds { get; private set; }
         }
 
         readonly string dir = Path.Combine(Path.GetTempPath(), "cfgtests_" + Guid.NewGuid().ToString("N"));
@@ -66,6 +76,11 @@ namespace MasterOpc.Tests
 
         ISchemeElement Root { get { return container.Root; } }
 
+        static ISchemeElement Child(ISchemeElement parent, int index)
+        {
+            return parent.TreeElement.ChildElements[index];
+        }
+
         static string[] Names(ISchemeElement parent)
         {
             ArrayList names = new ArrayList();
@@ -74,72 +89,155 @@ namespace MasterOpc.Tests
             return (string[])names.ToArray(typeof(string));
         }
 
-        ISchemeElement AddDeviceFromMenu()
+        // The device is added as the tree's "add" menu does it, the group and item from the map.
+        ISchemeElement AddDevice()
         {
             Select(Root);
             foreach (DesignSchemeEditor.AddElementMenuItem item in editor.MenuItems)
             {
-                if (item.Name == "ВКТ-5" && item.IsEnabled)
+                if (item.Name == "ВКТ-5")
                 {
+                    Assert.True(item.IsEnabled);
                     item.Execute();
-                    return Root.TreeElement.ChildElements[Root.TreeElement.ChildElements.Count - 1];
                 }
             }
-            throw new Exception("no enabled menu item for the device");
+            ISchemeElement device = Child(Root, Root.TreeElement.ChildElements.Count - 1);
+
+            Select(device);
+            Assert.True(editor.IsActionExecuteable(ActionKinds.InsertCardItems));
+            ITreeElement group = new DescriptionTreeElement(device.Data.Description).ChildElements[0];
+            editor.ExecuteAction(ActionKinds.InsertCardItems,
+                new ISelectedTreeNode[] { new MapNode(group, new MapNode(group.ChildElements[0])) });
+            return device;
+        }
+
+        static Property NetAddress(ISchemeElement device)
+        {
+            return (Property)new PropertyCollectionAdapter(device.Data.Properties)["NetAddress"];
         }
 
         [Fact]
-        public void EditTree_AddCopyPasteDuplicateCutRemoveSort()
+        public void EditTree_AddFromMenuAndMap_CopyPasteDuplicateCutRemoveSort()
         {
-            ISchemeElement device = AddDeviceFromMenu();
+            ISchemeElement device = AddDevice();
             Assert.Equal(new[] { "ВКТ-5" }, Names(Root));
-
-            // The group and its item are added as the map dialog hands them on.
-            Select(device);
-            Assert.True(editor.IsActionExecuteable(ActionKinds.InsertCardItems));
-            // filled below once the map's node type is known
-            device.TreeElement.ChildElements.Add(new SchemeElement(description.ChildElements[0].ChildElements[0]));
-            ISchemeElement group = device.TreeElement.ChildElements[0];
-            Assert.Equal("Текущие", group.TreeElement.NameInTree);
+            Assert.Equal(new[] { "Текущие" }, Names(device));
+            Assert.Equal(new[] { "T1" }, Names(Child(device, 0)));
+            Assert.Same(device, Child(device, 0).TreeElement.Parent);
 
             // Copy and paste under the same device: the copy gets a name of its own.
-            Select(group);
+            Select(Child(device, 0));
             editor.ExecuteAction(ActionKinds.Copy);
             Select(device);
-            Assert.True(editor.IsActionExecuteable(ActionKinds.Paste));
             editor.ExecuteAction(ActionKinds.Paste);
-            string[] groups = Names(device);
-            Assert.Equal(2, groups.Length);
-            Assert.NotEqual(groups[0], groups[1]);
+            Assert.Equal(new[] { "Текущие", "Текущие1" }, Names(device));
+            Assert.Equal(new[] { "T1" }, Names(Child(device, 1)));
 
-            // A group copied in the buffer cannot go under an item.
-            Select(device.TreeElement.ChildElements[0]);
-            editor.ExecuteAction(ActionKinds.Copy);
-            Select(device);
-            Assert.False(editor.IsActionExecuteable(ActionKinds.Duplicate) && false);
+            // A group in the buffer is no child of an item: paste is refused there.
+            Select(Child(Child(device, 0), 0));
+            Assert.False(editor.IsActionExecuteable(ActionKinds.Paste));
+            editor.ExecuteAction(ActionKinds.Paste);
+            Assert.Equal(0, Child(Child(device, 0), 0).TreeElement.ChildElements.Count);
 
-            // Duplicate the device twice, then cut one and paste it back under the root.
+            // The root has no parent: no copy, cut, remove or duplicate of it.
+            Select(Root);
+            Assert.False(editor.IsActionExecuteable(ActionKinds.Duplicate));
+
+            // Duplicate the device twice with its subtree, cut the last copy and paste it back.
             Select(device);
             editor.ExecuteAction(ActionKinds.Duplicate, 2);
-            Assert.Equal(3, Root.TreeElement.ChildElements.Count);
-            ISchemeElement last = Root.TreeElement.ChildElements[2];
-            Assert.Equal(2, last.TreeElement.ChildElements.Count);
-            Select(last);
+            Assert.Equal(new[] { "ВКТ-5", "ВКТ-51", "ВКТ-52" }, Names(Root));
+            Assert.Equal(2, Child(Root, 2).TreeElement.ChildElements.Count);
+            Assert.NotEqual(device.Data.Id, Child(Root, 2).Data.Id);
+
+            Select(Child(Root, 2));
             editor.ExecuteAction(ActionKinds.Cut);
             Assert.Equal(2, Root.TreeElement.ChildElements.Count);
             Select(Root);
             editor.ExecuteAction(ActionKinds.Paste);
-            Assert.Equal(3, Root.TreeElement.ChildElements.Count);
+            Assert.Equal(new[] { "ВКТ-5", "ВКТ-51", "ВКТ-52" }, Names(Root));
 
-            // Remove one, sort the rest by reverse name.
-            Select(Root.TreeElement.ChildElements[1]);
+            Select(Child(Root, 1));
             editor.ExecuteAction(ActionKinds.Remove);
-            Assert.Equal(2, Root.TreeElement.ChildElements.Count);
+            Assert.Equal(new[] { "ВКТ-5", "ВКТ-52" }, Names(Root));
+
             Select(Root);
             Assert.True(editor.IsActionExecuteable(ActionKinds.SortByReverseName));
             editor.ExecuteAction(ActionKinds.SortByReverseName);
-            string[] sorted = Names(Root);
-            Assert.True(string.Compare(sorted[0], sorted[1]) > 0);
+            Assert.Equal(new[] { "ВКТ-52", "ВКТ-5" }, Names(Root));
+            editor.ExecuteAction(ActionKinds.SortByName);
+            Assert.Equal(new[] { "ВКТ-5", "ВКТ-52" }, Names(Root));
+        }
+
+        [Fact]
+        public void PropertyGrid_EditsAndRefusesValueOutsideTheInterval()
+        {
+            ISchemeElement device = AddDevice();
+            // The grid gets its rows from the element's converter, as the main form's grid does.
+            PropertyDescriptorCollection rows = new SchemeElementConverter().GetProperties(null, device, new Attribute[0]);
+            rows["NameInTree"].SetValue(device, "Котельная");
+            Assert.Equal("Котельная", device.TreeElement.NameInTree);
+
+            PropertyDescriptor address = rows["NetAddress"];
+            Assert.Equal(1, address.GetValue(device));
+
+            address.SetValue(device, 247);
+            Assert.Equal(247, address.GetValue(device));
+            address.SetValue(device, 248);
+            Assert.Equal(247, address.GetValue(device));
+            address.SetValue(device, 0);
+            Assert.Equal(247, NetAddress(device).Value);
+        }
+
+        [Fact]
+        public void ProjectLibraryAndExportFiles()
+        {
+            ISchemeElement device = AddDevice();
+            NetAddress(device).Value = 17;
+            device.TreeElement.NameInTree = "Котельная";
+
+            // Save and load a project as Schemer.Save and Schemer.Load do.
+            string project = Path.Combine(dir, "project.m_opc");
+            SaveLoadPersist.Save(Root.Services.PersistElement, project);
+            ISchemeElement loaded = new SchemeElement(description, SaveLoadPersist.Load(project));
+            Assert.Equal(new[] { "Котельная" }, Names(loaded));
+            ISchemeElement loadedDevice = Child(loaded, 0);
+            Assert.Equal(device.Data.Id, loadedDevice.Data.Id);
+            Assert.Equal(17, NetAddress(loadedDevice).Value);
+            Assert.Equal(new[] { "T1" }, Names(Child(loadedDevice, 0)));
+
+            // Store the device as a library and load it under the root of a new project.
+            string library = Path.Combine(dir, "device.m_opc_lib");
+            Select(device);
+            Assert.True(editor.IsActionExecuteable(ActionKinds.StoreLibrary));
+            editor.ExecuteAction(ActionKinds.StoreLibrary, library);
+            container.Root = new SchemeElement(description, null);
+            Select(Root);
+            editor.ExecuteAction(ActionKinds.LoadLibrary, library);
+            Assert.Equal(new[] { "Котельная" }, Names(Root));
+            Assert.Equal(17, NetAddress(Child(Root, 0)).Value);
+            Assert.Equal(new[] { "Текущие" }, Names(Child(Root, 0)));
+
+            // A library of a group does not go under an item.
+            string groupLibrary = Path.Combine(dir, "group.m_opc_lib");
+            Select(Child(Child(Root, 0), 0));
+            editor.ExecuteAction(ActionKinds.StoreLibrary, groupLibrary);
+            Select(Child(Child(Child(Root, 0), 0), 0));
+            Assert.Throws<UncompartibleLibraryException>(() => editor.ExecuteAction(ActionKinds.LoadLibrary, groupLibrary));
+
+            // Export as the main form does: saved to a file, then written out with the comment;
+            // import opens the exported file as a project.
+            string saved = Path.Combine(dir, "export.tmp");
+            string export = Path.Combine(dir, "export.xml");
+            SaveLoadPersist.Save(loaded.Services.PersistElement, saved);
+            SaveLoadPersist.AddCommentary(saved, export);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(export);
+            Assert.IsType<XmlComment>(doc.FirstChild.NextSibling);
+            Assert.Contains("MasterOpc.NameInTree", doc.FirstChild.NextSibling.Value);
+            ISchemeElement imported = new SchemeElement(description, SaveLoadPersist.Load(export));
+            Assert.Equal(new[] { "Котельная" }, Names(imported));
+            Assert.Equal(17, NetAddress(Child(imported, 0)).Value);
         }
     }
 }

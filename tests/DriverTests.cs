@@ -52,10 +52,82 @@ namespace MasterOpc.Tests
             }
         }
 
-        // Answers the Vkt5 read frames with zero data of the length asked for.
+        // The Vkt5 connect reads: firmware version 7 (byte 4), then the 60-byte system configuration.
         static byte[] Vkt5Answer(byte[] frame)
         {
+            if (frame[1] == 3 && frame[2] == 14)
+                return new byte[] { frame[0], 3, 2, 0, 7 };
+            if (frame[1] == 3 && frame[2] == 10)
+            {
+                byte[] reply = new byte[3 + 60];
+                reply[0] = frame[0];
+                reply[1] = 3;
+                reply[2] = 60;
+                return reply;
+            }
             return null;
+        }
+
+        [Fact]
+        public void DevicesOnOneAddress_ShareOneReaderAndConnection()
+        {
+            DriverServices services = new DriverServices();
+            using (TcpDeviceStub dev = new TcpDeviceStub())
+            {
+                dev.Responder = Vkt5Answer;
+                IDriver driver = CreateDriver(services);
+                for (int address = 1; address <= 2; address++)
+                {
+                    IDriverElement device = driver.AddChild(new DriverOptions(KindDevices.KindVkt5), new ItemCallback());
+                    device.AddChild(DriverOptions.Connection(dev.Port, address), new ItemCallback());
+                }
+                try
+                {
+                    driver.Start();
+                    Assert.NotNull(dev.WaitFrame(f => f[0] == 1, 10000));
+                    Assert.NotNull(dev.WaitFrame(f => f[0] == 2, 10000));
+                    Assert.Equal(1, dev.Connections);
+                }
+                finally
+                {
+                    driver.Stop();
+                    driver.Dispose();
+                }
+            }
+        }
+
+        // Every element of the shipped Config files that the driver has a device class for is accepted
+        // by that device, as Processing adds the tree (groups, then their items).
+        [Theory]
+        [InlineData("Config_Vkt5.xml")]
+        [InlineData("Config_Vkg2.xml")]
+        [InlineData("Config_SK204.xml")]
+        [InlineData("Config_SK321.xml")]
+        [InlineData("Config_SK313.xml")]
+        [InlineData("Config_SK224.xml")]
+        [InlineData("Config_SK124.xml")]
+        public void ConfigFile_EveryElementIsAcceptedByItsDevice(string file)
+        {
+            string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file);
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml("<Config>" + System.IO.File.ReadAllText(path) + "</Config>");
+            System.Xml.XmlElement deviceElement = (System.Xml.XmlElement)doc.DocumentElement.SelectSingleNode("Element");
+            IDriver driver = CreateDriver(new DriverServices());
+            IDriverElement device = driver.AddChild(new DriverOptions(deviceElement.GetAttribute("kind")), new ItemCallback());
+            AddElements(device, deviceElement);
+            driver.Dispose();
+        }
+
+        static void AddElements(IDriverElement parent, System.Xml.XmlElement parentElement)
+        {
+            foreach (System.Xml.XmlElement e in parentElement.SelectNodes("Element"))
+            {
+                string kind = e.GetAttribute("kind");
+                DriverOptions options = kind == "Connection" ? DriverOptions.Connection(0)
+                    : e.GetAttribute("category") == "Group" ? new DriverOptions(kind)
+                    : DriverOptions.WithInterval(kind, TimeSpan.FromSeconds(5));
+                AddElements(parent.AddChild(options, new ItemCallback()), e);
+            }
         }
 
         [Fact]
@@ -172,12 +244,12 @@ namespace MasterOpc.Tests
         }
 
         /// <summary>The "Connection" item of a device on the stand-in device at 127.0.0.1:port.</summary>
-        public static DriverOptions Connection(int port)
+        public static DriverOptions Connection(int port, int netAddress = 1)
         {
             return new DriverOptions("Connection",
                 "ConnectType", "IP network (TCP)", "CommPort", "COM1", "BaudRate", 9600,
                 "ModemInitStr", "ATZ", "DialMode", "Тональный", "PhoneNumber", "",
-                "NetAddress", 1, "RadioModemAddress", 1, "ConnectTimeout", 15,
+                "NetAddress", netAddress, "RadioModemAddress", 1, "ConnectTimeout", 15,
                 "IPAddress", "127.0.0.1", "IPPort", port, "HardwareTimeout", 0,
                 "CallTime", TimeSpan.Zero, "EnableCallInterval", TimeSpan.Zero, "CallPeriod", TimeSpan.Zero,
                 "CallTryCnt", 5, "Interval", TimeSpan.FromMilliseconds(200));

@@ -173,6 +173,9 @@ namespace MasterOpc.Tests
             Assert.Equal(0, hr.Result);
             Assert.Equal(new[] { start, end }, hr.Values.TimeStamps);
             Assert.Equal(new object[] { 1.0, 2.0 }, (object[])hr.Values.Values);
+            AttributeReading ar = new AttributeReading();
+            hpi.ReadAttribute(start, end, (int)OpcHdaAttributeId.OPCHDA_TAG, ar);
+            Assert.Equal(new object[] { true }, ar.Attribute.Values);
 
             pi.Unregister(item);
             hpi.Unregister();
@@ -261,6 +264,12 @@ namespace MasterOpc.Tests
             public OpcHdaValues Values;
             public int Result = -1;
             public void OnRead(OpcHdaValues values, int result) { Values = values; Result = result; }
+        }
+
+        class AttributeReading : IHdaAttributeReading
+        {
+            public OpcHdaAttribute Attribute;
+            public void OnReadAttribute(OpcHdaAttribute attribute) { Attribute = attribute; }
         }
 
         #endregion

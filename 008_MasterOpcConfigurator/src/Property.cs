@@ -91,8 +91,9 @@ namespace MasterOpc.Configurator
                 if (_value == null)
                     ResetValue();
                 // A stored value the type's converter rejects is replaced, on read only, by the
-                // type's default.
-                if (_value == null || !TypeDescriptor.GetConverter(valueType).IsValid(_value))
+                // type's default. A value of the type itself is kept: since .NET 4 IsValid
+                // rejects what the converter cannot convert from, e.g. an Int32 for Int32Converter.
+                if (_value == null || !(valueType.IsInstanceOfType(_value) || TypeDescriptor.GetConverter(valueType).IsValid(_value)))
                     return ObjectHlp.GetDefaultValue(valueType);
 
                 return _value;

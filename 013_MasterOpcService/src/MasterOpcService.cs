@@ -665,7 +665,7 @@ namespace MasterOpc.Service
                     {
                         MsgWaitForMultipleObjects(0, null, false, 300, QS_ALLEVENTS);
                     }
-                    catch (DllNotFoundException)
+                    catch (TypeLoadException)
                     {
                         Thread.Sleep(300);
                     }

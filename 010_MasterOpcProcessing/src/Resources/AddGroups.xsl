@@ -17,7 +17,7 @@
     <xsl:copy>
       <xsl:apply-templates select="@*|node()"/>
       <Element category="Group" displayName="Группа">
-        <xsl:attribute name="kind">MasterOpcToolkitGroup</xsl:attribute>
+        <xsl:attribute name="kind">MasterOpcToolkitGroup<xsl:for-each select="ancestor-or-self::Element">.<xsl:value-of select="@kind"/></xsl:for-each></xsl:attribute>
       </Element>
     </xsl:copy>
   </xsl:template>

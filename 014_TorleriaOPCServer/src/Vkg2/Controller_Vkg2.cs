@@ -1,5 +1,4 @@
 using System;
-using AlvaVio.Library.Interop;
 using AlvaVio.MasterOpc.Common;
 using Torleria.OPC.Server;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using AlvaVio.MasterOpc.Common;
-using AlvaVio.MasterOpc.Drivers.Interop;
 using AlvaVio.OPC;
 
 namespace Torleria.OPC.Server.Vkg2

@@ -7,7 +7,7 @@ namespace Torleria.OPC.Server.Vkg2
     class MarkedDateTime
     {
         public DateTime _date;
-		public bool _IsUnknown;
+		public bool _IsUnknown = true;	// дата еще не получена из прибора
     }
     /// <summary>
     /// One queued request: the operation, whether it reads current or archive data, and its address
@@ -68,6 +68,20 @@ namespace Torleria.OPC.Server.Vkg2
 		/// </summary>
 		public DateTime _LastTime;
 		public DriverItem _item;
+
+		public ModbusCommand(ModbusCommand.CommandEnum Command, ModbusCommand.IsArchiveEnum IsArchive, ModbusCommand.IsItogoEnum IsItogo,
+			ModbusCommand.AddressCommandEnum AddressCommand, int DataSourceNum, int ItemCnt, object Val, TimeSpan interval, DriverItem item)
+		{
+			_Command = Command;
+			_IsArchive = IsArchive;
+			_IsItogo = IsItogo;
+			_AddressCommand = AddressCommand;
+			_DataSourceNum = DataSourceNum;
+			_ItemCnt = ItemCnt;
+			_Val = Val;
+			_interval = interval;
+			_item = item;
+		}
     }
 
 	class TArchiveRange
@@ -78,5 +92,15 @@ namespace Torleria.OPC.Server.Vkg2
 		/// </summary>
 		public DateTime[] _DatePipeReset;
 		public DateTime _ArchEnd;
+
+		/// <summary>
+		/// Unknown until read from the device; one reset date for each of the 3 pipes.
+		/// </summary>
+		public TArchiveRange()
+		{
+			_IsUnknown = true;
+			_DatePipeReset = new DateTime[3];
+			_ArchEnd = new DateTime(0);
+		}
 	}
 }

@@ -107,6 +107,23 @@ namespace Torleria.OPC.Server.Vkg2
         public ExtSensPData _ExtSensP;
         public DateTime _Chrono;
         public bool _gotADate;
+
+        /// <summary>
+        /// Three pipes, as in SYSTEM_CONFIG. A new record counts as dated, so that its commands
+        /// are sent; a date the device has no data for clears the flag.
+        /// </summary>
+        public DataRecord(IServices Services)
+        {
+            _Services = Services;
+            _Treaty = new TreatyPipeValues(_Services);
+            _Pipe = new PipeData[3];
+            for (int i = 0; i < _Pipe.GetLength(0); i++)
+            {
+                _Pipe[i] = new PipeData(_Services);
+            }
+            _ExtSensP = new ExtSensPData(_Services);
+            _gotADate = true;
+        }
         /// <summary>
         /// ExtSensP is cleared once per pipe inside the loop; the result is the same as clearing it
         /// once, but _Pipe and _ExtSensP must both be set before calling or this throws.
@@ -381,6 +398,20 @@ namespace Torleria.OPC.Server.Vkg2
         public SERVICE_TYPE _ServiceType;
         /*** Значение  :) ***/
         public object _value;
+
+        public ItemAttributesVkg2(DriverItem item)
+            : base(item)
+        {
+            _dateArrayOfArray = new ArrayList();
+            _ArchiveType = ARCHIVE_TYPE.EMPTY;
+            _SourceName = SOURCE_NAME.EMPTY;
+            _BigSourceName = BIG_SOURCE_NAME.EMPTY;
+            _SourceNum = 1;
+            _Interval = TimeSpan.Zero;
+            _Date = new DateTime(0);
+            _IsSi = true;
+            _WriteEnable = false;
+        }
     }
     /// <summary>
     /// Typed wrapper over ArrayList of commands, with the same index checks as the other

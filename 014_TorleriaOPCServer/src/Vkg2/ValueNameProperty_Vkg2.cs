@@ -1,6 +1,5 @@
 using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
-using Alvavio.Opc.Tags;
 
 namespace Torleria.OPC.Server.Vkg2
 {

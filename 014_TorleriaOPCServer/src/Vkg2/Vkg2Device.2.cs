@@ -231,7 +231,7 @@ namespace Torleria.OPC.Server.Vkg2
         {
           ItemAttributesVkg2 iAttr = tempIAttrArray.GetAt(i);
           // Отправка синхронного запроса Read
-          if (iAttr._BigSourceName == ItemAttributesVkg2.BigSourceNameEnum.DEVICE)
+          if (iAttr._BigSourceName == ItemAttributesVkg2.BIG_SOURCE_NAME.EMPTY)   // не из блоков значений прибора
           {
             iAttr._DriverItem.UpdateSimpleRead(null);
           }

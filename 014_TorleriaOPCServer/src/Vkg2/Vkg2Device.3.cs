@@ -1,7 +1,5 @@
 using System;
 using System.IO.Ports;
-using Torleria.OPC.Server.Ex;
-using Torleria.OPC.Server.Lib;
 using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
 namespace Torleria.OPC.Server.Vkg2 {
@@ -600,7 +598,7 @@ namespace Torleria.OPC.Server.Vkg2 {
 					}
 					else if(ParAttr._SourceName == ItemAttributesVkg2.SOURCE_NAME.SERVICE) {
 						// The password login is not polled.
-						if(ParAttr._ServiceType == ItemAttributesVkg2.SERVICE_TYPE.PasswordLogin)
+						if(ParAttr._ServiceType == ItemAttributesVkg2.SERVICE_TYPE.Password)
 							return;
 					}
 

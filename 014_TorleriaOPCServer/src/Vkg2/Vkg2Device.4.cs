@@ -1056,7 +1056,61 @@ namespace Torleria.OPC.Server.Vkg2
 			return (1);
 		}
 
-		
+		//команда – 0x1800
+		/// <summary>
+		/// Archive range: 4 blocks of 5 words (year, month, day, hour, unused) - the reset dates
+		/// of pipes 1..3, then the archive end.
+		/// </summary>
+		public int AnalizeReadArchRange(ModbusCommand MdbCmd)
+		{
+			int i_nBytesExpected = 2 * 5 * 4;
+			if (i_nBytesExpected != _nBytesRead - 5)
+			{
+				_BadWaitLength = true;
+				return (0);
+			}
+			int Shift = 3;
+			for(int i = 0; i < 4; i++)
+			{
+				DateTime date = GetDateFromBuffer(ref Shift, false);
+				if(i < _ArchRange._DatePipeReset.GetLength(0))
+					_ArchRange._DatePipeReset[i] = date;
+				else
+					_ArchRange._ArchEnd = date;
+			}
+			_ArchRange._IsUnknown = false;
+			return (1);
+		}
+
+		//команда – 0x0B00
+		/// <summary>
+		/// Device clock: one block of 5 words (year, month, day, hour, minute).
+		/// </summary>
+		public int AnalizeReadTimeCurrent(ModbusCommand MdbCmd)
+		{
+			int i_nBytesExpected = 2 * 5;
+			if (i_nBytesExpected != _nBytesRead - 5)
+			{
+				_BadWaitLength = true;
+				return (0);
+			}
+			int Shift = 3;
+			_TimeCurrent = GetDateFromBuffer(ref Shift, true);
+			return (1);
+		}
+
+		// Дата из 5 слов ответа (старший байт первым): год, месяц, день, час, минуты
+		private DateTime GetDateFromBuffer(ref int Shift, bool withMinutes)
+		{
+			int[] words = new int[5];
+			for(int j = 0; j < words.GetLength(0); j++)
+			{
+				words[j] = Service.GetAndReverseUshortFromArray(_inBuffer, Shift, _Services);
+				Shift += 2;
+			}
+			return new DateTime(words[0], words[1], words[2], words[3], withMinutes ? words[4] : 0, 0);
+		}
+
 
 		#endregion
 	}

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Alvavio.Opc.Server;
 using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
 
@@ -236,9 +235,9 @@ namespace Torleria.OPC.Server.Vkg2
                     case ItemAttributesVkg2.PipeValNames.dP://Перепад давления на сужающем устройстве
                         double mult3 = iAttr._IsSi ? 1 : 10.1972;
                         // This relies on the TGUse enum order. Every mode up to and including
-                        // VihrByVihr counts as a G channel in use, so reordering the enum changes
+                        // F counts as a G channel in use, so reordering the enum changes
                         // which dP values are marked GOOD.
-                        if (_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._GUse <= SYSTEM_CONFIG.PIPE_CONFIG.TGUse.VihrByVihr && //это означает, что канал G используется (на max)
+                        if (_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._GUse <= SYSTEM_CONFIG.PIPE_CONFIG.TGUse.F && //это означает, что канал G используется (на max)
                             _SystemConfig._PipeConfig[iAttr._SourceNum - 1]._PUse != SYSTEM_CONFIG.PIPE_CONFIG.TPUse.NotUse)
                         {
                             value = new OpcValue(values._vals[(int)iAttr._PipeValNames - 3] * mult3, good_quality, time);
@@ -427,7 +426,7 @@ namespace Torleria.OPC.Server.Vkg2
                 // The unit scaling is the same as for pipe pressures: a factor of 1 for SI,
                 // otherwise 10.1972.
                 double mult = iAttr._IsSi ? 1 : 10.1972;
-                if (_SystemConfig._PMeasureType[iAttr._SourceNum - 1] != SYSTEM_CONFIG.PMeasureType.Disabled)//доп. сенсор давл. используется
+                if (_SystemConfig._PMeasureType[iAttr._SourceNum - 1] != 0)//доп. сенсор давл. используется (0 - не используется)
                 {
                     value = new OpcValue(rec._ExtSensP._Values._vals[iAttr._SourceNum - 1] * mult, good_quality, time);
                 }
@@ -453,7 +452,7 @@ namespace Torleria.OPC.Server.Vkg2
                     return value;
                 }
 
-                if (_SystemConfig._PMeasureType[iAttr._SourceNum - 1] != SYSTEM_CONFIG.PMeasureType.Disabled)//доп. сенсор давл. используется
+                if (_SystemConfig._PMeasureType[iAttr._SourceNum - 1] != 0)//доп. сенсор давл. используется (0 - не используется)
                 {
                     // Fault flags form a 2-D table, indexed by [sensor index, fault ordinal].
                     value = new OpcValue(rec._ExtSensP._Ns._vals[iAttr._SourceNum - 1, (int)iAttr._ExtSensPNsNames], good_quality, time);

@@ -50,12 +50,12 @@ namespace Torleria.OPC.Server.Vkg2
                         // 0, the value is still shown but its quality is BadConfigurationError.
                         if (_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._PUse == 0)
                         {
-                            vv = new OpcValue(_SystemConfig._PipeConfig[0].StrTGUse[_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._GUse],
+                            vv = new OpcValue(_SystemConfig._PipeConfig[0].StrTGUse[(int)_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._GUse],
                                 OpcQuality.BadConfigurationError, System.DateTime.Now);
                         }
                         else
                         {
-                            vv = new OpcValue(_SystemConfig._PipeConfig[0].StrTGUse[_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._GUse],
+                            vv = new OpcValue(_SystemConfig._PipeConfig[0].StrTGUse[(int)_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._GUse],
                                 OpcQuality.Good, System.DateTime.Now);
                         }
                         break;
@@ -64,17 +64,17 @@ namespace Torleria.OPC.Server.Vkg2
                         // setting is flagged as a configuration error.
                         if (_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._PUse == 0)
                         {
-                            vv = new OpcValue(_SystemConfig._PipeConfig[0].StrTTUse[_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._TUse],
+                            vv = new OpcValue(_SystemConfig._PipeConfig[0].StrTTUse[(int)_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._TUse],
                                 OpcQuality.BadConfigurationError, System.DateTime.Now);
                         }
                         else
                         {
-                            vv = new OpcValue(_SystemConfig._PipeConfig[0].StrTTUse[_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._TUse], 
+                            vv = new OpcValue(_SystemConfig._PipeConfig[0].StrTTUse[(int)_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._TUse], 
                                 OpcQuality.Good, System.DateTime.Now);
                         }
                         break;
                     case ItemAttributesVkg2.CONFIG_TYPE.PUse:
-                        vv = new OpcValue(_SystemConfig._PipeConfig[0].StrTPUse[_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._PUse], 
+                        vv = new OpcValue(_SystemConfig._PipeConfig[0].StrTPUse[(int)_SystemConfig._PipeConfig[iAttr._SourceNum - 1]._PUse], 
                                 OpcQuality.Good, System.DateTime.Now);
                         break;
                     case ItemAttributesVkg2.CONFIG_TYPE.SensPNo:

@@ -57,12 +57,64 @@ namespace Torleria.OPC.Server.Vkg2
 		private int						_DeviceVersion = 1;
 		private SYSTEM_CONFIG			_SystemConfig = new SYSTEM_CONFIG();
 		private TArchiveRange			_ArchRange = new TArchiveRange();
-		private TGasParams				_GasParams = new TGasParams();
+		private TGasParams				_GasParams = null;
 		private TLimitterPresets[]		_Limitter = new TLimitterPresets[5];
 		private bool					_EnableGasParams = false;
 		private bool					_EnableLimitters = false;
 
 		public string	_Password = "000000000000";
+
+		public Vkg2Device(IElementOptions options, MainDriver driver, IItemCallback callback, IServices Services)
+			: base(options, driver, callback, Services)
+		{
+			_deviceConnected = new System.Threading.ManualResetEvent(false);
+			_Display = new DisplayModified(_Services);
+			_interface_string = "Интерфейс";	// экран меню интерфейсов: код клавиши 5 на нем не передается
+			_CurrentData = new DataRecord(_Services);
+			_CurrentItogoData = new DataRecord(_Services);
+			_HourArchiveData = new DataRecordArray();
+			_DailyArchiveData = new DataRecordArray();
+			_ItogoArchiveData = new DataRecordArray();
+			_GasParams = new TGasParams(_Services);
+			for(int i = 0; i < _Limitter.GetLength(0); i++)
+			{
+				_Limitter[i] = new TLimitterPresets(_Services);
+			}
+		}
+
+		/// <summary>
+		/// Вид элемента по спискам KindItems (переменные) и KindGroups (группы); служебные
+		/// переменные устройства - тоже переменные.
+		/// </summary>
+		public KindOfItem GetKindOfItem(IElementOptions options)
+		{
+			string kind = options.Kind;
+			switch(kind)
+			{
+				case "DeviceVkg2":
+				case "Connection":
+				case "ModemConnected":
+				case "Ready4Disconnect":
+				case "CanDisconnect":
+					return KindOfItem.ITEM;
+			}
+			foreach(System.Reflection.FieldInfo field in typeof(KindItems).GetFields())
+			{
+				if((string)field.GetValue(null) == kind)
+					return KindOfItem.ITEM;
+			}
+			foreach(System.Reflection.FieldInfo field in typeof(KindGroups).GetFields())
+			{
+				if((string)field.GetValue(null) == kind)
+					return KindOfItem.GROUP;
+			}
+			return KindOfItem.UNKNOWN;
+		}
+
+		public override void Clear()
+		{
+			_deviceConnected.Reset();
+		}
 
 
 		public override IDriverElement CreateVariableItem(IElementOptions options, IItemCallback callback)
@@ -306,11 +358,11 @@ namespace Torleria.OPC.Server.Vkg2
 			for(i = 0; i < _SystemConfig._PipeConfig.GetLength(0); i++)
 			{
 				_SystemConfig._PipeConfig[i]._EnergyCarrier		= _inBuffer[indexBuffer++];
-				_SystemConfig._PipeConfig[i]._GUse				= (byte)_inBuffer[indexBuffer++] > (byte)SYSTEM_CONFIG.PIPE_CONFIG.TGUse.USE_MANUAL_G ? SYSTEM_CONFIG.PIPE_CONFIG.TGUse.USE_MANUAL_G : (SYSTEM_CONFIG.PIPE_CONFIG.TGUse)_inBuffer[indexBuffer-1];
-				// Out-of-range P usage falls back to USE_P_FROM_SENS, while the G and T fields
-				// fall back to their manual setting.
-				_SystemConfig._PipeConfig[i]._PUse				= (byte)_inBuffer[indexBuffer++] > (byte)SYSTEM_CONFIG.PIPE_CONFIG.TPUse.USE_MANUAL_P ? SYSTEM_CONFIG.PIPE_CONFIG.TPUse.USE_P_FROM_SENS : (SYSTEM_CONFIG.PIPE_CONFIG.TPUse)_inBuffer[indexBuffer-1];
-				_SystemConfig._PipeConfig[i]._TUse				= (byte)_inBuffer[indexBuffer++] > (byte)SYSTEM_CONFIG.PIPE_CONFIG.TTUse.USE_MANUAL_T ? SYSTEM_CONFIG.PIPE_CONFIG.TTUse.USE_MANUAL_T : (SYSTEM_CONFIG.PIPE_CONFIG.TTUse)_inBuffer[indexBuffer-1];
+				_SystemConfig._PipeConfig[i]._GUse				= (byte)_inBuffer[indexBuffer++] > (byte)SYSTEM_CONFIG.PIPE_CONFIG.TGUse.NotUse ? SYSTEM_CONFIG.PIPE_CONFIG.TGUse.NotUse : (SYSTEM_CONFIG.PIPE_CONFIG.TGUse)_inBuffer[indexBuffer-1];
+				// Out-of-range P usage falls back to the measured (absolute) pressure, while the
+				// G and T fields fall back to their last value, not measured.
+				_SystemConfig._PipeConfig[i]._PUse				= (byte)_inBuffer[indexBuffer++] > (byte)SYSTEM_CONFIG.PIPE_CONFIG.TPUse.Dogov ? SYSTEM_CONFIG.PIPE_CONFIG.TPUse.Abs : (SYSTEM_CONFIG.PIPE_CONFIG.TPUse)_inBuffer[indexBuffer-1];
+				_SystemConfig._PipeConfig[i]._TUse				= (byte)_inBuffer[indexBuffer++] > (byte)SYSTEM_CONFIG.PIPE_CONFIG.TTUse.NotUse ? SYSTEM_CONFIG.PIPE_CONFIG.TTUse.NotUse : (SYSTEM_CONFIG.PIPE_CONFIG.TTUse)_inBuffer[indexBuffer-1];
 				_SystemConfig._PipeConfig[i]._PSensNo			= _inBuffer[indexBuffer++];
 				// Sensor numbers of 8 and above are all clamped to 8.
 				if(_SystemConfig._PipeConfig[i]._PSensNo >= 8 )

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AlvaVio.OPC;
-using Alvavio.Opc.Tags;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Vkt5

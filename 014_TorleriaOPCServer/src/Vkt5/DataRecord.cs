@@ -8,10 +8,6 @@ namespace Torleria.OPC.Server.Vkt5
     /// </summary>
     internal class DataRecord
     {
-        /// <summary>
-        /// These arrays are not created here; their length and filling are left to the code that
-        /// builds the record.
-        /// </summary>
         public PipeData [] _pipeData;
         public WiData [] _wiData;
         public ExtTData _extTData;
@@ -23,6 +19,29 @@ namespace Torleria.OPC.Server.Vkt5
         /// own whether a date was read.
         /// </summary>
         public bool _gotADate;
+
+        /// <summary>
+        /// Builds the records of all 8 pipes and 8 heat inputs, the outdoor temperatures, the
+        /// common dates and the configuration. A new record counts as dated, so that its commands
+        /// are sent; a date the device has no data for clears the flag.
+        /// </summary>
+        public DataRecord()
+        {
+            _pipeData = new PipeData[8];
+            for (int i = 0; i < _pipeData.Length; i++)
+            {
+                _pipeData[i] = new PipeData();
+            }
+            _wiData = new WiData[8];
+            for (int i = 0; i < _wiData.Length; i++)
+            {
+                _wiData[i] = new WiData();
+            }
+            _extTData = new ExtTData();
+            _CommonData = new CommonData();
+            _ConfigData = new ConfigData();
+            _gotADate = true;
+        }
 
         /// <summary>
         /// Nineteen items per pipe in SOURCE_NAME order: T, P and M groups of value, name, unit

@@ -327,6 +327,14 @@ namespace Torleria.OPC.Server.Vkt5
             set { _isSi = value; }
         }
 
+        /// <summary>
+        /// Copy of the attributes, which a property of the item may change for itself.
+        /// </summary>
+        public override ItemAttributes CopyTo()
+        {
+            return (ItemAttributes)MemberwiseClone();
+        }
+
     }
 
 }

@@ -7,7 +7,7 @@ namespace Torleria.OPC.Server.Vkt5
     class MarkedDateTime
     {
         public DateTime _date;
-		public bool _IsUnknown;
+		public bool _IsUnknown = true;	// дата еще не получена из прибора
     }
     /// <summary>
     /// One queued request to the meter. Unlike the Vkg2 type, AddressCommandEnum here has implicit
@@ -61,5 +61,19 @@ namespace Torleria.OPC.Server.Vkt5
 		public TimeSpan _interval;
 		public DateTime _LastTime;
 		public DriverItem _item;
+
+		public ModbusCommand(ModbusCommand.CommandEnum Command, ModbusCommand.IsArchiveEnum IsArchive, ModbusCommand.IsItogoEnum IsItogo,
+			ModbusCommand.AddressCommandEnum AddressCommand, int DataSourceNum, int ItemCnt, object Val, TimeSpan interval, DriverItem item)
+		{
+			_Command = Command;
+			_IsArchive = IsArchive;
+			_IsItogo = IsItogo;
+			_AddressCommand = AddressCommand;
+			_DataSourceNum = DataSourceNum;
+			_ItemCnt = ItemCnt;
+			_Val = Val;
+			_interval = interval;
+			_item = item;
+		}
     }
 }

@@ -36,5 +36,14 @@ namespace Torleria.OPC.Server.Vkt5
 		public Type _type;
 		public string _name;
 		public ItemAttributesVkt5.SOURCE_NAME _source_name;
+
+		public UniItem(Type type, Status status, string name, ItemAttributesVkt5.SOURCE_NAME source_name, object value)
+		{
+			_type = type;
+			_status = status;
+			_name = name;
+			_source_name = source_name;
+			_value = value;
+		}
     }
 }

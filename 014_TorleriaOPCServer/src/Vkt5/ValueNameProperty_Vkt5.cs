@@ -1,7 +1,6 @@
 using System;
 using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
-using Alvavio.Opc.Tags;
 
 namespace Torleria.OPC.Server.Vkt5
 {

@@ -1,16 +1,12 @@
 using System;
 using System.Collections;
 using System.IO.Ports;
-using AlvaVio.MasterOpc.Server;
 using AlvaVio.MasterOpc.Common;
-using AlvaVio.Library.Streaming;
-using Torleria.OPC.Tools.Log;
 
 namespace Torleria.OPC.Server.Vkt5
 {
 using DATA_SOURCE=ItemAttributesVkt5.DATA_SOURCE;
 using ARCHIVE_TYPE=ItemAttributesVkt5.ARCHIVE_TYPE;
-using ERROR_INFO=ItemAttributesVkt5.ERROR_INFO;
 // ----------------------------------------------------
 //     Устройство ВКТ-5
 //
@@ -368,13 +364,13 @@ partial class Vkt5Device : BasicDevice
                 );
         }
     
-        // Only ITEM kinds produce attributes; UNDEFINED and GROUP are rejected, and anything else
+        // Only ITEM kinds produce attributes; UNKNOWN and GROUP are rejected, and anything else
         // falls to the final throw.
         KindOfItem kind = GetKindOfItem(item._options);
         // возможны 4 варианта - 1) все checked==false (items не подписаны); 2) items checked==false, group checked==true;
         // 3) group checked==true, items checked==false; 4) checked==true у group и items
 
-        if(kind==KindOfItem.UNDEFINED)
+        if(kind==KindOfItem.UNKNOWN)
         {
             // категория не определена, выход из задачи
             throw(new UserException(

@@ -3,11 +3,7 @@ using AlvaVio.OPC;
 using System.Security.Permissions;
 using System.Runtime.Remoting;
 using System.Runtime.InteropServices;
-using Alvavio.Opc;
-using AlvaVio.Library.Interfaces;
-using AlvaVio.Library.Security;
 using System.Security.Principal;
-using Torleria.Utils;
 using System.Windows.Forms;
 using AlvaVio.MasterOpc.Common;
 
@@ -352,7 +348,7 @@ namespace Torleria.OPC.Server.Vkt5
                 // _DeviceVersion > 6. Totals use 4 bytes each (16 or 20 in all) and other reads
                 // use 8 each (32 or 40).
                 arrDaysUse = new int[5];
-                if (MdbCmd._IsItogo == ModbusCommand.ParSubTypeIsItogo.ITOGO)
+                if (MdbCmd._IsItogo == ModbusCommand.IsItogoEnum.YES)
                 {   //mass float, pressure float, temperature float                
                     arrReadLength[0] = Marshal.SizeOf(fFloat);
                     arrReadLength[1] = Marshal.SizeOf(fFloat);
@@ -801,7 +797,7 @@ namespace Torleria.OPC.Server.Vkt5
             int nPipeLength = 0;
             int nAllLength = 0;
 
-            if (MdbCmd._IsItogo == ModbusCommand.ParSubTypeIsItogo.ITOGO)
+            if (MdbCmd._IsItogo == ModbusCommand.IsItogoEnum.YES)
             {
                 arrDataTypesLength = new int[3] {Marshal.SizeOf(fFloat), Marshal.SizeOf(fFloat), Marshal.SizeOf(fFloat)};//mass float, pressure float, temperature float                
             }

@@ -190,9 +190,9 @@ namespace Torleria.OPC.Server.Vkt5
                     is_archive = 0;
                     break;
                 case ModbusCommand.IsArchiveEnum.ARCH_HOUR:
-                    // Bit 6 (64) is set only for hourly archive requests that are not LOW_16_BITS.
+                    // Bit 6 (64) is set only for hourly archive requests that are not totals.
                     // Daily and current requests leave it clear.
-                    is_archive = (byte)(command._IsItogo == ModbusCommand.IsItogoEnum.LOW_16_BITS ? 0 : 64);
+                    is_archive = (byte)(command._IsItogo == ModbusCommand.IsItogoEnum.YES ? 0 : 64);
                     break;
                 case ModbusCommand.IsArchiveEnum.ARCH_DAILY:
                     is_archive = 0;
@@ -200,7 +200,7 @@ namespace Torleria.OPC.Server.Vkt5
             }
 
             // IS_ITOGO
-            byte is_itogo = (byte)((command._IsItogo == ModbusCommand.IsItogoEnum.LOW_16_BITS) ? 128 : 0);
+            byte is_itogo = (byte)((command._IsItogo == ModbusCommand.IsItogoEnum.YES) ? 128 : 0);
 
             // ADDR_CMD
             switch (command._AddressCommand)

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using AlvaVio.Library.Interfaces;
 using AlvaVio.MasterOpc;
 using AlvaVio.MasterOpc.Common;
-using Torleria.OPC.Library;
 
 namespace Torleria.OPC.Server.Vkt5
 {
@@ -112,7 +110,7 @@ namespace Torleria.OPC.Server.Vkt5
                         throw new UserException(string.Format(
                             "Исключение при анализе типа переменной (1) ({0})",
                                 item._options.Kind),
-                                    Vkt5Device._Services);
+                                    _Services);
                 }
                 
                 // Common fields never carry a unit type, so the method returns here, before the
@@ -159,7 +157,7 @@ namespace Torleria.OPC.Server.Vkt5
                         // so it relies on iAttr already being bound to a driver item.
                         throw new UserException(string.Format(
                             "Некорректное значение свойства 'Единицы измерения' для переменной {0}!",
-                                iAttr.DriverItem._options.Kind), Vkt5Device._Services);
+                                iAttr.DriverItem._options.Kind), _Services);
                     }
                 }
                 // The unit flag is stored before the sub-device is parsed, so it is already set
@@ -194,7 +192,7 @@ namespace Torleria.OPC.Server.Vkt5
                                 string.Format(
                                     "Исключение при анализе типа переменной (1) ({0})",
                                         item._options.Kind),
-                                            Vkt5Device._Services);
+                                            _Services);
                         }
                         else
                         {
@@ -215,7 +213,7 @@ namespace Torleria.OPC.Server.Vkt5
                                     string.Format(
                                         "Исключение при анализе типа переменной (1) ({0})",
                                             item._options.Kind),
-                                                Vkt5Device._Services);
+                                                _Services);
                             }
                             // After this line only the number is left, for example '4' from
                             // 'Pipe4'.
@@ -233,7 +231,7 @@ namespace Torleria.OPC.Server.Vkt5
                                     string.Format(
                                         "Недопустимое значение переменной ({0})",
                                             item._options.Kind),
-                                                Vkt5Device._Services);
+                                                _Services);
                             }
                             // SourceNum is assigned only after the range check, so an out-of-range
                             // number is never stored.
@@ -248,7 +246,7 @@ namespace Torleria.OPC.Server.Vkt5
                                     string.Format(
                                         "Исключение при анализе типа переменной (1) ({0})",
                                             item._options.Kind),
-                                                Vkt5Device._Services);
+                                                _Services);
                             }
 
                             // temp now holds the group, which is T, P, M or Ns, and kind holds the
@@ -300,7 +298,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
                                 
@@ -338,7 +336,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -382,7 +380,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -411,7 +409,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -421,7 +419,7 @@ namespace Torleria.OPC.Server.Vkt5
                                         string.Format(
                                             "Исключение при анализе типа переменной (1) ({0})",
                                                 item._options.Kind),
-                                                    Vkt5Device._Services);
+                                                    _Services);
                             }
                         }                                               
                         break;
@@ -451,7 +449,7 @@ namespace Torleria.OPC.Server.Vkt5
                                 string.Format(
                                     "Исключение при анализе типа переменной (1) ({0})",
                                         item._options.Kind),
-                                            Vkt5Device._Services);
+                                            _Services);
                         }
                         else
                         {
@@ -469,7 +467,7 @@ namespace Torleria.OPC.Server.Vkt5
                                     string.Format(
                                         "Исключение при анализе типа переменной (1) ({0})",
                                             item._options.Kind),
-                                                Vkt5Device._Services);
+                                                _Services);
                             }
                             // Only the digits are left after this, for example '4' from 'Wi4'.
                             temp = temp.Replace("Wi", "");
@@ -484,7 +482,7 @@ namespace Torleria.OPC.Server.Vkt5
                                     string.Format(
                                         "Недопустимое значение переменной ({0})",
                                             item._options.Kind),
-                                                Vkt5Device._Services);
+                                                _Services);
                             }
                             // The number is stored only after it has passed the range check.
                             iAttr.SourceNum = wiNum;
@@ -510,7 +508,7 @@ namespace Torleria.OPC.Server.Vkt5
                                         string.Format(
                                             "Исключение при анализе типа переменной (1) ({0})",
                                                 item._options.Kind),
-                                                    Vkt5Device._Services);
+                                                    _Services);
                                 }
 
                                 // The cut uses the first dot only, so 'Ns.Tdisb' becomes the group
@@ -549,7 +547,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -577,7 +575,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -605,7 +603,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -633,7 +631,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -703,7 +701,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
                                 
@@ -713,7 +711,7 @@ namespace Torleria.OPC.Server.Vkt5
                                         string.Format(
                                             "Исключение при анализе типа переменной (1) ({0})",
                                                 item._options.Kind),
-                                                    Vkt5Device._Services);
+                                                    _Services);
                             }
                         }                                               
                         break;
@@ -741,7 +739,7 @@ namespace Torleria.OPC.Server.Vkt5
                                 string.Format(
                                     "Исключение при анализе типа переменной (1) ({0})",
                                         item._options.Kind),
-                                            Vkt5Device._Services);
+                                            _Services);
                         }
                         else
                         {
@@ -789,7 +787,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -827,7 +825,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -865,7 +863,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -903,7 +901,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -941,7 +939,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -981,7 +979,7 @@ namespace Torleria.OPC.Server.Vkt5
                                             string.Format(
                                                 "Исключение при анализе типа переменной (1) ({0})",
                                                     item._options.Kind),
-                                                        Vkt5Device._Services);
+                                                        _Services);
                                     }
                                     break;
 
@@ -991,7 +989,7 @@ namespace Torleria.OPC.Server.Vkt5
                                         string.Format(
                                             "Исключение при анализе типа переменной (1) ({0})",
                                                 item._options.Kind),
-                                                    Vkt5Device._Services);
+                                                    _Services);
                             }
                         }
                         break;
@@ -1005,7 +1003,7 @@ namespace Torleria.OPC.Server.Vkt5
                             string.Format(
                                 "Необрабатываемый тип данных ({0})",
                                     item._options.Kind),
-                                        Vkt5Device._Services);
+                                        _Services);
                  
                 }                               
             }            

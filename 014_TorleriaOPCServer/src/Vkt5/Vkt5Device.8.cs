@@ -593,9 +593,10 @@ namespace Torleria.OPC.Server.Vkt5
                             //**********************************************************
                             if (markDateTime._IsUnknown)
                             {
-                                // Here a value that is not GOOD is answered from the record as it
-                                // stands, and the date stops being unknown.
-                                if (uniItem._status != UniItem.Status.GOOD)
+                                // A value already read (or marked by the device as absent) is
+                                // answered from the record as it stands, and the date stops being
+                                // unknown; a value not read yet is requested below.
+                                if (uniItem._status != UniItem.Status.UNKNOWN)
                                 {
                                     OpcValueArray.Add(GetOpcValueFromDataRecord(workRecord, iAttr));
                                     markDateTime._IsUnknown = false;

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.IO.Ports;
 using AlvaVio.MasterOpc.Common;
-using Alvavio.Opc;
 
 namespace Torleria.OPC.Server.Vkt5
 {
@@ -62,6 +61,84 @@ namespace Torleria.OPC.Server.Vkt5
         string _interface_string;
         SYSTEM_CONFIG _SystemConfig;    //структура конфигурации
         DisplayModified _Display;       //модифицированный по пользовательской выборке массив данных фронтальной панели
+
+        /// <summary>
+        /// Значения _connectionStatus: есть ли обмен с прибором
+        /// </summary>
+        class ConnectionStatus
+        {
+            public const int Disconnected = 0;
+            public const int Connected = 1;
+        }
+
+        public Vkt5Device(IElementOptions options, MainDriver driver, IItemCallback callback, IServices Services)
+            : base(options, driver, callback, Services)
+        {
+            _deviceConnected = new ManualResetEvent(false);
+            _SystemConfig = new SYSTEM_CONFIG();
+            _Display = new DisplayModified(Services);
+            _interface_string = "Интерфейс";   // экран меню интерфейсов: код клавиши 5 на нем не передается
+        }
+
+        /////////////////////////////////////////////////////////////////////////////////////////////////////////
+        // Разбор вида элемента: узлы дерева из KindGroups - группы, остальные виды 'AllVariables.' и
+        // служебные переменные - переменные (их имя разбирает ParseItemAttributesVkt5)
+        public KindOfItem GetKindOfItem(IElementOptions options)
+        {
+            string kind = options.Kind;
+            switch (kind)
+            {
+                case "DeviceVkt5":
+                case "Connection":
+                case "ModemConnected":
+                case "Ready4Disconnect":
+                case "CanDisconnect":
+                    return KindOfItem.ITEM;
+            }
+            foreach (System.Reflection.FieldInfo field in typeof(KindGroups).GetFields())
+            {
+                if ((string)field.GetValue(null) == kind)
+                    return KindOfItem.GROUP;
+            }
+            if (kind.StartsWith("AllVariables."))
+                return KindOfItem.ITEM;
+            return KindOfItem.UNKNOWN;
+        }
+
+        public override void Clear()
+        {
+            _deviceConnected.Reset();
+        }
+
+        /////////////////////////////////////////////////////////////////////////////////////////////////////////
+        // Подключение: версия ПО, конфигурация и границы архива прибора, затем команды подписки, названия и единицы измерения
+        public override int GetConnect()
+        {
+            ModbusCommandArray arCommand = new ModbusCommandArray();
+            arCommand.Add(new ModbusCommand(ModbusCommand.CommandEnum.READ, ModbusCommand.IsArchiveEnum.CURRENT,
+                                            ModbusCommand.IsItogoEnum.NO, ModbusCommand.AddressCommandEnum.READ_DEVICE_VERSION,
+                                            0, 0, null, TimeSpan.Zero, null));
+            arCommand.Add(new ModbusCommand(ModbusCommand.CommandEnum.READ, ModbusCommand.IsArchiveEnum.CURRENT,
+                                            ModbusCommand.IsItogoEnum.NO, ModbusCommand.AddressCommandEnum.READ_SYSTEM_CONFIG,
+                                            0, 0, null, TimeSpan.Zero, null));
+            arCommand.Add(new ModbusCommand(ModbusCommand.CommandEnum.READ, ModbusCommand.IsArchiveEnum.CURRENT,
+                                            ModbusCommand.IsItogoEnum.NO, ModbusCommand.AddressCommandEnum.READ_ARCH_RANGE,
+                                            0, 0, null, TimeSpan.Zero, null));
+            int ret = Transmit(arCommand);
+            if (ret < 1)
+            {
+                _Status = Status.SKIP;
+                return ret;
+            }
+            _Status = Status.WORK;
+
+            CreateModbusCommandsArray(AttrArrayKind.Subscribe, ref _SubscribeMdsCmdArray, null, true);
+            // делается 1 раз при подключении
+            CreateAllValuesConfig();
+            CreateAllValueNamesAndUnitTypes();
+            _deviceConnected.Set();
+            return ret;
+        }
 
         /////////////////////////////////////////////////////////////////////////////////////////////////////////
         public override IDriverElement CreateVariableItem(IElementOptions options, IItemCallback callback)

@@ -1,0 +1,79 @@
+using System;
+using System.Collections;
+using System.Configuration.Install;
+using System.IO;
+using System.Threading;
+using MasterOpc.Service;
+using Microsoft.Win32;
+using Xunit;
+
+namespace MasterOpc.Tests
+{
+    /// <summary>
+    /// Job 12 (service start-up settings and registration, through Main's own code) and job 14
+    /// (the installer's custom action where it runs here).
+    /// </summary>
+    public class ServiceTests
+    {
+        static string BinDir { get { return Path.GetDirectoryName(typeof(MasterOpcService).Assembly.Location); } }
+
+        static void RunMain(params string[] args)
+        {
+            // Main names its thread, which can be done once a thread: each call gets its own.
+            var thread = new Thread(() => typeof(MasterOpcService).Assembly.EntryPoint.Invoke(null, new object[] { args }));
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(30)));
+        }
+
+        [Fact]
+        public void GuidesFileIsReadAndRefusedWithoutAnElement()
+        {
+            string guides = Path.Combine(BinDir, "Guides.crp");
+            Assert.True(MasterOpcService.LoadXmlDocument(guides));
+            Assert.Equal("MasterOpc组合服务器驱动", MasterOpcService.ServerName);
+
+            string xml = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(File.ReadAllText(guides)));
+            string broken = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(broken, Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(
+                    xml.Replace("<HdaServerId ", "<Other "))));
+                Assert.False(MasterOpcService.LoadXmlDocument(broken));
+                Assert.False(MasterOpcService.LoadXmlDocument(broken + ".absent"));
+            }
+            finally
+            {
+                File.Delete(broken);
+            }
+        }
+
+        [Fact]
+        public void RegExeServerWritesTheKeysAndUnregExeServerRemovesThem()
+        {
+            string daClsid = @"CLSID\" + MasterOpc_BuildConfig.Clsid_DaServer.ToString("B");
+            RunMain("/RegExeServer");
+            using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(daClsid + @"\LocalServer32"))
+            {
+                Assert.NotNull(key);
+                Assert.Contains("/StartAsExe", (string)key.GetValue(""));
+            }
+            using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(MasterOpc_BuildConfig.DaServer_ProgId + @"\CLSID"))
+                Assert.Equal(MasterOpc_BuildConfig.Clsid_DaServer.ToString("B"), (string)key.GetValue(""));
+
+            RunMain("/UnregExeServer");
+            using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(daClsid))
+                Assert.Null(key);
+            using (RegistryKey key = Registry.ClassesRoot.OpenSubKey("CLSID"))
+                Assert.NotNull(key);
+        }
+
+        [Fact]
+        public void InstallerUninstallWithoutShortcutOrInstallPathPasses()
+        {
+            var installer = new MyInstallerClass();
+            var parent = new Installer { Context = new InstallContext() };
+            parent.Installers.Add(installer);
+            installer.Uninstall(new Hashtable());
+        }
+    }
+}
