@@ -55,14 +55,16 @@ namespace MasterOpc.Tests
             }
         }
 
-        [Fact]
-        public void Vkt5_ArchiveHourTheDeviceHasNoDataFor_GivesBadQuality()
+        [Theory]
+        [InlineData(KindDevices.KindVkt5, "AllVariables.ArchiveHour.Pipes.Pipe1.T.Value")]
+        [InlineData(KindDevices.KindVkg2, "AllVariables.ArchiveHour.Pipes.Pipe1.Values.T")]
+        public void ArchiveHourTheDeviceHasNoDataFor_GivesBadQuality(string meter, string kind)
         {
-            Vkt5Answers answers = new Vkt5Answers();
+            Answers answers = meter == KindDevices.KindVkt5 ? (Answers)new Vkt5Answers() : new Vkg2Answers();
             answers.NoDataAt = ArchEnd.AddHours(-1);       // error reply 2 "no data for the date"
-            using (Meter m = new Meter(KindDevices.KindVkt5, answers))
+            using (Meter m = new Meter(meter, answers))
             {
-                IDriverElement archive = m.Item("AllVariables.ArchiveHour.Pipes.Pipe1.T.Value", new ItemCallback(), TimeSpan.Zero);
+                IDriverElement archive = m.Item(kind, new ItemCallback(), TimeSpan.Zero);
                 m.Start();
                 m.WaitConnected();
 

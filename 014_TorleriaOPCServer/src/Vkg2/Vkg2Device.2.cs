@@ -681,7 +681,9 @@ namespace Torleria.OPC.Server.Vkg2
                 {
                   DateTime itemArchStart = GetArchStart4Item(iAttr);
 
-                  if (dateTime < itemArchStart || dateTime > _ArchRange._ArchEnd)
+                  // a date outside the archive, or one the device has no data for (WRITE_DATE
+                  // answered "no data"), is answered as not connected instead of being asked again
+                  if (dateTime < itemArchStart || dateTime > _ArchRange._ArchEnd || !archiveDataRecord._gotADate)
                   {
                     mDateTime._IsUnknown = false;
                     opcValue.Quality = OpcQuality.BAD_NOT_CONNECTED;
