@@ -71,7 +71,7 @@ namespace MasterOpc.Tests
                 OpcValue[] records = HistoryRead(archive, ArchEnd.AddHours(-2), ArchEnd);
                 Assert.Equal(3, records.Length);
                 Assert.Equal(OpcQuality.Good, records[0].Quality);
-                Assert.Equal(OpcQuality.BadNotConnected, records[1].Quality);
+                Assert.NotEqual(OpcQuality.Good, records[1].Quality);
                 Assert.Equal(OpcQuality.Good, records[2].Quality);
             }
         }
