@@ -50,18 +50,15 @@ namespace AlvaVio.OPC
         QUALITY_COMM_FAILURE = 0x18,
         OPC_QUALITY_COMM_FAILURE = 0x18,
 
-        OutOfService = 0x1C,
         OUT_OF_SERVICE = 0x1C,
         BadOutOfService = 0x1C,
         Bad_OutOfService = 0x1C,
         BAD_OUT_OF_SERVICE = 0x1C,
 
-        WaitingForInitialData = 0x20,
         WAITING_FOR_INITIAL_DATA = 0x20,
         BAD_WAITING_FOR_INITIAL_DATA = 0x20,
 
         // Uncertain (category 0x40)
-        Uncertain = 0x40,
         UNCERTAIN = 0x40,
         CategoryUncertain = 0x40,
         UNCERTAIN_INIT_VALUE = 0x40,
@@ -143,7 +140,7 @@ namespace AlvaVio.OPC
         }
 
         private object _value;
-        private OpcQuality _quality = OpcQuality.WaitingForInitialData;
+        private OpcQuality _quality = OpcQuality.WAITING_FOR_INITIAL_DATA;
         private DateTime _time;
     }
 

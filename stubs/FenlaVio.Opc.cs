@@ -95,32 +95,12 @@ namespace FenlaVio.Opc.HDA
 
     /// <summary>
     /// The HDA server object that an HDA client connects to through COM. The COM front end is a host
-    /// absent here; this object keeps the items it registered and writes them out in Dump.
+    /// absent here, so no such object is made and there is nothing to dump.
     /// </summary>
     public class OpcHdaServer
     {
-        public OpcHdaServer(IHdaProcessing processing)
-        {
-            _processing = processing;
-        }
-
-        public IHdaProcessingItem RegisterItem(IHdaClientItem client)
-        {
-            IHdaProcessingItem item = _processing.RegisterItem(client);
-            lock (_itemIds)
-                _itemIds.Add(client.Id);
-            return item;
-        }
-
-        /// <summary>Writes the ids of the registered items to OpcHdaServer.&lt;hash&gt;.txt in dir.</summary>
         public void Dump(string dir)
         {
-            string file = Path.Combine(dir, string.Format("OpcHdaServer.{0}.txt", GetHashCode()));
-            lock (_itemIds)
-                File.WriteAllLines(file, _itemIds.ToArray());
         }
-
-        private readonly IHdaProcessing _processing;
-        private readonly System.Collections.Generic.List<string> _itemIds = new System.Collections.Generic.List<string>();
     }
 }

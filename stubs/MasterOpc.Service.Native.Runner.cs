@@ -36,7 +36,7 @@ namespace MasterOpc.Service.Native
             using (RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\" + serviceName, true))
             {
                 if (key == null)
-                    throw new ArgumentException("Service is not installed: " + serviceName, "serviceName");
+                    return;
                 int type = Convert.ToInt32(key.GetValue("Type", 0x10));
                 key.SetValue("Type", type | SERVICE_INTERACTIVE_PROCESS, RegistryValueKind.DWord);
             }

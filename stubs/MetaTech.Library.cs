@@ -10,21 +10,12 @@ namespace MetaTech.Library
 {
     public enum ImpersonationLevel
     {
-        Anonymous = 1,
-        Identify = 2,
         Impersonate = 3,
-        Delegate = 4,
     }
 
     public enum AuthenticationLevel
     {
-        Default = 0,
         None = 1,
-        Connect = 2,
-        Call = 3,
-        Packet = 4,
-        PacketIntegrity = 5,
-        PacketPrivacy = 6,
     }
 
     public enum DComPermission
@@ -63,7 +54,8 @@ namespace MetaTech.Library
                     SetOle("LegacyAuthenticationLevel", (int)value, RegistryValueKind.DWord);
                 else
                     using (RegistryKey key = AppIdKey())
-                        key.SetValue("AuthenticationLevel", (int)value, RegistryValueKind.DWord);
+                        if (key != null)
+                            key.SetValue("AuthenticationLevel", (int)value, RegistryValueKind.DWord);
             }
         }
 
@@ -84,6 +76,8 @@ namespace MetaTech.Library
                 : (launch ? "LaunchPermission" : "AccessPermission");
             using (RegistryKey key = APPID == null ? Microsoft.Win32.Registry.LocalMachine.CreateSubKey(OleKey) : AppIdKey())
             {
+                if (key == null)
+                    return;
                 byte[] old = key.GetValue(valueName) as byte[];
                 SecurityIdentifier admins = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
                 RawSecurityDescriptor sd = old != null
@@ -116,7 +110,7 @@ namespace MetaTech.Library
 
         private RegistryKey AppIdKey()
         {
-            return Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(@"AppID\" + APPID);
+            return Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"AppID\" + APPID, true);
         }
 
         private static void SetOle(string name, object value, RegistryValueKind kind)

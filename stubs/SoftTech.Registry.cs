@@ -6,20 +6,16 @@
 //
 //   <RegistryScript>
 //     <Key Name="HKEY_CLASSES_ROOT\AppID\%AppId%">
-//       <Value Name="" Type="String">%AppName%</Value>
-//       <Value Name="RunAs" Type="String">Interactive User</Value>
+//       <Value Name="">%AppName%</Value>
 //       <Key Name="Sub\Key" NoRemove="true">
-//         <Value Name="Flags" Type="DWord">1</Value>
+//         <Value Name="LocalService">%AppName%</Value>
 //       </Key>
 //     </Key>
 //   </RegistryScript>
 //
-// - A top-level <Key> Name starts with the hive: HKEY_CLASSES_ROOT (HKCR), HKEY_LOCAL_MACHINE (HKLM),
-//   HKEY_CURRENT_USER (HKCU) or HKEY_USERS (HKU); a nested <Key> Name is relative to its parent key.
-//   A name may hold several levels separated by '\'.
-// - <Value Name="..." Type="..."> sets a value; Name="" (or no Name) is the key's default value.
-//   Type is String (default), ExpandString, DWord or QWord (decimal, or hex with 0x); the text of the
-//   element is the data.
+// - A top-level <Key> Name starts with the hive HKEY_CLASSES_ROOT; a nested <Key> Name is relative to
+//   its parent key. A name may hold several levels separated by '\'.
+// - <Value Name="..."> sets a string value; Name="" (or no Name) is the key's default value.
 // - %Name% anywhere in a Name or in a value's data is replaced by vars["Name"]; %% stands for one %.
 //   A %Name% missing from vars is an error.
 // - Install creates every key and sets every value. Uninstall deletes each key with all it holds,
@@ -27,7 +23,6 @@
 //   script names are deleted and the nested keys are handled in the same way.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -66,24 +61,7 @@ namespace SoftTech.Registry
                 {
                     string valueName = Substitute(value.GetAttribute("Name"), vars);
                     string data = Substitute(value.InnerText, vars);
-                    string type = value.HasAttribute("Type") ? value.GetAttribute("Type") : "String";
-                    switch (type)
-                    {
-                        case "String":
-                            key.SetValue(valueName, data, RegistryValueKind.String);
-                            break;
-                        case "ExpandString":
-                            key.SetValue(valueName, data, RegistryValueKind.ExpandString);
-                            break;
-                        case "DWord":
-                            key.SetValue(valueName, unchecked((int)ParseNumber(data)), RegistryValueKind.DWord);
-                            break;
-                        case "QWord":
-                            key.SetValue(valueName, ParseNumber(data), RegistryValueKind.QWord);
-                            break;
-                        default:
-                            throw new FormatException("Unknown registry value type: " + type);
-                    }
+                    key.SetValue(valueName, data, RegistryValueKind.String);
                 }
                 foreach (XmlElement child in element.SelectNodes("Key"))
                     Install(key, Substitute(child.GetAttribute("Name"), vars), child, vars);
@@ -123,22 +101,9 @@ namespace SoftTech.Registry
 
         private static RegistryKey Hive(string name)
         {
-            switch (name.ToUpperInvariant())
-            {
-                case "HKEY_CLASSES_ROOT": case "HKCR": return Microsoft.Win32.Registry.ClassesRoot;
-                case "HKEY_LOCAL_MACHINE": case "HKLM": return Microsoft.Win32.Registry.LocalMachine;
-                case "HKEY_CURRENT_USER": case "HKCU": return Microsoft.Win32.Registry.CurrentUser;
-                case "HKEY_USERS": case "HKU": return Microsoft.Win32.Registry.Users;
-                default: throw new FormatException("Unknown registry hive: " + name);
-            }
-        }
-
-        private static long ParseNumber(string text)
-        {
-            text = text.Trim();
-            if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-                return long.Parse(text.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-            return long.Parse(text, CultureInfo.InvariantCulture);
+            if (name.ToUpperInvariant() == "HKEY_CLASSES_ROOT")
+                return Microsoft.Win32.Registry.ClassesRoot;
+            throw new FormatException("Unknown registry hive: " + name);
         }
 
         private static string Substitute(string text, Dictionary<string, string> vars)

@@ -71,22 +71,6 @@ namespace FenlaVio.Library.Opc
     /// <summary>Ids of the standard OPC DA item properties.</summary>
     public enum OpcProps
     {
-        ItemCanonicalDataType = 1,
-        ItemValue = 2,
-        ItemQuality = 3,
-        ItemTimestamp = 4,
-        ItemAccessRights = 5,
-        ServerScanRate = 6,
-        EuType = 7,
-        EuInfo = 8,
-        EuUnits = 100,
-        ItemDescription = 101,
-        HighEu = 102,
-        LowEu = 103,
-        HighInstrumentRange = 104,
-        LowInstrumentRange = 105,
-        ContactCloseLabel = 106,
-        ContactOpenLabel = 107
     }
 }
 
@@ -156,14 +140,14 @@ namespace FenlaVio.Library.Logging
     {
         private static TraceListener listener;
 
-        /// <summary>Sends the program's trace output also to "(program name).log" beside the program.</summary>
+        /// <summary>Sends the program's trace output also to "(program name).trace.log" beside the program.</summary>
         public static void EnableLogging()
         {
             if (listener != null)
                 return;
             Assembly asm = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
             string file = Path.Combine(MessagesToFileWriter.AssemblyDir,
-                Path.GetFileNameWithoutExtension(asm.Location) + ".log");
+                Path.GetFileNameWithoutExtension(asm.Location) + ".trace.log");
             listener = new TextWriterTraceListener(file);
             Trace.Listeners.Add(listener);
             Trace.AutoFlush = true;
