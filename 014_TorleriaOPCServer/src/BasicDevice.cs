@@ -30,7 +30,6 @@ namespace Torleria.OPC.Server
 			// Имена того же состояния (устройство не ответило), под которыми его ставят устройства
 			ERROR		= SKIP,
 			COMM_ERR	= SKIP,
-			NOT_CONNECT	= SKIP,
 			SLEEP		= SKIP,
 			WAIT		= SKIP
 		}

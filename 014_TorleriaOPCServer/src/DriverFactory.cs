@@ -16,8 +16,8 @@ namespace Torleria.OPC.Server
                 public DriverFactory()
                 {
                     _appPath = System.Windows.Forms.Application.ExecutablePath;
-                    // Keeps only the folder of the executable, without a trailing backslash;
-                    // DescriptionGenerator adds one when building file paths.
+                    // Keeps only the folder of the executable, without a trailing separator;
+                    // DescriptionGenerator joins file names to it with Path.Combine.
                     int n = _appPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                     if (n != -1) _appPath = _appPath.Substring(0, n);
                     System.Diagnostics.Trace.WriteLine("Создается фабрика драйвера");

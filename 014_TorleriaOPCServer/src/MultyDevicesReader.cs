@@ -93,8 +93,8 @@ namespace Torleria.OPC.Server
 
         public void MainThread() //Запускается в отдельном потоке
         {
-          // An exception ends this reader only (a refused device, an unsupported link): the
-          // message is already in the log, and the rest of the server keeps running.
+          // An exception ends this reader only (a refused device, an unsupported link): a
+          // UserException has already logged its message, and the rest of the server keeps running.
           try
           {
             // Releases the waiting constructor first, then pauses one second before reading the

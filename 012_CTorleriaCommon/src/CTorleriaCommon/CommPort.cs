@@ -102,7 +102,7 @@ namespace CTorleriaCommon
         }
 
         /// <summary>
-        /// Освобождает блок, выделенный Marshal.AllocHGlobal
+        /// Освобождает блок m_pCommHandles
         /// </summary>
         public static void delete(void* p)
         {

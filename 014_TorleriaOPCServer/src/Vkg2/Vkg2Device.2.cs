@@ -231,7 +231,7 @@ namespace Torleria.OPC.Server.Vkg2
         {
           ItemAttributesVkg2 iAttr = tempIAttrArray.GetAt(i);
           // Отправка синхронного запроса Read
-          if (iAttr._BigSourceName == ItemAttributesVkg2.BIG_SOURCE_NAME.EMPTY)   // не из блоков значений прибора
+          if (iAttr._SourceName == ItemAttributesVkg2.SOURCE_NAME.EMPTY)   // переменная самого прибора, не из его блоков значений
           {
             iAttr._DriverItem.UpdateSimpleRead(null);
           }

@@ -3,6 +3,7 @@ using AlvaVio.OPC;
 using System.Security.Permissions;
 using System.Runtime.Remoting;
 using System.Runtime.InteropServices;
+using Alvavio.Opc;
 using System.Security.Principal;
 using System.Windows.Forms;
 using AlvaVio.MasterOpc.Common;

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.IO.Ports;
 using AlvaVio.MasterOpc.Common;
+using Alvavio.Opc;
 
 namespace Torleria.OPC.Server.Vkt5
 {

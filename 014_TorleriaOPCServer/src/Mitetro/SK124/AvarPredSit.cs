@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 
+using AlvaVio.MasterOpc;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK124

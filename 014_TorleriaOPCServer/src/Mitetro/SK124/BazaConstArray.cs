@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using AlvaVio.MasterOpc;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK124

@@ -1,5 +1,6 @@
 using System;
 using AlvaVio.OPC;
+using IM = Torleria.OPC.Server.Mitetro.SK124.IM;
 
 
 namespace Torleria.OPC.Server.Mitetro.SK124_V5_3

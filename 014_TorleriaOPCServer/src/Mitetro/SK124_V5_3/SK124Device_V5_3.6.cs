@@ -3,6 +3,7 @@ using AlvaVio.OPC;
 using System.Collections;
 using AlvaVio.MasterOpc.Common;
 using CTorleriaCommon;
+using IM = Torleria.OPC.Server.Mitetro.SK124.IM;
 
 
 namespace Torleria.OPC.Server.Mitetro.SK124_V5_3

@@ -1,8 +1,10 @@
 using System;
 using System.Windows.Forms;
 using AlvaVio.OPC;
+using AlvaVio.MasterOpc;
 using AlvaVio.MasterOpc.Common;
 using CTorleriaCommon;
+using IM = Torleria.OPC.Server.Mitetro.SK124.IM;
 
 namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 {

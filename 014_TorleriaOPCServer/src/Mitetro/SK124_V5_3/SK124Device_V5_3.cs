@@ -1,6 +1,7 @@
 using System;
 
 using AlvaVio.MasterOpc.Common;
+using Alvavio.Opc;
 using System.Threading;
 
 

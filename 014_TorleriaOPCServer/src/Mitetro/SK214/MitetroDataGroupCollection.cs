@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using AlvaVio.MasterOpc.Common;
+using Alvavio.Opc;
 
 namespace Torleria.OPC.Server.Mitetro.SK214
 {

@@ -1,3 +1,4 @@
+using Alvavio.Opc;
 using System;
 using System.Linq;
 using AlvaVio.MasterOpc.Common;

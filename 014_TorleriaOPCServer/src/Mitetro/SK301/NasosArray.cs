@@ -1,3 +1,4 @@
+using Alvavio.Opc;
 using AlvaVio.MasterOpc.Common;
 
 namespace Torleria.OPC.Server.Mitetro.SK301

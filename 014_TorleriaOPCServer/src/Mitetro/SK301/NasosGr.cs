@@ -1,3 +1,4 @@
+using Alvavio.Opc;
 using System;
 using AlvaVio.MasterOpc.Common;
 

@@ -1,6 +1,7 @@
 using System;
 using AlvaVio.OPC;
 
+using Alvavio.Opc;
 
 
 namespace Torleria.OPC.Server.Mitetro.SK313

@@ -5,7 +5,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
     /// <summary>
     /// ИМ: the shared actuator record plus the outputs of the input-state bits (Состояние ИМ).
     /// </summary>
-    internal class IM : Torleria.OPC.Server.Mitetro.IM
+    internal class IM : Torleria.OPC.Server.Mitetro.SK124.IM
     {
         /// <summary>
         /// Names indexed by IM_out, in its order.

@@ -1,5 +1,6 @@
 using AlvaVio.MasterOpc.Common;
 using Service = Torleria.OPC.Server.Service;
+using IM = Torleria.OPC.Server.Mitetro.SK124.IM;
 
 namespace Torleria.OPC.Server.Mitetro.SK323
 {

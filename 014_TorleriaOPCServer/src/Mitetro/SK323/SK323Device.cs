@@ -6,6 +6,7 @@ using CTorleriaCommon;
 using System.Threading;
 using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
+using IM = Torleria.OPC.Server.Mitetro.SK124.IM;
 
 namespace Torleria.OPC.Server.Mitetro.SK323
 {  

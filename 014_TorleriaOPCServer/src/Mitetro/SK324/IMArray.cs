@@ -1,5 +1,6 @@
 using System;
 using AlvaVio.MasterOpc.Common;
+using IM = Torleria.OPC.Server.Mitetro.SK124.IM;
 
 namespace Torleria.OPC.Server.Mitetro.SK324
 {

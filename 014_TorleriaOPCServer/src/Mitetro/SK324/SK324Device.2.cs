@@ -1,5 +1,8 @@
 using System;
+using AlvaVio.Library.Collections;
+using Alvavio.OPCRoot;
 using AlvaVio.MasterOpc.Common;
+using Torleria.OPC.Server.Mitetro.SK32.Algorithms;
 
 namespace Torleria.OPC.Server.Mitetro.SK324
 {

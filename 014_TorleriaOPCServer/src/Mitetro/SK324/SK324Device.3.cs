@@ -4,6 +4,7 @@ using System.IO.Ports;
 
 
 using AlvaVio.MasterOpc.Common;
+using Alvavio.Opc.Da;
 using CTorleriaCommon;
 
 namespace Torleria.OPC.Server.Mitetro.SK324
@@ -470,7 +471,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             _poketLength = 6;
             // The CRC covers the six header bytes and is appended low byte first, so the finished
             // request is eight bytes.
-            ushort crc = CommPortEx.Crc16(_outBuffer, (ulong)_poketLength);
+            ushort crc = Service.Crc16(_outBuffer, (ulong)_poketLength);
             _outBuffer[_poketLength] = (byte)(crc);
             _outBuffer[_poketLength + 1] = (byte)(crc >> 8);
             _poketLength += 2;

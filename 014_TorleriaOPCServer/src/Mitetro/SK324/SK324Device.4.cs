@@ -2,6 +2,7 @@ using System;
 using AlvaVio.MasterOpc.Common;
 using AlvaVio.OPC;
 
+using CtorleriaService;
 
 
 namespace Torleria.OPC.Server.Mitetro.SK324
@@ -669,7 +670,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
 
             // When the record has not been read yet or the link is off, the value 0 is returned
             // with BAD quality before any channel is looked up.
-            if (array._IsUnknown || _connectionStatus == 0)
+            if (array._IsUnknown || _connectionStatus == CONNECT_STATUS.OFF)
             {
                 return new OpcValue(0.0F, OpcQuality.BAD, DateTime.Now);
             }
@@ -715,7 +716,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                     _Services);
             }
 
-            if (array._IsUnknown || _connectionStatus == 0)
+            if (array._IsUnknown || _connectionStatus == CONNECT_STATUS.OFF)
             {
                 // The size entry is an integer while all other entries are flags. The BAD
                 // placeholder type must match the type of the value that would normally be

@@ -97,7 +97,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
 			// When data is unknown or the link is down, the placeholder keeps the item's type: a
 			// string for purpose and alarm, a float for the resource. This way clients see no type
 			// change between good and bad reads.
-			if (d._IsUnknown || _connectionStatus == 0)
+			if (d._IsUnknown || _connectionStatus == (int)Device.ConnectionStatus.connLost)
 			{
 				switch (iAttr._NasosTune2)
 				{
@@ -202,7 +202,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                 default:
                     throw new UserException(String.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", iAttr._DriverItem._options.Kind), _Services);
             }
-            if (pr._IsUnknown || _connectionStatus == 0)
+            if (pr._IsUnknown || _connectionStatus == (int)Device.ConnectionStatus.connLost)
             {
                 // DateTime(0) serves as the typed placeholder when the clock has not been read or
                 // the link is lost.
@@ -265,7 +265,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
 				default:
                     throw new UserException(String.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", iAttr._DriverItem._options.Kind), _Services);
             }
-			if (_ary._IsUnknown || _connectionStatus == 0)
+			if (_ary._IsUnknown || _connectionStatus == (int)Device.ConnectionStatus.connLost)
 			{
                 if (iAttr._SystemSostIsVal)
 					return new AlvaVio.OPC.OpcValue(0, OpcQuality.SubBadNotConnected, System.DateTime.Now);
@@ -345,7 +345,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
 				default:
                     throw new UserException(String.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", iAttr._DriverItem._options.Kind), _Services);
             }
-			if (_ary._IsUnknown || _connectionStatus == 0)
+			if (_ary._IsUnknown || _connectionStatus == (int)Device.ConnectionStatus.connLost)
 			{
 				// The placeholder type follows the mode: int 0 for a word, false for a single
 				// output.
@@ -456,7 +456,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
 				default:
                     throw new UserException(String.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", iAttr._DriverItem._options.Kind), _Services);
             }
-			if (_d._IsUnknown || _connectionStatus == 0)
+			if (_d._IsUnknown || _connectionStatus == (int)Device.ConnectionStatus.connLost)
 			{
 				// If the display part matches none of these cases, execution falls through to the
 				// normal read below.
@@ -555,36 +555,36 @@ namespace Torleria.OPC.Server.Mitetro.SK324
 			if(item._options.Kind=="Connection")
 			{
 				item.UpdateSimpleRead(null);
-                return 1;
+                return (int)ConnectionStatus.connisActive;
 			}
 			if(item._options.Kind=="ModemConnected")
 			{
 				item.UpdateSimpleRead(null);
-                return 1;
+                return (int)ConnectionStatus.connisActive;
             }
 			if(item._options.Kind=="Ready4Disconnect")
 			{
 				item.UpdateSimpleRead(null);
-                return 1;
+                return (int)ConnectionStatus.connisActive;
             }
 			if(item._options.Kind=="CanDisconnect")
 			{
 				item.UpdateSimpleRead(null);
-                return 1;
+                return (int)ConnectionStatus.connisActive;
             }
 
 			ItemAttributesSk324 iAttr = (ItemAttributesSk324)item._iAttr;
 			// Only current data can be read directly. Other archive types are refused with
 			// connLost.
 			if(iAttr._ArchType != ItemAttributesSk324.ARCHIVE_TYPE.CURRENT)
-				return 0;
+				return (int)ConnectionStatus.connLost;
 			// The lock serializes additions to the direct-read queue with any other code that
 			// locks the same list.
 			lock(_attributesArrayDirectRead)
 			{
 				_attributesArrayDirectRead.Add(iAttr);
 			}
-            return 1;
+            return (int)ConnectionStatus.connisActive;
         }
 
 		public int Write(DriverItem item, object value)
@@ -592,7 +592,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
 			ItemAttributesSk324 iAttr = (ItemAttributesSk324)item._iAttr;
 			// Items not marked writable at parse time are refused with connLost.
 			if(iAttr._WriteEnable == false)
-				return 0;
+				return (int)ConnectionStatus.connLost;
 			lock(_attributesArrayWrite)
 			{
 				// The value is set inside the lock, so any code that also locks the list sees an
@@ -600,7 +600,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
 				iAttr._value = value;
 				_attributesArrayWrite.Add(iAttr);
 			}
-            return 1;
+            return (int)ConnectionStatus.connisActive;
         }
 
         /* Парсинг уставок Аналоговых датчиков свт*/

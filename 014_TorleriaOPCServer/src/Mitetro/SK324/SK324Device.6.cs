@@ -1,7 +1,11 @@
 using System;
+using Torleria;
 using System.Xml.Serialization;
 using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
+using Torleria.OPC.Server.ModbusMitetro;
+using Torleria.Mitetro.Data;
+using Torleria.Xml;
 
 namespace Torleria.OPC.Server.Mitetro.SK324
 {
@@ -23,7 +27,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                 MbAnalogParams aParams = m_MbAnalogParams._Params[iAttr._NsRegInd];
 
                 // тэг недоступен
-                if (aParams._IsUnknown || _connectionStatus == 0)
+                if (aParams._IsUnknown || _connectionStatus == ConnectionStatus.Uknown)
                 switch (iAttr._AnalogSensTune)
                 {
                     // Both switches return or throw on every path, so each unavailable setting
@@ -231,7 +235,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             {
                 SystemStandart sys = m_System;
                 // тэг недоступен
-                if (sys._IsUnknown || _connectionStatus == 0)
+                if (sys._IsUnknown || _connectionStatus == ConnectionStatus.Uknown)
                 switch (iAttr._SysTune)
                 {
                     // When the system block is unknown, AlgoType is reported as an empty string
@@ -291,7 +295,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             // as UserException.
             IM im = m_IM._Vals[iAttr._NsRegInd];
             // тэг недоступен
-            if (im._IsUnknown || _connectionStatus == 0)
+            if (im._IsUnknown || _connectionStatus == ConnectionStatus.Uknown)
                 return new OpcValue(String.Empty, OpcQuality.QUALITY_COMM_FAILURE, DateTime.Now);
             try
             {
@@ -335,7 +339,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
         public OpcValue GetOpcValueByItem4BazaC(ItemAttributesSk324 iAttr)
         {
             // тэг недоступен
-            if (m_BazaConst._IsUnknown || _connectionStatus == 0)
+            if (m_BazaConst._IsUnknown || _connectionStatus == ConnectionStatus.Uknown)
                 return new OpcValue(0, OpcQuality.QUALITY_COMM_FAILURE, DateTime.Now);
             try
             {
@@ -412,7 +416,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             {
                 Zadvijki regTunes = m_Zadv._Zadv[iAttr._RegPurpose];
                 // тэг недоступен
-                if (regTunes._IsUnknown || _connectionStatus == 0)
+                if (regTunes._IsUnknown || _connectionStatus == ConnectionStatus.Uknown)
                     switch (iAttr._RegTunes)
                     {
                         case REG.RegTunes.NomerKont:

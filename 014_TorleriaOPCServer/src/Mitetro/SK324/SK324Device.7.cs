@@ -19,7 +19,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             // A group that has not been read yet, or a lost connection, gives a placeholder of the
             // tag's own type with Bad_OutOfService quality. This lets a client keep its value
             // types.
-            if (NsGr._IsUnknown || _connectionStatus == 0)
+            if (NsGr._IsUnknown || _connectionStatus == ConnStatus.disconneted)
             {
                 switch (iAttr._NasosGrTune)
                 {

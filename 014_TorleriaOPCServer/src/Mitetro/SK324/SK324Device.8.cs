@@ -2,6 +2,7 @@ using System;
 using AlvaVio.OPC;
 using System.Collections;
 using AlvaVio.MasterOpc.Common;
+using TGlobal = Torleria.OPC.Server.Global;
 
 namespace Torleria.OPC.Server.Mitetro.SK324
 {
@@ -74,7 +75,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             }
             // Stale data and a failed connection both give BadCommFailure with a zero or false
             // value. The raw bytes are not read in that case.
-            if (bArray._IsUnknown || _connectionStatus == 0)
+            if (bArray._IsUnknown || _connectionStatus == (int)OPC_DEVICE_STATUS.OPC_STATUS_FAILED)
             {
                 if (iAttr._NsRegInd == SOST_INPUTS_BIT_ARRAY_IND)
                 {
@@ -330,7 +331,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             try
             {
                 ImInp im = m_ImInp._ImInp[iAttr._RegPurpose];
-                if (im._IsUnknown || _connectionStatus == 0)
+                if (im._IsUnknown || _connectionStatus == (int)OPC_DEVICE_STATUS.OPC_STATUS_FAILED)
                 {
                     switch (iAttr._RegTunes)
                     {
@@ -536,7 +537,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                 default:
                     throw new UserException(String.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", (((IOptions)iAttr._DriverItem._options).Kind)), _Services);
             }
-            if (bArray._IsUnknown || _connectionStatus == 0)
+            if (bArray._IsUnknown || _connectionStatus == (int)OPC_DEVICE_STATUS.OPC_STATUS_FAILED)
             {
                 return new OpcValue(0, OpcQuality.BadCommFailure, DateTime.Now);
             }
@@ -595,7 +596,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                 default:
                     throw new UserException(String.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", (((IOptions)iAttr._DriverItem._options).Kind)), _Services);
             }
-            if (bArray._IsUnknown || _connectionStatus == 0)
+            if (bArray._IsUnknown || _connectionStatus == (int)OPC_DEVICE_STATUS.OPC_STATUS_FAILED)
             {
                 return new OpcValue(0, OpcQuality.BadCommFailure, DateTime.Now);
             }
@@ -653,7 +654,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                 default:
                     throw new UserException(String.Format("Необрабатываемый тип текущих/архивных данных (элемент {0})", (((IOptions)iAttr._DriverItem._options).Kind)), _Services);
             }
-            if (bArray._IsUnknown || _connectionStatus == 0)
+            if (bArray._IsUnknown || _connectionStatus == (int)OPC_DEVICE_STATUS.OPC_STATUS_FAILED)
             {
                 return new OpcValue(0, OpcQuality.BadCommFailure, DateTime.Now);
             }

@@ -1,4 +1,5 @@
 using System;
+using Alvavio.Opc;
 
 namespace Torleria.OPC.Server.Mitetro.SK501
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using Alvavio.Opc;
 
 namespace Torleria.OPC.Server.Mitetro.SK501
 {

@@ -1,4 +1,5 @@
 using AlvaVio.MasterOpc.Common;
+using IM = Torleria.OPC.Server.Mitetro.SK124.IM;
 
 namespace Torleria.OPC.Server.Mitetro.SK601
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AlvaVio.MasterOpc.Common;
+using IM = Torleria.OPC.Server.Mitetro.SK124.IM;
 
 namespace Torleria.OPC.Server.Mitetro.SK601
 {

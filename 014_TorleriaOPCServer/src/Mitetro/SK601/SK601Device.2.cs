@@ -1,5 +1,6 @@
 using System;
 
+using Alvavio.Opc;
 
 
 using AlvaVio.MasterOpc.Common;

@@ -461,7 +461,7 @@ namespace Torleria.OPC.Server.Mitetro.SK601
             GetFromBuffer_SostIM(_inBuffer, ref offset, true);
             GetFromBuffer_SystemSost(_inBuffer, ref offset, true);
             GetFromBuffer_NomerBlockZ(_inBuffer, ref offset, true);
-            // The remaining blocks are located from the size of the StrucPred_avar_sost structure,
+            // The remaining blocks are located from the size of the CodeWorkAlles structure,
             // not from where the readers above stopped.
             int iStructNo = FindStructNoByName((int)TModbusNames.CodeWorkAlles);
             if (iStructNo == -1)

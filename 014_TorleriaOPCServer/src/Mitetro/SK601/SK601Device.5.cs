@@ -3,6 +3,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using AlvaVio.MasterOpc.Common;
 using AlvaVio.OPC;
+using IM = Torleria.OPC.Server.Mitetro.SK124.IM;
 
 namespace Torleria.OPC.Server.Mitetro.SK601
 {

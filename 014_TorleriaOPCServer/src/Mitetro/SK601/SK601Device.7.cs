@@ -3,6 +3,7 @@ using AlvaVio.OPC;
 using AlvaVio.MasterOpc.Common;
 using System.Windows.Forms;
 using Torleria.OPC.Server.Mitetro.SK601;
+using IM = Torleria.OPC.Server.Mitetro.SK124.IM;
 
 
 namespace Torleria.OPC.Server.Mitetro.SK601
