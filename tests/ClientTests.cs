@@ -13,7 +13,7 @@ namespace MasterOpc.Tests
     /// back to placeholder items; the value dialog is driven as a user does (type or pick, click
     /// "Записать").
     /// </summary>
-    [Collection("WinForms")]
+    [Collection("Core")]
     public class ClientTests
     {
         private class ServerClient : ActiveOpcClient

@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.Configuration.Install;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using MasterOpc.Engine;
 using MasterOpc.Service;
 using Microsoft.Win32;
 using Xunit;
@@ -10,9 +12,10 @@ using Xunit;
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// Job 12 (service start-up settings and registration, through Main's own code) and job 14
-    /// (the installer's custom action where it runs here).
+    /// Job 12 (service start-up settings and registration, through Main's own code), job 13 (the
+    /// GUI launcher and the GUI shower) and job 14 (the installer's custom action where it runs here).
     /// </summary>
+    [Collection("Core")]
     public class ServiceTests
     {
         static string BinDir { get { return Path.GetDirectoryName(typeof(MasterOpcService).Assembly.Location); } }
@@ -65,6 +68,43 @@ namespace MasterOpc.Tests
                 Assert.Null(key);
             using (RegistryKey key = Registry.ClassesRoot.OpenSubKey("CLSID"))
                 Assert.NotNull(key);
+        }
+
+        [Fact]
+        public void LauncherReportsThatComCannotGiveTheGuiShower()
+        {
+            TextWriter console = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
+            try
+            {
+                Assembly.Load("ShowMaserOpcGui").EntryPoint.Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Contains("Exception", output.ToString());
+        }
+
+        [Fact]
+        public void GuiShowerShowsTheConfiguratorWindow()
+        {
+            var shower = new MasterOpcService.GuiShower();
+            FieldInfo lockerField = typeof(MasterOpcService.GuiShower).GetField("coreLocker", BindingFlags.NonPublic | BindingFlags.Instance);
+            var form = CoreLocker.RawCore.GetMainForm();
+            try
+            {
+                Assert.NotNull(form);
+                Assert.True(form.Visible);
+            }
+            finally
+            {
+                // Dispose, not Close: closing asks whether to save the project.
+                form.Dispose();
+                ((CoreLocker)lockerField.GetValue(shower)).Dispose();
+                lockerField.SetValue(shower, null);
+            }
         }
 
         [Fact]
