@@ -93,7 +93,7 @@ namespace MasterOpc.Processing
         {
             DynamicDriverItemAdapter res = this.DynamicDriverItems.Find(element);
             return res == null
-                ? new FixedSchemeElementCollection(element, new FixedPersistElement[0])
+                ? new EmptyElementCollection()
                 : res.Elements;
         }
         public ProcessingItems ProcessingItems

@@ -2,8 +2,8 @@
 <!-- Adds to the driver's description a group of the toolkit under the root and under every element
      that holds elements. The driver does not see these groups (DriverStructurer passes over kinds
      starting with "MasterOpcToolkitGroup"): their children go to the driver element above them.
-     The kind carries the kinds of the elements above, so that each group finds the child
-     descriptions of the element it stands in. -->
+     The kind carries the kinds of the elements above, so that each group's kind is unique and a
+     loaded project finds the group of its own level (FindChildDescription searches ancestors first). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
   <xsl:output method="xml" encoding="utf-8" indent="yes"/>
 

@@ -45,7 +45,7 @@ namespace MasterOpc.Engine
           {
              Trace.WriteLine( new Exception( "Ошибка создания ServerLocker", ex ) );
           }
-          // If creation fails this stays null, so the next locker retries and Core may return
+          // If CreateCore fails, _Core stays null, so the next locker retries and Core may return
           // null.
           _Core = CreateCore( isRuntime );
         }

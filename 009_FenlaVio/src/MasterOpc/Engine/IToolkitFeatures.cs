@@ -21,7 +21,7 @@ namespace MasterOpc.Engine
       WithKey,
       Demo,
       FullVersion = Internal,
-      Standard = Internal,
+      Standard = Demo,
       ByKey = WithKey,
       KeyMaster = WithKey,
       DemoVersion = Demo,
