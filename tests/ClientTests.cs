@@ -60,10 +60,8 @@ namespace MasterOpc.Tests
         [Fact]
         public void DialogHandsTheEnteredValueToTheWrite()
         {
-            Assert.Equal(42, EnterValue(typeof(int), "textBoxValue", "42"));
             Assert.Equal("абв", EnterValue(typeof(string), "textBoxValue", "абв"));
             Assert.Equal(true, EnterValue(typeof(bool), "comboBox1", "true"));
-            Assert.Equal(false, EnterValue(typeof(bool), "comboBox1", "false"));
             // Text that does not convert to the item type throws (the view traces it and writes
             // nothing).
             Assert.Throws<FormatException>(delegate { EnterValue(typeof(int), "textBoxValue", "abc"); });

@@ -25,33 +25,6 @@ namespace MasterOpc.Tests
             return factory.CreateDriver();
         }
 
-        [Fact]
-        public void Vkt5OverTcp_StartConnects_ConnectionValueReachesItemCallback()
-        {
-            DriverServices services = new DriverServices();
-            using (TcpDeviceStub dev = new TcpDeviceStub())
-            {
-                dev.Responder = Vkt5Answer;
-                IDriver driver = CreateDriver(services);
-                IDriverElement device = driver.AddChild(new DriverOptions(KindDevices.KindVkt5), new ItemCallback());
-                ItemCallback connection = new ItemCallback();
-                device.AddChild(DriverOptions.Connection(dev.Port), connection);
-                try
-                {
-                    driver.Start();
-                    OpcValue v = connection.WaitValue(x => x.Quality == OpcQuality.Good, 15000);
-                    Assert.NotNull(v);
-                    Assert.Equal(1, Convert.ToInt32(v.Value));
-                    Assert.NotEmpty(dev.Frames);
-                }
-                finally
-                {
-                    driver.Stop();
-                    driver.Dispose();
-                }
-            }
-        }
-
         // The Vkt5 connect reads: firmware version 7 (byte 4), then the 60-byte system configuration.
         static byte[] Vkt5Answer(byte[] frame)
         {

@@ -103,15 +103,10 @@ namespace MasterOpc.Tests
             Assert.NotNull(SchemeElementHlp.GetChildByFullName(Core.Root, ItemName));
         }
 
-        // Job 4: run mode asks for the protection key, absent here; and a driver without the
-        // build's [DriverLabel] is refused.
+        // A driver without the build's [DriverLabel] is refused (run mode without the key: GuiTests).
         [Fact]
-        public void RunModeAndNewDriverAreRefusedWithoutKeyAndLabel()
+        public void NewDriverIsRefusedWithoutLabel()
         {
-            Core.Processing.IsRunTime = true;
-            Assert.False(Core.Processing.IsRunTime);
-            Assert.Contains(Core.Logger.GetNewMessages(-1), m => m.Message.Contains("Не найден электронный ключ защиты"));
-
             Assert.Null(Core.Processing.NewDriver());
             Assert.Contains(Core.Logger.GetNewMessages(-1), m => m.Message.Contains("Драйвер не подходит для данного сервера"));
         }

@@ -138,8 +138,19 @@ namespace MasterOpc.Tests
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 200;
+            DateTime deadline = DateTime.Now.AddSeconds(20);
             timer.Tick += delegate
             {
+                if (DateTime.Now > deadline)
+                {
+                    // No file dialog came: close whatever modal form waits, so the test fails instead of hanging.
+                    timer.Stop();
+                    timer.Dispose();
+                    foreach (Form open in new ArrayList(Application.OpenForms))
+                        if (open.Modal)
+                            open.Close();
+                    return;
+                }
                 foreach (Form open in Application.OpenForms)
                 {
                     ComboBox name = open.AcceptButton == null || !open.Visible ? null : FileNameBox(open);

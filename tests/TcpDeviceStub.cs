@@ -12,14 +12,13 @@
 //       byte[] f = dev.WaitFrame(fr => fr[1] == 0x10, 5000);   // a frame the driver sent
 //   }
 // Standard answers (frame = [address][function][...][crc lo][crc hi]):
-//   3 / 4  read:  register = bytes 2-3, count = bytes 4-5 (high byte first; AddressLowByteFirst
-//                 swaps bytes 2-3), reply [a][f][count*2][data][crc];
+//   3 / 4  read:  register = bytes 2-3, count = bytes 4-5 (high byte first),
+//                 reply [a][f][count*2][data][crc];
 //   6      write one register: stored, frame echoed;
 //   16     write registers: register, count, byte count, data: stored, reply [a][16][reg][count][crc];
 //   other  exception reply [a][f|0x80][1][crc].
 // Frames with a bad CRC get no answer. Responder, when set, is asked first: it gets the whole
 // frame and returns the reply without CRC (the stub appends it), or null for the standard answer.
-// Silent = true makes the device answer nothing (a device that does not respond).
 namespace MasterOpc.Tests
 {
     using System;
@@ -45,12 +44,6 @@ namespace MasterOpc.Tests
 
         /// <summary>Port on 127.0.0.1 the device listens on.</summary>
         public int Port { get; private set; }
-
-        /// <summary>Bytes 2-3 of a read hold the register low byte first.</summary>
-        public bool AddressLowByteFirst { get; set; }
-
-        /// <summary>Answer nothing.</summary>
-        public bool Silent { get; set; }
 
         /// <summary>Asked first with each good frame: reply without CRC, or null for the standard answer.</summary>
         public Func<byte[], byte[]> Responder { get; set; }
@@ -165,7 +158,7 @@ namespace MasterOpc.Tests
                     Array.Copy(buffer, frame, n);
                     lock (_frames) _frames.Add(frame);
 
-                    if (Silent || n < 4 || Crc16(frame, n - 2) != (ushort)(frame[n - 2] | (frame[n - 1] << 8)))
+                    if (n < 4 || Crc16(frame, n - 2) != (ushort)(frame[n - 2] | (frame[n - 1] << 8)))
                         continue;
 
                     byte[] reply = null;
@@ -190,7 +183,7 @@ namespace MasterOpc.Tests
             int length = f.Length - 2;
             if ((function == 3 || function == 4) && length >= 6)
             {
-                int register = AddressLowByteFirst ? (f[2] | (f[3] << 8)) : ((f[2] << 8) | f[3]);
+                int register = (f[2] << 8) | f[3];
                 int count = (f[4] << 8) | f[5];
                 byte[] reply = new byte[3 + count * 2];
                 reply[0] = address;

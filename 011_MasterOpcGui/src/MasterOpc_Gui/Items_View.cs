@@ -20,7 +20,7 @@ namespace MasterOpc_Gui
 		{
 			Context = context;
 			InitializeComponent();
-			// The view owns the client and disposes it with itself.
+			// OpcClientView disposes the client with itself.
 			this.opcClientView.OpcClient = new ItemsOpcClient(this);
 		}
 
@@ -49,7 +49,7 @@ namespace MasterOpc_Gui
 		/// <summary>
 		/// Full names (OPC item ids) of the DA items among the selected element and its children.
 		/// </summary>
-		public static string[] GetItemIds(ISchemeElement element)
+		private static string[] GetItemIds(ISchemeElement element)
 		{
 			ArrayList result = new ArrayList();
 			if (element != null)
