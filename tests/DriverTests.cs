@@ -257,6 +257,25 @@ namespace MasterOpc.Tests
         }
     }
 
+    /// <summary>Keeps the answer of a write.</summary>
+    public class WriteAnswer : IWriteAnswer
+    {
+        readonly ManualResetEvent _done = new ManualResetEvent(false);
+        int _error = int.MinValue;
+
+        public void OnWrite(int error)
+        {
+            _error = error;
+            _done.Set();
+        }
+
+        public int Wait(int timeoutMs)
+        {
+            Assert.True(_done.WaitOne(timeoutMs), "no write answer");
+            return _error;
+        }
+    }
+
     /// <summary>Item callback that keeps the values it is given.</summary>
     public class ItemCallback : IItemCallback
     {

@@ -374,23 +374,6 @@ namespace MasterOpc.Tests
             }
         }
 
-        sealed class WriteAnswer : IWriteAnswer
-        {
-            readonly ManualResetEvent _done = new ManualResetEvent(false);
-            int _error = int.MinValue;
-
-            public void OnWrite(int error)
-            {
-                _error = error;
-                _done.Set();
-            }
-
-            public int Wait(int timeoutMs)
-            {
-                Assert.True(_done.WaitOne(timeoutMs), "no write answer");
-                return _error;
-            }
-        }
 
         sealed class ReadAnswer : IReadAnswer
         {

@@ -206,23 +206,5 @@ namespace MasterOpc.Tests
             }
         }
 
-        /// <summary>Keeps the answer of a write.</summary>
-        public class WriteAnswer : IWriteAnswer
-        {
-            readonly ManualResetEvent _done = new ManualResetEvent(false);
-            int _error = int.MinValue;
-
-            public void OnWrite(int error)
-            {
-                _error = error;
-                _done.Set();
-            }
-
-            public int Wait(int timeoutMs)
-            {
-                _done.WaitOne(timeoutMs);
-                return _error;
-            }
-        }
     }
 }
