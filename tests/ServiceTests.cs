@@ -78,7 +78,7 @@ namespace MasterOpc.Tests
             Console.SetOut(output);
             try
             {
-                Assembly.Load("ShowMaserOpcGui").EntryPoint.Invoke(null, new object[] { new string[0] });
+                Assembly.Load("StartConfigurator").EntryPoint.Invoke(null, new object[] { new string[0] });
             }
             finally
             {
@@ -108,12 +108,21 @@ namespace MasterOpc.Tests
         }
 
         [Fact]
-        public void InstallerUninstallWithoutShortcutOrInstallPathPasses()
+        public void InstallerFindsTheFilesItNamesInTheInstallFolder()
         {
+            string folder = BinDir + Path.DirectorySeparatorChar;
+            Assert.Equal(new[] { "MasterOpcService.exe /UnregServer", "MasterOpcService.exe /UnregExeServer" }, File.ReadAllLines(folder + "Uninstall.bat"));
+            Assert.Equal(new[] { "MasterOpcService.exe /RegExeServer" }, File.ReadAllLines(folder + "Install-as-exe.bat"));
+            foreach (string name in new[] { "DescriptionGenerator.exe", "StartConfigurator.exe", "execute_sequence.ico" })
+                Assert.True(File.Exists(folder + name), name);
+
             var installer = new MyInstallerClass();
             var parent = new Installer { Context = new InstallContext() };
+            parent.Context.Parameters["install_path"] = folder;
             parent.Installers.Add(installer);
-            installer.Uninstall(new Hashtable());
+            // Uninstall.bat is found (without it: "Cannot find the specified file"), but a Windows batch file can't run here.
+            var e = Assert.Throws<System.ComponentModel.Win32Exception>(() => installer.Uninstall(new Hashtable()));
+            Assert.Equal("Access denied", e.Message);
         }
     }
 }

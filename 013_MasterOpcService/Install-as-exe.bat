@@ -1,0 +1,1 @@
+MasterOpcService.exe /RegExeServer

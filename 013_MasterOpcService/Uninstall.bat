@@ -1,0 +1,2 @@
+MasterOpcService.exe /UnregServer
+MasterOpcService.exe /UnregExeServer
