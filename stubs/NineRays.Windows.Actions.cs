@@ -1,8 +1,9 @@
 // Stand-in for the outside library NineRays.Windows.Actions (action components for menus and toolbars):
 // an Action holds a command (Execute event) with its Text, ToolTipText, ImageIndex, Enabled state and
 // keyboard Shortcut; an ActionList binds actions to menu items and toolbar buttons. A click on a bound
-// item runs the action's Execute; while the application is idle the list raises each action's Update
-// event, and Enabled (and the other properties) are carried to the bound items.
+// item runs the action's Execute; every 100 ms (a WinForms timer, which also fires under the
+// program's own Application.DoEvents loop) the list raises each action's Update event, and Enabled
+// (and the other properties) are carried to the bound items.
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -153,7 +154,8 @@ namespace NineRays.Windows.Actions
     {
         public ActionList()
         {
-            Application.Idle += OnIdle;
+            _timer.Tick += OnTimer;
+            _timer.Start();
         }
 
         public ActionList(IContainer container)
@@ -225,14 +227,14 @@ namespace NineRays.Windows.Actions
 
         protected override void Dispose(bool disposing)
         {
-            Application.Idle -= OnIdle;
+            _timer.Dispose();
             foreach (ToolBar toolBar in _toolBars)
                 toolBar.ButtonClick -= OnToolBarButtonClick;
             _toolBars.Clear();
             base.Dispose(disposing);
         }
 
-        private void OnIdle(object sender, EventArgs e)
+        private void OnTimer(object sender, EventArgs e)
         {
             if (!DesignMode)
                 UpdateActions();
@@ -293,5 +295,6 @@ namespace NineRays.Windows.Actions
         private readonly ArrayList _actions = new ArrayList();
         private readonly Hashtable _bindings = new Hashtable();
         private readonly ArrayList _toolBars = new ArrayList();
+        private readonly Timer _timer = new Timer { Interval = 100 };
     }
 }

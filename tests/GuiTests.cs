@@ -117,6 +117,42 @@ namespace MasterOpc.Tests
             Assert.Contains("Не найден электронный ключ защиты", File.ReadAllText(file));
         }
 
+        // Job 4 (and every menu state): under the program's own loop (Application.DoEvents, as
+        // 013 runs it) the actions follow their Update handlers: "Пауза" is off in design mode.
+        [Fact]
+        public void ActionsFollowTheirUpdateHandlersUnderDoEvents()
+        {
+            Pump(delegate { return !Field<MenuItem>(form, "ToDesign_MenuItem").Enabled; }, "Пауза disabled");
+        }
+
+        // Job 3: after an export, "Сохранить" writes the project's own file.
+        [Fact]
+        public void SaveAfterExportWritesTheProjectFile()
+        {
+            string file = Path.Combine(dir, "project.m_opc");
+            Core.Schemer.Save(file);
+            File.Delete(file);
+            AnswerFileDialog(Path.Combine(dir, "export.xml"));
+            Click("Export_MenuItem"); // Файл / Экспорт
+            Assert.True(File.Exists(Path.Combine(dir, "export.xml")));
+            Click("Save_MenuItem");
+            Assert.True(File.Exists(file));
+        }
+
+        // Job 3: "Отмена" in the save prompt keeps the changed project ("Создать") and the window ("Выход").
+        [Fact]
+        public void CancelInTheSavePromptKeepsTheProjectAndTheWindow()
+        {
+            object project = Core.Root;
+            ((IChangeTickable)project).TickKeeper.UpdateNow(); // an edit
+            Answer(delegate(Form open) { if (open.Modal) open.DialogResult = DialogResult.Cancel; return open.Modal; });
+            Click("New_MenuItem");
+            Assert.Same(project, Core.Root);
+            Answer(delegate(Form open) { if (open.Modal) open.DialogResult = DialogResult.Cancel; return open.Modal; });
+            Click("Exit_MenuItem");
+            Assert.True(!form.IsDisposed && form.Visible);
+        }
+
         void Select(TreeNode node)
         {
             Tree.SelectedNode = node;
@@ -136,6 +172,21 @@ namespace MasterOpc.Tests
         /// </summary>
         static void AnswerFileDialog(string fileName)
         {
+            Answer(delegate(Form open)
+            {
+                ComboBox name = open.AcceptButton == null ? null : FileNameBox(open);
+                if (name != null)
+                {
+                    name.Text = fileName;
+                    open.AcceptButton.PerformClick();
+                }
+                return name != null;
+            });
+        }
+
+        /// <summary>The next shown form that answer answers (returns true for) gets its answer.</summary>
+        static void Answer(Func<Form, bool> answer)
+        {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 200;
             DateTime deadline = DateTime.Now.AddSeconds(20);
@@ -143,7 +194,7 @@ namespace MasterOpc.Tests
             {
                 if (DateTime.Now > deadline)
                 {
-                    // No file dialog came: close whatever modal form waits, so the test fails instead of hanging.
+                    // No such dialog came: close whatever modal form waits, so the test fails instead of hanging.
                     timer.Stop();
                     timer.Dispose();
                     foreach (Form open in new ArrayList(Application.OpenForms))
@@ -152,16 +203,12 @@ namespace MasterOpc.Tests
                     return;
                 }
                 foreach (Form open in Application.OpenForms)
-                {
-                    ComboBox name = open.AcceptButton == null || !open.Visible ? null : FileNameBox(open);
-                    if (name == null)
-                        continue;
-                    timer.Stop();
-                    timer.Dispose();
-                    name.Text = fileName;
-                    open.AcceptButton.PerformClick();
-                    return;
-                }
+                    if (open.Visible && answer(open))
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        return;
+                    }
             };
             timer.Start();
         }

@@ -30,8 +30,9 @@ namespace FenlaVio.Library
     public delegate IEnumerable GetItemsDelegate();
 
     /// <summary>
-    /// Each time the menu opens, appends the IAdditionalMenuItem's that getItems gives at that moment
-    /// (after a separator), each enabled as the item says, and removes those of the previous opening.
+    /// Each time the menu opens, appends the enabled IAdditionalMenuItem's that getItems gives at that
+    /// moment (after a separator), and removes those of the previous opening. Items not enabled are
+    /// left out: a description offers thousands, more than a menu can show.
     /// </summary>
     public class AdditionalMenuItems
     {
@@ -57,12 +58,6 @@ namespace FenlaVio.Library
             this.getItems = getItems;
         }
 
-        /// <summary>Whether an item that is not enabled is left out instead of shown disabled.</summary>
-        protected virtual bool HideDisabled
-        {
-            get { return false; }
-        }
-
         private void OnPopup(object sender, EventArgs e)
         {
             try
@@ -78,13 +73,11 @@ namespace FenlaVio.Library
                     IAdditionalMenuItem item = obj as IAdditionalMenuItem;
                     if (item == null)
                         continue;
-                    bool enabled = item.IsEnabled;
-                    if (!enabled && HideDisabled)
+                    if (!item.IsEnabled)
                         continue;
                     if (added.Count == 0 && menu.MenuItems.Count > 0)
                         added.Add(menu.MenuItems.Add("-"));
                     MenuItem menuItem = new MenuItem(item.Name, new EventHandler(new Executor(item).OnClick));
-                    menuItem.Enabled = enabled;
                     menu.MenuItems.Add(menuItem);
                     added.Add(menuItem);
                 }
@@ -118,17 +111,12 @@ namespace FenlaVio.Library
         }
     }
 
-    /// <summary>As AdditionalMenuItems, for a context menu, where items not enabled are left out.</summary>
+    /// <summary>As AdditionalMenuItems, for a context menu.</summary>
     public class AdditionalMenuHideItems : AdditionalMenuItems
     {
         public AdditionalMenuHideItems(ContextMenu menu, GetItemsDelegate getItems)
             : base(menu, getItems)
         {
-        }
-
-        protected override bool HideDisabled
-        {
-            get { return true; }
         }
     }
 
@@ -371,10 +359,10 @@ namespace FenlaVio.Library.GUI
             ok.SetBounds(156, 336, 75, 23);
             cancel.SetBounds(237, 336, 75, 23);
             ok.Anchor = cancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            ClientSize = new Size(320, 367);
             Controls.AddRange(new Control[] { tree, ok, cancel });
             AcceptButton = ok;
             CancelButton = cancel;
-            ClientSize = new Size(320, 367);
             StartPosition = FormStartPosition.CenterParent;
             tree.BeforeExpand += new TreeViewCancelEventHandler(OnBeforeExpand);
             tree.AfterCheck += new TreeViewEventHandler(OnAfterCheck);

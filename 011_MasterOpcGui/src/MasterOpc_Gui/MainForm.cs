@@ -212,7 +212,7 @@ namespace MasterOpc_Gui
             try
             {
                 // If the user cancels the save prompt, OrderToSaveProject logs the cancellation
-                // and returns normally, so closing continues. Only other failures reach the catch
+                // and throws DialogCancelException; like any other failure it reaches the catch
                 // here, which then keeps the form open.
                 OrderToSaveProject();
                 base.OnClosing(e);
@@ -243,8 +243,8 @@ namespace MasterOpc_Gui
                         case DialogResult.No:
                             break;
                         case DialogResult.Cancel:
-                            // The exception unwinds to the catch below, which turns it into a core
-                            // message instead of propagating it. Cancel therefore skips both
+                            // The exception unwinds to the catch below, which adds it as a core
+                            // message and passes it on to the caller. Cancel therefore skips both
                             // saving and the action that asked for the save.
                             throw new DialogCancelException("Сохранение");
                     }
@@ -255,6 +255,7 @@ namespace MasterOpc_Gui
                 if (e is DialogCancelException)
                 {
                     Core.AddMessage(e.Message);
+                    throw;
                 }
                 else
                 {
@@ -692,7 +693,7 @@ namespace MasterOpc_Gui
             using (TempFileDeleter tempFile = new TempFileDeleter())
             {
                 string schemeExportFilename = tempFile.Name;
-                Schemer.Save(schemeExportFilename);
+                SaveLoadPersist.Save(((ISchemeElement)Schemer.Root).Services.PersistElement, schemeExportFilename);
                 MasterOpc.Configurator.SaveLoadPersist.AddCommentary(schemeExportFilename, newFileName);
             }
         }
