@@ -1,17 +1,23 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using AlvaVio.MasterOpc.Common;
 using AlvaVio.OPC;
 using MasterOpc.Client;
+using MasterOpc.Configurator;
+using MasterOpc.Engine;
+using MasterOpc.Processing;
 using Xunit;
 
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// 006 OPC DA client (job 15). No OPC server can be reached here (no COM): the client falls
-    /// back to placeholder items; the value dialog is driven as a user does (type or pick, click
-    /// "Записать").
+    /// 006 OPC DA client (job 15). Without COM only the program's own DA server is reached, when
+    /// its engine core is in this process (the OPC.Data stand-in binds the two); otherwise the client
+    /// falls back to placeholder items. The value dialog is driven as a user does (type or pick,
+    /// click "Записать").
     /// </summary>
     [Collection("Core")]
     public class ClientTests
@@ -54,6 +60,48 @@ namespace MasterOpc.Tests
                 // No item ids: no rows at all.
                 client.Ids = null;
                 Assert.Empty(client.Items);
+            }
+        }
+
+        // With the engine's core in this process and its driver joined as Processing joins it
+        // (the tests' driver of EngineTests), the item is live: a value the driver pushes arrives
+        // as a data change, and a write from the client reaches the driver.
+        [Fact]
+        public void OwnServerItemGetsDriverValuesAndWritesToDriver()
+        {
+            using (CoreLocker locker = new CoreLocker(false, "ClientTests"))
+            using (ServerClient client = new ServerClient())
+            {
+                Core core = (Core)locker.Core;
+                core.Schemer.New();
+                ISchemeElement root = (ISchemeElement)core.Schemer.Root;
+                ISchemeElement device = new SchemeElement(root.Data.Description.FindChildDescription("GroupDevice", "TestDevice"));
+                root.TreeElement.ChildElements.Add(device);
+                device.TreeElement.ChildElements.Add(new SchemeElement(device.Data.Description.FindChildDescription("DriverItem", "Value")));
+                IDriver driver = core.DriverFactory.CreateDriver();
+                Hashtable dynamicItems;
+                core.Processing.DriverItems.Table = DriverStructurer.BuildDriverItems(core.Processing.Root, driver, core.Processing.ProcessingItems, out dynamicItems);
+                driver.Start();
+                EngineTests.TestElement value = ((EngineTests.TestDriver)driver).Elements.Single(e => e.Kind == "Value");
+
+                client.Ids = new string[] { "Прибор.Значение" };
+                IOpcItem item = Assert.Single(client.Items);
+                Assert.Equal(typeof(double), item.ValueType);
+                Assert.True(item.IsWriteable);
+
+                value.Callback.OnData(new OpcValue(8.5, OpcQuality.Good, DateTime.Now));
+                DateTime until = DateTime.Now.AddSeconds(5);
+                while (!Equals(item.Value.Value, 8.5) && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Equal(8.5, item.Value.Value);
+                Assert.Equal(OpcQuality.Good, item.Value.Quality);
+
+                item.Value = new OpcValue(7.0, OpcQuality.Good, DateTime.Now);
+                Assert.Equal(7.0, value.Value);
+                driver.Dispose();
             }
         }
 

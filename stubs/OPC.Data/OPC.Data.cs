@@ -1,20 +1,20 @@
 // Stand-in for the outside library OPC.Data (a .NET client of OPC DA COM servers: OpcServer, OpcGroup,
-// item definitions/results/states, data change events, Com.VarType). There is no OPC COM server to
-// reach here, so Connect fails as the real client does when the server cannot be created (under Mono,
+// item definitions/results/states, data change events; Com.VarType is in stubs/OPC.Data.Com.cs).
+// Without COM it reaches only the in-process server: Connect binds the program's own DA ProgId
+// (MasterOpc_BuildConfig.DaServer_ProgId) to the DA processing of the engine core in this process
+// (CoreLocker.RawCore.DaProcessing), doing the part of the native DA front end. Any other server, or
+// no core here, fails as the real client does when the server cannot be created (under Mono,
 // Type.GetTypeFromProgID itself throws NotImplementedException).
 using System;
+using System.Collections;
 using System.Runtime.InteropServices;
+using AlvaVio.OPC;
+using FenlaVio.OpcServer;
+using MasterOpc;
+using MasterOpc.Engine;
 
 namespace OPC.Data
 {
-    public static class Com
-    {
-        /// <summary>COM VARIANT type (VARTYPE).</summary>
-        public enum VarType : short
-        {
-        }
-    }
-
     public class OPCItemDef
     {
         public OPCItemDef(string id, bool activ, int hclt, VarEnum vt)
@@ -56,42 +56,161 @@ namespace OPC.Data
     /// <summary>A group of items on a connected server.</summary>
     public class OpcGroup
     {
-        internal OpcGroup(OpcServer server)
+        private const int OPC_READABLE = 1, OPC_WRITEABLE = 2;
+        private const int OPC_E_INVALIDHANDLE = unchecked((int)0xC0040001);
+
+        internal OpcGroup(OpcServer server, int updateRate)
         {
             _server = server;
+            _updateRate = TimeSpan.FromMilliseconds(updateRate);
         }
 
         public event DataChangeEventHandler DataChanged;
 
+        /// <summary>
+        /// Registers each item with the engine's DA processing; an item the engine does not know
+        /// is left out and makes the answer false (S_FALSE), as a server answers an unknown item id.
+        /// </summary>
         public bool AddItems(OPCItemDef[] arrDef, out OPCItemResult[] arrRes)
         {
-            _server.CheckConnected();
-            arrRes = null;
-            return false;
+            ICore core = _server.CheckConnected();
+            arrRes = new OPCItemResult[arrDef.Length];
+            bool ok = true;
+            for (int i = 0; i < arrDef.Length; i++)
+            {
+                arrRes[i] = new OPCItemResult();
+                try
+                {
+                    IStandartItemProperties props = core.RootService.GetItemByFullName(arrDef[i].ItemID).OpcProperties;
+                    Item item = new Item(this, arrDef[i]);
+                    item.Processing = core.DaProcessing.RegisterItem(item);
+                    arrRes[i].HandleServer = ++_lastHandle;
+                    arrRes[i].CanonicalDataType = (VarEnum)OpcHlp.Type2VarType(props.ValueType);
+                    arrRes[i].AccessRights = (props.IsReadable ? OPC_READABLE : 0) | (props.IsWriteable ? OPC_WRITEABLE : 0);
+                    _items[_lastHandle] = item;
+                }
+                catch (Exception)
+                {
+                    ok = false;
+                }
+            }
+            return ok;
         }
 
         public bool RemoveItems(int[] arrHSrv, out int[] arrErr)
         {
             _server.CheckConnected();
-            arrErr = null;
-            return false;
+            arrErr = new int[arrHSrv.Length];
+            for (int i = 0; i < arrHSrv.Length; i++)
+            {
+                Item item = (Item)_items[arrHSrv[i]];
+                if (item == null)
+                    arrErr[i] = OPC_E_INVALIDHANDLE;
+                else
+                {
+                    _items.Remove(arrHSrv[i]);
+                    item.Processing.Unregister(item);
+                }
+            }
+            return Array.TrueForAll(arrErr, delegate(int e) { return e == 0; });
         }
 
+        /// <summary>
+        /// Writes each value through the engine; arrErr gets the engine's answer code for each item
+        /// (filled in when the engine answers).
+        /// </summary>
         public bool Write(int[] arrHSrv, object[] arrVal, int transactionID, out int cancelID, out int[] arrErr)
         {
             _server.CheckConnected();
             cancelID = 0;
-            arrErr = null;
-            return false;
+            arrErr = new int[arrHSrv.Length];
+            for (int i = 0; i < arrHSrv.Length; i++)
+            {
+                Item item = (Item)_items[arrHSrv[i]];
+                if (item == null)
+                    arrErr[i] = OPC_E_INVALIDHANDLE;
+                else
+                    item.Processing.Write(arrVal[i], new Writing(arrErr, i));
+            }
+            return Array.TrueForAll(arrErr, delegate(int e) { return e == 0; });
         }
 
+        /// <summary>Unregisters the group's items from the engine.</summary>
         public void Remove(bool bForce)
         {
             _server.CheckConnected();
             DataChanged = null;
+            foreach (Item item in _items.Values)
+                item.Processing.Unregister(item);
+            _items.Clear();
+        }
+
+        private void OnData(int handleClient, OpcValue value)
+        {
+            DataChangeEventHandler handler = DataChanged;
+            if (handler == null)
+                return;
+            OPCItemState state = new OPCItemState();
+            state.HandleClient = handleClient;
+            state.DataValue = value.Value;
+            state.TimeStamp = value.Time.ToFileTime();
+            state.Quality = (short)value.Quality;
+            DataChangeEventArgs args = new DataChangeEventArgs();
+            args.sts = new OPCItemState[] { state };
+            handler(this, args);
+        }
+
+        /// <summary>The group's item as the engine sees it: the engine pushes its values to OnData.</summary>
+        private class Item : IOpcItem
+        {
+            public Item(OpcGroup group, OPCItemDef def)
+            {
+                _group = group;
+                _def = def;
+            }
+
+            public IProcessingItem Processing;
+
+            public string GetFullName()
+            {
+                return _def.ItemID;
+            }
+
+            public void OnData(OpcValue value)
+            {
+                _group.OnData(_def.HandleClient, value);
+            }
+
+            public TimeSpan SubscribePeriod
+            {
+                get { return _group._updateRate; }
+            }
+
+            private readonly OpcGroup _group;
+            private readonly OPCItemDef _def;
+        }
+
+        private class Writing : IWriting
+        {
+            public Writing(int[] errors, int index)
+            {
+                _errors = errors;
+                _index = index;
+            }
+
+            public void OnWrite(int error)
+            {
+                _errors[_index] = error;
+            }
+
+            private readonly int[] _errors;
+            private readonly int _index;
         }
 
         private readonly OpcServer _server;
+        private readonly TimeSpan _updateRate;
+        private readonly Hashtable _items = new Hashtable();
+        private int _lastHandle;
     }
 
     /// <summary>Client side of one OPC DA server, created from its ProgID through COM.</summary>
@@ -103,6 +222,13 @@ namespace OPC.Data
         public void Connect(string progID)
         {
             Disconnect();
+            // The program's own DA server, served in this process by the engine core.
+            if (string.Equals(progID, MasterOpc_BuildConfig.DaServer_ProgId, StringComparison.OrdinalIgnoreCase)
+                && CoreLocker.RawCore != null)
+            {
+                _core = CoreLocker.RawCore;
+                return;
+            }
             Type type = Type.GetTypeFromProgID(progID);
             if (type == null)
                 throw new COMException("OPC server '" + progID + "' is not registered", REGDB_E_CLASSNOTREG);
@@ -114,22 +240,23 @@ namespace OPC.Data
 
         public void Disconnect()
         {
-            _connected = false;
+            _core = null;
         }
 
         public OpcGroup AddGroup(string groupName, bool setActive, int requestedUpdateRate,
             int[] biasTime, float[] percentDeadband, int localeID)
         {
             CheckConnected();
-            return new OpcGroup(this);
+            return new OpcGroup(this, requestedUpdateRate);
         }
 
-        internal void CheckConnected()
+        internal ICore CheckConnected()
         {
-            if (!_connected)
+            if (_core == null)
                 throw new InvalidOperationException("OPC server is not connected");
+            return _core;
         }
 
-        private bool _connected;
+        private ICore _core;
     }
 }
