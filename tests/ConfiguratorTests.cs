@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Xml;
+using AlvaVio.MasterOpc.Common;
 using FenlaVio.Library.GUI;
 using MasterOpc.Configurator;
 using MasterOpc.Configurator.GUI;
@@ -114,6 +116,55 @@ namespace MasterOpc.Tests
         static Property NetAddress(ISchemeElement device)
         {
             return (Property)new PropertyCollectionAdapter(device.Data.Properties)["NetAddress"];
+        }
+
+        // The driver's own description, as its description tool makes it from the Config_*.xml files.
+        static readonly RootDescription Shipped = SaveLoadPersist.LoadConfigFromString(
+            new Torleria.OPC.Server.DescriptionGenerator(AppDomain.CurrentDomain.BaseDirectory).Description);
+
+        static SchemeElement ShippedItem(string device, string kind)
+        {
+            IElementDescription d = Shipped.FindChildDescription("GroupDevice", device);
+            while (d.Kind != kind)
+                d = Array.Find(d.ChildDescriptions, c => c.Kind == kind || kind.StartsWith(c.Kind + "."));
+            return new SchemeElement(d);
+        }
+
+        static PropertyDescriptor GridRow(ISchemeElement element, string name)
+        {
+            return new SchemeElementConverter().GetProperties(null, element, new Attribute[0])[name];
+        }
+
+        // Issue 15: an item is served in the type its driver item takes (not in the grid), so a
+        // value written in that type reaches the driver item without a cast error.
+        [Fact]
+        public void ShippedItems_HaveTheValueTypeOfTheirDriverItem()
+        {
+            Assert.Equal(typeof(int), ShippedItem("SK204Device", "AllVariables.Current.Display.KeyCode").SchemerItem.OpcProperties.ValueType);
+            SchemeElement canDisconnect = ShippedItem("DeviceVkt5", "CanDisconnect");
+            Type type = canDisconnect.SchemerItem.OpcProperties.ValueType;
+            Assert.Equal(typeof(bool), type);
+            Assert.Null(GridRow(canDisconnect, "ValueType"));
+
+            IDriver driver = DriverTests.CreateDriver(new DriverServices());
+            IDriverElement device = driver.AddChild(new DriverOptions("DeviceVkt5"), new ItemCallback());
+            IRuntimeElement item = (IRuntimeElement)device.AddChild(new DriverOptions("CanDisconnect"), new ItemCallback());
+            WriteAnswer answer = new WriteAnswer();
+            item.Write(Convert.ChangeType(1, type), answer);   // a client's value as the OPC side hands it on
+            Assert.Equal(0, answer.Wait(1000));
+            driver.Dispose();
+        }
+
+        // Issue 15: the meters' items offer the unit setting their parsers read: СИ (the default) or МКС.
+        [Theory]
+        [InlineData("DeviceVkt5", "AllVariables.ArchiveHour.Pipes.Pipe1.P.Value")]
+        [InlineData("DeviceVkg2", "AllVariables.Current.Pipes.Pipe1.Values.Pabs")]
+        public void MeterItems_OfferTheUnitSetting(string device, string kind)
+        {
+            SchemeElement item = ShippedItem(device, kind);
+            PropertyDescriptor unit = GridRow(item, "UnitType");
+            Assert.Equal("СИ", unit.GetValue(item));
+            Assert.Equal(new object[] { "СИ", "МКС" }, unit.Converter.GetStandardValues(null).Cast<object>());
         }
 
         [Fact]
