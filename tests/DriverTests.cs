@@ -291,7 +291,8 @@ namespace MasterOpc.Tests
             lock (_values) _values.Add(value);
         }
 
-        public TimeSpan SubscribePeriod { get { return TimeSpan.Zero; } }
+        /// <summary>The engine's subscription period (zero: no client subscribed).</summary>
+        public TimeSpan SubscribePeriod { get; set; }
 
         public OpcValue[] Values
         {

@@ -147,6 +147,67 @@ namespace MasterOpc.Tests
             }
         }
 
+        // Bad CRC over IP: logged as over the serial port, and the last answer is not served again as Good.
+        [Fact]
+        public void Vkt5_ReplyWithBadCrc_IsLoggedAndNotTakenAsGood()
+        {
+            using (Meter m = new Meter(KindDevices.KindVkt5, new Vkt5Answers()))
+            {
+                ItemCallback t = new ItemCallback();
+                m.Item("AllVariables.Current.Pipes.Pipe1.T.Value", t, TimeSpan.FromMilliseconds(200));
+                m.Start();
+                Assert.NotNull(t.WaitValue(x => x.Quality == OpcQuality.Good, Timeout));
+
+                m.Dev.BadCrc = true;
+                Assert.True(m.Services.WaitMessage("Не совпала контрольная сумма!", Timeout));
+                Assert.NotNull(t.WaitValue(x => x.Quality != OpcQuality.Good, Timeout));
+            }
+        }
+
+        // After Cancel of an HDA advise, new archive records are not pushed to it.
+        [Fact]
+        public void Vkt5_CancelledArchiveAdvise_GetsNoNewRecords()
+        {
+            Vkt5Answers answers = new Vkt5Answers();
+            using (Meter m = new Meter(KindDevices.KindVkt5, answers))
+            {
+                IDriverElement archive = m.Item("AllVariables.ArchiveHour.Pipes.Pipe1.T.Value", new ItemCallback(), TimeSpan.Zero);
+                IDriverElement end = m.Item("AllVariables.Common.ArchEnd", new ItemCallback(), TimeSpan.Zero);
+                m.Start();
+                m.WaitConnected();
+                HistoryAnswer h = new HistoryAnswer();
+                IHistoricAdvising advising = ((IHistoricRuntimeElement)archive).Advise(ArchEnd.AddHours(-1).ToUniversalTime(), h);
+                Assert.NotNull(h.Wait(Timeout));
+                Thread.Sleep(1000);
+
+                advising.Cancel();
+                int reads = h.Reads;
+                answers.End = ArchEnd.AddHours(1);        // a new record; a read of the archive end sees it
+                ReadAnswer r = new ReadAnswer();
+                ((IRuntimeElement)end).Read(r);
+                Assert.Equal(answers.End, r.Wait(Timeout).Value);
+                Thread.Sleep(2000);
+                Assert.Equal(reads, h.Reads);
+            }
+        }
+
+        // A direct read of a setting, for which no frame is needed, is answered.
+        [Fact]
+        public void Vkg2_DirectReadOfSetting_IsAnswered()
+        {
+            using (Meter m = new Meter(KindDevices.KindVkg2, new Vkg2Answers()))
+            {
+                IDriverElement repHour = m.Item("AllVariables.Config.Common.RepHour", new ItemCallback(), TimeSpan.Zero);
+                m.Start();
+                m.WaitConnected();
+                ReadAnswer r = new ReadAnswer();
+                ((IRuntimeElement)repHour).Read(r);
+                OpcValue v = r.Wait(Timeout);
+                Assert.NotNull(v);
+                Assert.Equal(23, Convert.ToInt32(v.Value));
+            }
+        }
+
         static OpcValue[] HistoryRead(IDriverElement item, DateTime start, DateTime end)
         {
             HistoryAnswer h = new HistoryAnswer();
@@ -171,6 +232,7 @@ namespace MasterOpc.Tests
         sealed class Meter : IDisposable
         {
             public readonly TcpDeviceStub Dev = new TcpDeviceStub();
+            public readonly DriverServices Services = new DriverServices();
             readonly IDriver _driver;
             readonly IDriverElement _group;
             readonly ItemCallback _connection = new ItemCallback();
@@ -178,7 +240,7 @@ namespace MasterOpc.Tests
             public Meter(string kind, Answers answers)
             {
                 Dev.Responder = answers.Answer;
-                _driver = DriverTests.CreateDriver(new DriverServices());
+                _driver = DriverTests.CreateDriver(Services);
                 IDriverElement device = _driver.AddChild(new DriverOptions(kind), new ItemCallback());
                 device.AddChild(DriverOptions.Connection(Dev.Port), _connection);
                 _group = device.AddChild(new DriverOptions("AllVariables"), new ItemCallback());
@@ -285,6 +347,8 @@ namespace MasterOpc.Tests
         /// <summary>Vkt5 blocks: version 14, configuration 10, archive range 20, clock 11, pipes 1, display 12.</summary>
         sealed class Vkt5Answers : Answers
         {
+            public DateTime End = ArchEnd;      // the archive's last record
+
             protected override byte[] Read(int block, bool archive, DateTime date)
             {
                 List<byte> data = new List<byte>();
@@ -298,7 +362,7 @@ namespace MasterOpc.Tests
                         return data.ToArray();
                     case 20:
                         PutDate(data, ArchEnd.AddDays(-2), 0);
-                        PutDate(data, ArchEnd, 0);
+                        PutDate(data, End, 0);
                         PutDate(data, ArchEnd.AddDays(-2), 0);
                         return data.ToArray();
                     case 11:
@@ -398,10 +462,11 @@ namespace MasterOpc.Tests
             }
         }
 
-        sealed class HistoryAnswer : IHistorianReadAnswer
+        sealed class HistoryAnswer : IHistorianReadAnswer, IHistoricAdviseAnswer
         {
             readonly ManualResetEvent _done = new ManualResetEvent(false);
             OpcValue[] _values;
+            public int Reads;
 
             public void OnRead(int error)
             {
@@ -411,6 +476,7 @@ namespace MasterOpc.Tests
             public void OnRead(OpcValue[] values)
             {
                 _values = values;
+                Reads++;
                 _done.Set();
             }
 

@@ -96,6 +96,68 @@ namespace MasterOpc.Tests
             }
         }
 
+        // A DA client subscribes, then leaves: the engine's timer hands each new period to the item
+        // (IRuntimeElement.OnChange), and the controller is still polled at the item's own interval.
+        [Fact]
+        public void Sk204_SubscribingThenUnsubscribing_KeepsThePolling()
+        {
+            Sk204Answers sk = new Sk204Answers();
+            using (TcpDeviceStub dev = new TcpDeviceStub())
+            {
+                dev.Responder = sk.Answer;
+                IDriver driver = DriverTests.CreateDriver(new DriverServices());
+                IDriverElement device = driver.AddChild(new DriverOptions(KindDevices.KindSK204Device), new ItemCallback());
+                device.AddChild(DriverOptions.Connection(dev.Port), new ItemCallback());
+                ItemCallback tpv = new ItemCallback();
+                IRuntimeElement item = (IRuntimeElement)device.AddChild(DriverOptions.WithInterval("AllVariables.Current.Params.Tpv", TimeSpan.FromMilliseconds(200)), tpv);
+                Func<int> recordReads = () => Array.FindAll(dev.Frames, f => f[2] == 0xD0 && f[3] == 0x07).Length;   // address 2000
+                try
+                {
+                    driver.Start();
+                    Assert.NotNull(tpv.WaitValue(x => x.Quality == OpcQuality.Good, 15000));
+                    tpv.SubscribePeriod = TimeSpan.FromMilliseconds(400);
+                    item.OnChange();
+                    tpv.SubscribePeriod = TimeSpan.Zero;
+                    item.OnChange();
+
+                    int reads = recordReads();
+                    Assert.True(SpinWait.SpinUntil(() => recordReads() > reads + 1, 10000));
+                }
+                finally
+                {
+                    driver.Stop();
+                    driver.Dispose();
+                }
+            }
+        }
+
+        // A system state byte past the state texts reads as an unknown state, not an error on every tick.
+        [Fact]
+        public void Sk204_SystemStatePastTheTexts_ReadsAsUnknown()
+        {
+            Sk204Answers sk = new Sk204Answers();
+            using (TcpDeviceStub dev = new TcpDeviceStub())
+            {
+                // state byte 35 at offset 32 of the full record (address 2000)
+                dev.Responder = f => { byte[] r = sk.Answer(f); if (f[2] == 0xD0 && f[3] == 0x07) r[3 + 32] = 35; return r; };
+                IDriver driver = DriverTests.CreateDriver(new DriverServices());
+                IDriverElement device = driver.AddChild(new DriverOptions(KindDevices.KindSK204Device), new ItemCallback());
+                device.AddChild(DriverOptions.Connection(dev.Port), new ItemCallback());
+                ItemCallback state = new ItemCallback();
+                device.AddChild(DriverOptions.WithInterval("AllVariables.Current.SystemSost.str", TimeSpan.FromMilliseconds(200)), state);
+                try
+                {
+                    driver.Start();
+                    Assert.NotNull(state.WaitValue(x => "Неизвестное состояние!".Equals(x.Value), 15000));
+                }
+                finally
+                {
+                    driver.Stop();
+                    driver.Dispose();
+                }
+            }
+        }
+
         /// <summary>
         /// A stand-in SK-2-04 with software 3.2 (non-standard framing): a structure is addressed by its
         /// base address plus its index, as the controller's descriptor table says.

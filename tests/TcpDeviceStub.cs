@@ -19,6 +19,7 @@
 //   other  exception reply [a][f|0x80][1][crc].
 // Frames with a bad CRC get no answer. Responder, when set, is asked first: it gets the whole
 // frame and returns the reply without CRC (the stub appends it), or null for the standard answer.
+// BadCrc, when set, spoils the CRC of every reply.
 namespace MasterOpc.Tests
 {
     using System;
@@ -47,6 +48,8 @@ namespace MasterOpc.Tests
 
         /// <summary>Asked first with each good frame: reply without CRC, or null for the standard answer.</summary>
         public Func<byte[], byte[]> Responder { get; set; }
+
+        public bool BadCrc { get; set; }
 
         public TcpDeviceStub()
         {
@@ -168,6 +171,8 @@ namespace MasterOpc.Tests
                     if (reply == null)
                         reply = Answer(frame);
                     byte[] outFrame = WithCrc(reply);
+                    if (BadCrc)
+                        outFrame[outFrame.Length - 1] ^= 0xFF;
                     stream.Write(outFrame, 0, outFrame.Length);
                 }
             }

@@ -37,6 +37,8 @@ namespace Torleria.OPC.Server
 			// subscription is removed from the variable's list.
 			this.item._device.RemoveItemFromArchRead(this.item);
 			this.item.advisings.Remove(this);
+			if (this.item._AdviseSubscribeReading == this.answer)
+				this.item._AdviseSubscribeReading = null;
 		}
 
 		/// <summary>

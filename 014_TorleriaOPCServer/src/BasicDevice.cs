@@ -751,10 +751,12 @@ namespace Torleria.OPC.Server
 					case SocketEx.RetCode.fUSER_BREAK:
 						// процесс опроса был прерван принудительно
 						return (int)0;
+					case SocketEx.RetCode.fBAD_CRC:
+						// несовпадение контрольной суммы
+						this._Services.Logger.AddMessage(@"Не совпала контрольная сумма!");
+						return (int)0;
 				}
 				
-				// This point is reached by fSUCCESS and by any return code the switch does not
-				// list.
 				return (int)1;
 			}
 			catch (Exception ex)

@@ -141,9 +141,14 @@ namespace Torleria.OPC.Server
             throw new UserException("Метод Read не должен был вызываться!", _device._Services);
         }
 
+        /// <summary>
+        /// The engine's subscription period changed: the device polls at it, or at the item's own
+        /// Interval once no client is subscribed (period zero).
+        /// </summary>
         public virtual void OnChange()
         {
-            throw new UserException("Метод OnChange не должен был вызываться!", _device._Services);
+            TimeSpan period = _callback.SubscribePeriod;
+            _device.ChangeSubscribeInterval(this, period != TimeSpan.Zero ? period : _ParentSubscribePeriod);
         }
 
         public void ThrowNoImpl(string funcName)

@@ -256,11 +256,11 @@ namespace Torleria.OPC.Server.Vkg2
           {
             _Status = Status.WORK;
           }
+        }
 
-          for (int i = 0; i < tempIAttrArray.GetCount(); i++)
-          {
-            tempIAttrArray.GetAt(i)._DriverItem.UpdateSimpleRead(null);
-          }
+        for (int i = 0; i < tempIAttrArray.GetCount(); i++)
+        {
+          tempIAttrArray.GetAt(i)._DriverItem.UpdateSimpleRead(null);
         }
         lock (tempIAttrArray)
         {

@@ -47,7 +47,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 else
                 {
                     systemStandart = new SystemStandart(_Services);
-                    if (bytes._Vals[0] > 35)
+                    if (bytes._Vals[0] >= systemStandart.StrSostEnum.Length)
                         value = new OpcValue(((string)"Неизвестное состояние!"), OpcQuality.Bad, DateTime.Now);
                     else
                         value = new OpcValue(systemStandart.StrSostEnum[bytes._Vals[0]], OpcQuality.Good, DateTime.Now);
