@@ -78,11 +78,8 @@ namespace MasterOpc.Tests
                 ISchemeElement device = new SchemeElement(root.Data.Description.FindChildDescription("GroupDevice", "TestDevice"));
                 root.TreeElement.ChildElements.Add(device);
                 device.TreeElement.ChildElements.Add(new SchemeElement(device.Data.Description.FindChildDescription("DriverItem", "Value")));
-                IDriver driver = core.DriverFactory.CreateDriver();
-                Hashtable dynamicItems;
-                core.Processing.DriverItems.Table = DriverStructurer.BuildDriverItems(core.Processing.Root, driver, core.Processing.ProcessingItems, out dynamicItems);
-                driver.Start();
-                EngineTests.TestElement value = ((EngineTests.TestDriver)driver).Elements.Single(e => e.Kind == "Value");
+                EngineTests.TestDriver driver = EngineTests.StartDriver(core);
+                EngineTests.TestElement value = driver.Elements.Single(e => e.Kind == "Value");
 
                 client.Ids = new string[] { "Прибор.Значение" };
                 IOpcItem item = Assert.Single(client.Items);

@@ -66,6 +66,18 @@ namespace MasterOpc.Tests
             return root;
         }
 
+        /// <summary>The driver created, joined to the tree and started as Processing.StartDriver does behind the key check.</summary>
+        internal static TestDriver StartDriver(Core core)
+        {
+            IDriver driver = core.DriverFactory.CreateDriver();
+            Hashtable dynamicItems;
+            Hashtable items = DriverStructurer.BuildDriverItems(core.Processing.Root, driver, core.Processing.ProcessingItems, out dynamicItems);
+            driver.Start();
+            core.Processing.DriverItems.Table = items;
+            core.Processing.DynamicDriverItems.Table = dynamicItems;
+            return (TestDriver)driver;
+        }
+
         static ISchemeElement Add(ISchemeElement parent, IElementDescription desc)
         {
             ISchemeElement e = new SchemeElement(desc);
@@ -129,15 +141,9 @@ namespace MasterOpc.Tests
         public void DaAndHdaItemsGetValuesFromDriver()
         {
             BuildTree();
-            var processing = Core.Processing;
-            IDriver driver = Core.DriverFactory.CreateDriver();
-            Hashtable dynamicItems;
-            Hashtable items = DriverStructurer.BuildDriverItems(processing.Root, driver, processing.ProcessingItems, out dynamicItems);
-            driver.Start();
-            processing.DriverItems.Table = items;
-            processing.DynamicDriverItems.Table = dynamicItems;
+            TestDriver driver = StartDriver(Core);
 
-            TestElement value = ((TestDriver)driver).Elements.Single(e => e.Kind == "Value");
+            TestElement value = driver.Elements.Single(e => e.Kind == "Value");
             Assert.Equal("TestDevice", value.Parent.Kind);
 
             OpcItem item = new OpcItem(ItemName);

@@ -145,10 +145,11 @@ namespace MasterOpc.Tests
         {
             object project = Core.Root;
             ((IChangeTickable)project).TickKeeper.UpdateNow(); // an edit
-            Answer(delegate(Form open) { if (open.Modal) open.DialogResult = DialogResult.Cancel; return open.Modal; });
+            Func<Form, bool> cancel = delegate(Form open) { if (open.Modal) open.DialogResult = DialogResult.Cancel; return open.Modal; };
+            Answer(cancel);
             Click("New_MenuItem");
             Assert.Same(project, Core.Root);
-            Answer(delegate(Form open) { if (open.Modal) open.DialogResult = DialogResult.Cancel; return open.Modal; });
+            Answer(cancel);
             Click("Exit_MenuItem");
             Assert.True(!form.IsDisposed && form.Visible);
         }
