@@ -86,15 +86,21 @@ namespace MasterOpc.Tests
                 Assert.Equal(typeof(double), item.ValueType);
                 Assert.True(item.IsWriteable);
 
-                value.Callback.OnData(new OpcValue(8.5, OpcQuality.Good, DateTime.Now));
-                DateTime until = DateTime.Now.AddSeconds(5);
-                while (!Equals(item.Value.Value, 8.5) && DateTime.Now < until)
+                Action<object> waitFor = delegate(object expected)
                 {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-                Assert.Equal(8.5, item.Value.Value);
-                Assert.Equal(OpcQuality.Good, item.Value.Quality);
+                    DateTime until = DateTime.Now.AddSeconds(5);
+                    while (!Equals(item.Value.Value, expected) && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.Equal(expected, item.Value.Value);
+                    Assert.Equal(OpcQuality.Good, item.Value.Quality);
+                };
+                // The driver pushes only changes: the added item's first value is its current one, read once.
+                waitFor(42.5);
+                value.Callback.OnData(new OpcValue(8.5, OpcQuality.Good, DateTime.Now));
+                waitFor(8.5);
 
                 item.Value = new OpcValue(7.0, OpcQuality.Good, DateTime.Now);
                 Assert.Equal(7.0, value.Value);

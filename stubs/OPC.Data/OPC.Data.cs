@@ -8,6 +8,7 @@
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
+using System.Threading;
 using AlvaVio.OPC;
 using FenlaVio.OpcServer;
 using MasterOpc;
@@ -70,11 +71,13 @@ namespace OPC.Data
         /// <summary>
         /// Registers each item with the engine's DA processing; an item the engine does not know
         /// is left out and makes the answer false (S_FALSE), as a server answers an unknown item id.
+        /// The active items' current values come as the first data change, as a server sends it.
         /// </summary>
         public bool AddItems(OPCItemDef[] arrDef, out OPCItemResult[] arrRes)
         {
             ICore core = _server.CheckConnected();
             arrRes = new OPCItemResult[arrDef.Length];
+            ArrayList active = new ArrayList();
             bool ok = true;
             for (int i = 0; i < arrDef.Length; i++)
             {
@@ -88,13 +91,42 @@ namespace OPC.Data
                     arrRes[i].CanonicalDataType = (VarEnum)OpcHlp.Type2VarType(props.ValueType);
                     arrRes[i].AccessRights = (props.IsReadable ? OPC_READABLE : 0) | (props.IsWriteable ? OPC_WRITEABLE : 0);
                     _items[_lastHandle] = item;
+                    if (arrDef[i].Active)
+                        active.Add(item);
                 }
                 catch (Exception)
                 {
                     ok = false;
                 }
             }
+            if (active.Count > 0)
+            {
+                Thread first = new Thread(delegate() { ReadFirst(active); });
+                first.IsBackground = true;
+                first.Start();
+            }
             return ok;
+        }
+
+        /// <summary>
+        /// Reads each item once through the engine, one update period after AddItems has returned
+        /// (the caller keys its items by then); the answers go to the group's data change.
+        /// </summary>
+        private void ReadFirst(ArrayList items)
+        {
+            Thread.Sleep(_updateRate);
+            foreach (Item item in items)
+            {
+                try
+                {
+                    if (_items.ContainsValue(item))
+                        item.Processing.Read(item);
+                }
+                catch (Exception)
+                {
+                    // The item gets no first value, as when its read fails in the engine.
+                }
+            }
         }
 
         public bool RemoveItems(int[] arrHSrv, out int[] arrErr)
@@ -160,8 +192,11 @@ namespace OPC.Data
             handler(this, args);
         }
 
-        /// <summary>The group's item as the engine sees it: the engine pushes its values to OnData.</summary>
-        private class Item : IOpcItem
+        /// <summary>
+        /// The group's item as the engine sees it: the engine pushes its values to OnData and
+        /// answers its reads to OnRead.
+        /// </summary>
+        private class Item : IOpcItem, IReading
         {
             public Item(OpcGroup group, OPCItemDef def)
             {
@@ -177,6 +212,11 @@ namespace OPC.Data
             }
 
             public void OnData(OpcValue value)
+            {
+                _group.OnData(_def.HandleClient, value);
+            }
+
+            public void OnRead(OpcValue value)
             {
                 _group.OnData(_def.HandleClient, value);
             }

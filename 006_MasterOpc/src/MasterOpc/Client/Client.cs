@@ -385,6 +385,8 @@ namespace MasterOpc.Client
 					current.SetData(this.OpcClient.Items[i]);
 				}
 				gridCollection.FireChangeAllData();
+				// The grid is repainted too: a list reset alone does not redraw its cells under Mono.
+				dataGrid.Invalidate();
 			}
 		}
 
