@@ -109,7 +109,7 @@ namespace OPC.Data
         }
 
         /// <summary>
-        /// Reads each item once through the engine, one update period after AddItems has returned
+        /// Reads each item once through the engine one update period after AddItems, when it has returned
         /// (the caller keys its items by then); the answers go to the group's data change.
         /// </summary>
         private void ReadFirst(ArrayList items)
