@@ -501,7 +501,11 @@ namespace MasterOpc.Client
 		{
 			// The selected row is taken from the binding's CurrencyManager, not from the grid
 			// cell.
+			if (dataGrid.DataSource == null)
+				return null;
 			CurrencyManager man = (CurrencyManager) this.BindingContext[dataGrid.DataSource];
+			if (man.Count == 0 || man.Position < 0)
+				return null;
 			ItemData data = man.Current as ItemData;
 			if (data == null)
 				return null;
