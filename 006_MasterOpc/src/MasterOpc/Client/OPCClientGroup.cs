@@ -222,6 +222,8 @@ namespace MasterOpc.Client
             foreach ( OPCItemState sts in args.sts) // Из за zero lenth array
 			{
 				OPCClientItem item = (OPCClientItem) _items[sts.HandleClient];
+				if (item == null)
+					continue;
 				// TimeStamp is a Windows file time; FromFileTime converts it to local time.
 				item.SetItemData(new OpcValue(sts.DataValue, (OpcQuality) sts.Quality, DateTime.FromFileTime(sts.TimeStamp)));
 			}
