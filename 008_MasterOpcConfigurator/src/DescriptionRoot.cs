@@ -39,8 +39,10 @@ namespace MasterOpc.Configurator
         {
             get
             {
-                // Every read binds the descriptions to this storage; it throws when no Property
-                // entries were loaded.
+                // Every read binds the descriptions to this storage; it returns an empty array when
+                // no Property entries were loaded.
+                if (properties == null)
+                    return new PropertyDescription[0];
                 foreach (PropertyDescription pd in properties)
                     pd.TypesStorage = this;
                 return properties;
