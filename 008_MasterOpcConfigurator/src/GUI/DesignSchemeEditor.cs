@@ -193,10 +193,14 @@ namespace MasterOpc.Configurator.GUI
 
 			foreach (ISchemeElement element in this.SelectedElements)
 			{
+				ISchemeElement parent = element.TreeElement.Parent;
+				if (parent == null)
+				{
+					continue;
+				}
 				ISchemeElement clone = (ISchemeElement)element.Clone();
-				// The clone is added under the parent of the primary selection, even for selected
-				// elements that sit elsewhere.
-				this.ParentOfSelected.TreeElement.ChildElements.Add(clone);
+				// The clone is added under the parent of its own element.
+				parent.TreeElement.ChildElements.Add(clone);
 			}
 		}
 
@@ -231,8 +235,12 @@ namespace MasterOpc.Configurator.GUI
 
 			foreach (ISchemeElement element in this.SelectedElements)
 			{
-				// Removal is from the parent of the primary selection only.
-				this.ParentOfSelected.TreeElement.ChildElements.Remove(element);
+				// Removal is from the element's own parent.
+				ISchemeElement parent = element.TreeElement.Parent;
+				if (parent != null)
+				{
+					parent.TreeElement.ChildElements.Remove(element);
+				}
 			}
 		}
 
