@@ -15,7 +15,7 @@ namespace MasterOpc.Configurator.GUI
 		{
 		}
 
-		public long LastChildsChangeTick;
+		public long LastChildsChangeTick = -1;
 	}
 
 	/// <summary>
