@@ -69,10 +69,10 @@ namespace MasterOpc.Configurator
 		}
 		public override void  ResetValue(object component)
 		{
-			// Uses the current culture and throws if the default text does not convert to the
+			// Uses the invariant culture and throws if the default text does not convert to the
 			// value type.
 			if(CanResetValue(null))
-				property.Value=Convert.ChangeType(prop.DefaultValue, prop.Type.ValueType);
+				property.Value=Converting.FromInvariantString(prop.DefaultValue, prop.Type.ValueType);
 		}
 		public override void SetValue(object component, object value)
 		{
