@@ -132,7 +132,7 @@ namespace MasterOpc.Configurator
 			get 
 			{
 				if(PropertyDescription is PropRefDescription)
-					return _value.ToString();
+					return _value == null ? null : _value.ToString();
 
 				return ObjectHlp.ToString(Value);
 			}
