@@ -82,6 +82,7 @@ namespace MasterOpc.Configurator
     private void Update()
     {
       _properties = UpdateProperties(_properties, Description, AdditionalProperties);
+      _RuntimeProperties = null;
       UpdateChilds();
     }
 
@@ -185,7 +186,7 @@ namespace MasterOpc.Configurator
     }
 
     /// <summary>
-    /// Cached the first time and not reset when the properties are rebuilt.
+    /// Cached the first time and reset whenever the properties are rebuilt.
     /// </summary>
     public IRuntimeProperty[] RuntimeProperties
     {
@@ -277,6 +278,7 @@ namespace MasterOpc.Configurator
     public void SetDirty()
     {
       isDirty = true;
+      _RuntimeProperties = null;
       ChangeTick = Win32.HighPerformanceTimer.Now;
     }
 
