@@ -12,8 +12,10 @@ namespace MasterOpc.Configurator
     public SchemeElementCollection(ISchemeElement parent, IElementCollection[] c)
     {
       this.parent = parent;
-      // The given array is copied into the list, so each entry becomes an item of its own.
-      _collection = new ArrayList(c);
+      // The children of each given collection are copied into the list as items of their own.
+      foreach (IElementCollection ec in c)
+        foreach (object o in ec)
+          _collection.Add(o);
     }
 
     private ISchemeElement parent = null;
