@@ -15,7 +15,7 @@ namespace MasterOpc.Configurator
 		private Interval[] _intervals;
 		/// <summary>
 		/// Has no default value: if the XML has no EnumMember elements this stays null, and the
-		/// EnumMembers getter then throws on foreach.
+		/// EnumMembers getter then returns null.
 		/// </summary>
 		private EnumMember[] _enumMembers;
 
@@ -114,6 +114,7 @@ namespace MasterOpc.Configurator
 			// follow whichever type read them last.
 			get
 			{
+				if(_enumMembers!=null)
 				foreach(EnumMember member in _enumMembers)
 				{
 					member.typeDescription=this;
