@@ -167,9 +167,15 @@ namespace MasterOpc.Processing
                     }
                     else
                     {
-                        // Only the file name without extension is kept, so a path or ".dll" in the
-                        // attribute still works.
-                        return Path.GetFileNameWithoutExtension(AssemblyNameForXml);
+                        // Only the file name is kept, without a ".dll" or ".exe" extension, so a path
+                        // or ".dll" in the attribute still works.
+                        string name = Path.GetFileName(AssemblyNameForXml);
+                        string ext = Path.GetExtension(name);
+                        if (string.Compare(ext, ".dll", true) == 0 || string.Compare(ext, ".exe", true) == 0)
+                        {
+                            name = Path.GetFileNameWithoutExtension(name);
+                        }
+                        return name;
                     }
                 }
             }
