@@ -24,8 +24,9 @@ namespace MasterOpc.Processing
 
 		public void Read(DateTime startTime, DateTime endTime, IHistorianReadAnswer reading)
 		{
-			// With no historical element the reading gets no answer at all.
+			// With no historical element the reading is answered with E_ABORT.
 			if (historicItem != null) historicItem.Read(startTime, endTime, reading);
+			else reading.OnRead(E_ABORT);
 		}
 
 		public IHistoricAdvising Advise(DateTime startTime, IHistoricAdviseAnswer reading) {
