@@ -161,7 +161,7 @@ namespace MasterOpc.Processing
 		{
 			// Gives null for elements not in the table, including ones stored under a
 			// non-IDriverElement adapter.
-			return (IDriverElement) driverElements[element];
+			return driverElements[element] as IDriverElement;
 		}
 
 	}
