@@ -202,10 +202,12 @@ namespace MasterOpc_Gui
 
         private void button_LogerClear_Click(object sender, System.EventArgs e)
         {
-            Logger.ClearMessages();
+            if(Logger != null)
+                Logger.ClearMessages();
 			// If Save or Clear is clicked before the first tick with a logger, _dataTable is still
 			// null.
-			_dataTable.Clear();
+			if(_dataTable != null)
+				_dataTable.Clear();
 			// Resetting to -1 lets the next poll add any message logged after the clear.
 			_lastId = -1;
         }
