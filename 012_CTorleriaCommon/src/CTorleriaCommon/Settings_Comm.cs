@@ -93,7 +93,7 @@ namespace CTorleriaCommon
 
         /// <summary>
         /// Closes the overlapped event handles and frees the handle block, but does not close
-        /// hComFile and does not null the pointer.
+        /// hComFile; the pointer is set to null afterwards.
         /// </summary>
         unsafe void ReleaseHandles()
         {
@@ -104,6 +104,7 @@ namespace CTorleriaCommon
                 if (m_pCommHandles->woverlap.hEvent != 0)
                     Module1.CloseHandle(m_pCommHandles->woverlap.hEvent);
                 Module1.delete(m_pCommHandles);
+                m_pCommHandles = null;
             }
         }
 
@@ -549,7 +550,10 @@ namespace CTorleriaCommon
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool b)
         {
             if (b == true)
+            {
+                Close();
                 ReleaseHandles();
+            }
         }
     }
 }
