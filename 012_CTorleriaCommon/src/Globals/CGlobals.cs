@@ -124,9 +124,8 @@ namespace Globals
             {
             byte T1;
             byte t3;
-            // The byte offset is cast to byte, so bit numbers of 2048 and above wrap back to the
-            // start of the buffer; gGetBit does not wrap.
-            byte* pT2 = ptrMass + (byte)(NomerBit / 8);
+            // The byte offset is not truncated, matching gGetBit.
+            byte* pT2 = ptrMass + (NomerBit / 8);
             t3 = (byte)(((byte)128) >> ((byte)((NomerBit) % 8)));
             T1 = *pT2;
             if (Var != 0) // var
