@@ -6,6 +6,7 @@ namespace MasterOpc.Service
     public class SingleInstance
     {
         bool firstInstance;
+        static Mutex heldMutex;
         public bool FirstInstance { get { return firstInstance; } }
 
         public SingleInstance()
@@ -25,6 +26,7 @@ namespace MasterOpc.Service
             {   
                 singleInstanceChecker = new Mutex(false, MasterOpcService.ServerName);
                 GC.KeepAlive(singleInstanceChecker);   
+                heldMutex = singleInstanceChecker;
             }   
 
         }
