@@ -461,8 +461,15 @@ namespace Torleria.OPC.Server
                 _rxThread.Join(100);
                 _rxThread = null;
             }
-            RTS = false;
-            DTR = false;
+            _online = false;
+            try
+            {
+                RTS = false;
+                DTR = false;
+            }
+            catch (CommPortException)
+            {
+            }
             Win32Com.CloseHandle(_hPort);
             _hPort = new IntPtr(-1);
             if (_ptrOVERLAPPED != IntPtr.Zero)
@@ -635,6 +642,7 @@ namespace Torleria.OPC.Server
             IntPtr ptrZero = IntPtr.Zero;
             IntPtr ptrOVERLAPPED = IntPtr.Zero;
             uint eventmask = 0;
+            byte[] rxBuffer = new byte[_MaxBufLen];
             ptrOVERLAPPED = Marshal.AllocHGlobal(Marshal.SizeOf(ovlCommPort));
             ptrZero = Marshal.AllocHGlobal(Marshal.SizeOf(eventmask));
             ovlCommPort.Offset = 0;
@@ -718,7 +726,7 @@ namespace Torleria.OPC.Server
                         {
                             eventOvlRead.Reset();
                             NumBytes = 0;
-                            if (Win32Com.ReadFile(_hPort, _InBuffer, _MaxBufLen, out NumBytes, ptrOVERLAPPED) == false)
+                            if (Win32Com.ReadFile(_hPort, rxBuffer, _MaxBufLen, out NumBytes, ptrOVERLAPPED) == false)
                             {
                                 int errval = Marshal.GetLastWin32Error();
                                 switch (errval)
@@ -741,6 +749,7 @@ namespace Torleria.OPC.Server
                             // the same object.
                             lock(_InBuffer)
                             {
+                                Array.Copy(rxBuffer, _InBuffer, (int)NumBytes);
                                 _nBytesRead = (int)NumBytes;
                                 byte[] tmp_array;
                                 tmp_array = new byte[(int)NumBytes];
@@ -771,11 +780,12 @@ namespace Torleria.OPC.Server
                 {
                     // Abort overlapped operation.
                     Win32Com.CancelIo(_hPort);
+                    Win32Com.GetOverlappedResult(_hPort, ptrOVERLAPPED, out NumBytes, true);
                 }
                 if (ptrOVERLAPPED != IntPtr.Zero) Marshal.FreeHGlobal(ptrOVERLAPPED);
                 if (ptrZero != IntPtr.Zero) Marshal.FreeHGlobal(ptrZero);
                 if (!(ex is ThreadAbortException))
-                    throw new CommPortException("IO Error [any]");
+                    SendTextMessageToUser("IO Error [any]");
             }
         } // ReceiveThread
         #endregion

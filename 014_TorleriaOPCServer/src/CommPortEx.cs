@@ -130,7 +130,10 @@ namespace Torleria.OPC.Server
 			{
 				if (SimpleSendAndRecieve(OutBuffer, PoketLength, RepeatTimeout) > 0)
 				{
-					// The caller's buffer must hold the whole reply.
+					// The caller's buffer must hold the whole reply. The chunk is taken under the
+					// receive thread's lock, and the checks below use this copy.
+					lock(_InBuffer)
+					{
 					if (_nBytesRead > InBuffer.Length)
 					{ 
 						ThrowException("Runtime error! CommPortEx.SendAndRecieve.");
@@ -138,13 +141,14 @@ namespace Torleria.OPC.Server
 					
 					Array.Copy(_InBuffer, InBuffer, _nBytesRead); 
 					nBytesRead = _nBytesRead;
+					}
 					
 					if (!CheckCrc)	// Если не нужно проверять контрольную сумму, выходим
 					{ 
 						return 1;
 					}
 					
-					if (_nBytesRead < 2) 
+					if (nBytesRead < 2) 
 					{
 						return -1;
 					}
@@ -152,8 +156,8 @@ namespace Torleria.OPC.Server
 					// The last two bytes are the checksum, low byte first, as BitConverter reads
 					// them on little-endian Windows. For example, a 7-byte reply has its CRC
 					// computed over bytes 0..4 and read from bytes 5 and 6.
-					UInt16 CalculatedCrc = Crc16(_InBuffer, (UInt64)_nBytesRead - 2);
-					UInt16 PocketCrc = BitConverter.ToUInt16(_InBuffer, _nBytesRead-2);
+					UInt16 CalculatedCrc = Crc16(InBuffer, (UInt64)nBytesRead - 2);
+					UInt16 PocketCrc = BitConverter.ToUInt16(InBuffer, nBytesRead-2);
 					
 					int result = ((CalculatedCrc == PocketCrc) ? 1 : -1); 
 					
@@ -260,6 +264,7 @@ namespace Torleria.OPC.Server
 			int tryCounterInitModem = 0;
 			int tryCounter = 0;
 			int result = 0;
+			int nRead = 0;
 
 			// Отправляем в модем строку с настройками
 			string initStr = settings._InitStr;
@@ -346,12 +351,16 @@ namespace Torleria.OPC.Server
 				result = SimpleSendAndRecieve(outBuff, lengthRequest, timeout);
 				if (result > 0)	// Результат операции ввода/вывода (кол-во записанных/считанных байт)
 				{
+					lock(_InBuffer)
+					{
 					if (_nBytesRead > inBuff.Length)
 					{
 						throw new UserException("Runtime error! CommPortEx.GetModemConnect.", _Services);
 					} 
 					
 					Array.Copy(_InBuffer, inBuff, _nBytesRead); // Копируем входной буфер в выходной
+					nRead = _nBytesRead;
+					}
 				}
 				else
 				{
@@ -374,10 +383,10 @@ namespace Torleria.OPC.Server
 				tryCounterInitModem = 0;
 				string receiveStr = "";
 
-				for (int i = 0; i < _nBytesRead; i++)
+				for (int i = 0; i < nRead; i++)
 				{
 					// Each byte becomes one char, so non-ASCII bytes keep their code values.
-					receiveStr += (char) _InBuffer[i];
+					receiveStr += inBuff[i];
                 }
 				
 				receiveStr = receiveStr.Replace("\r", "");
