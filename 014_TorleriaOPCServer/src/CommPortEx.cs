@@ -453,6 +453,10 @@ namespace Torleria.OPC.Server
 					SendTextMessageToUser("Необрабатывамый ответ от модема: " + receiveStr);
 					return 0;
 				}
+				else
+				{
+					tryCounter++;
+				}
 
                                 if (_ModemConnected > 0)
                                     break;
