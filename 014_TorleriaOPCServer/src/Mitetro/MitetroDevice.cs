@@ -383,6 +383,11 @@ namespace Torleria.OPC.Server.Mitetro
                 }
             }
 
+            if (_BadWaitLength)
+            {
+                return 0;
+            }
+
             return iRet;
 
         }
