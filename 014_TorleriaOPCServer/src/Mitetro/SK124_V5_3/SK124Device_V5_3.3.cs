@@ -1050,11 +1050,13 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
            catch (Exception e)
            {
                
-               // The client write is refused first, then the error is rethrown as a UserException
-               // to the caller.
-               iAttr._DriverItem._writing.OnWrite(E_WRITE_REJECTED);
-               iAttr._DriverItem._writing = null;
-               throw new UserException(e.Message,_Services);
+               // The client write is refused if still pending, then the error is logged.
+               if (iAttr._DriverItem._writing != null)
+               {
+                   iAttr._DriverItem._writing.OnWrite(E_WRITE_REJECTED);
+                   iAttr._DriverItem._writing = null;
+               }
+               _Services.Logger.AddMessage("*** " + e.Message);
                
            }
 
