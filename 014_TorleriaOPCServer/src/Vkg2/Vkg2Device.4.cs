@@ -698,11 +698,14 @@ namespace Torleria.OPC.Server.Vkg2
 			}
 			catch(Exception ex)
 			{
-				// Any failure, including a non-integer value in the cast, answers bad rights and
-				// clears the pending write before rethrowing.
-				iAttr._DriverItem._writing.OnWrite(RESULT_E_BADRIGHTS);
-				iAttr._DriverItem._writing = null;
-				throw new UserException(ex.Message, _Services);
+				// Any failure, including a non-integer value in the cast, answers a still pending
+				// write with bad rights, then the error is logged.
+				if (iAttr._DriverItem._writing != null)
+				{
+					iAttr._DriverItem._writing.OnWrite(RESULT_E_BADRIGHTS);
+					iAttr._DriverItem._writing = null;
+				}
+				_Services.Logger.AddMessage(ex.Message);
 			}
 			return (1); 
 		}

@@ -669,12 +669,14 @@ namespace Torleria.OPC.Server.Vkg2
             }
             catch (Exception ex)
             {
-                // Any exception completes the pending write as failed before it is rethrown. Only
-                // the message is kept; the original exception type and stack trace are lost.
-                iAttr._DriverItem._writing.OnWrite(-1073479674);
-                iAttr._DriverItem._writing = null;
-
-                throw new UserException(ex.Message, _Services);
+                // Any exception completes a still pending write as failed, then its message is
+                // logged.
+                if (iAttr._DriverItem._writing != null)
+                {
+                    iAttr._DriverItem._writing.OnWrite(-1073479674);
+                    iAttr._DriverItem._writing = null;
+                }
+                _Services.Logger.AddMessage(ex.Message);
             }
 
             return 1;

@@ -913,10 +913,13 @@ namespace Torleria.OPC.Server.Vkt5
 			catch (Exception exc)
 			{
 				// Every path answers the client's pending write once and then clears _writing, so
-				// a write request is never left without an answer.
-				iAttr.DriverItem._writing.OnWrite(OPC_E_BADRIGHTS);
-				iAttr.DriverItem._writing = null;
-				throw new UserException(exc.Message, _Services);
+				// a write request is never left without an answer; the error is logged.
+				if (iAttr.DriverItem._writing != null)
+				{
+					iAttr.DriverItem._writing.OnWrite(OPC_E_BADRIGHTS);
+					iAttr.DriverItem._writing = null;
+				}
+				_Services.Logger.AddMessage(exc.Message);
 			}
 
 			return 1;

@@ -1013,12 +1013,15 @@ namespace Torleria.OPC.Server.Mitetro.SK204
             }
             catch (Exception exc)
             {
-                // Any failure in conversion or transmission completes the write with
-                // OPC_E_BADRIGHTS, then the error is rethrown.
-                iAttr._DriverItem._writing.
-                    OnWrite(OpcBadRightsCode);
-                iAttr._DriverItem._writing = null;
-                throw new UserException(exc.Message,_Services);
+                // Any failure in conversion or transmission completes a still pending write with
+                // OPC_E_BADRIGHTS, then the error is logged.
+                if (iAttr._DriverItem._writing != null)
+                {
+                    iAttr._DriverItem._writing.
+                        OnWrite(OpcBadRightsCode);
+                    iAttr._DriverItem._writing = null;
+                }
+                _Services.Logger.AddMessage(exc.Message);
             }
             return 1;
         }

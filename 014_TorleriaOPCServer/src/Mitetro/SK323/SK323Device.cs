@@ -1727,7 +1727,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
             try
             {
                 // A value that cannot be converted to int lands in the catch. The client gets the
-                // bad-rights code, and the error is rethrown.
+                // bad-rights code, and the error is logged.
                 int Code = (int)iAttr._value;
                 KeyCode = (ushort)Code;
 
@@ -1791,9 +1791,12 @@ namespace Torleria.OPC.Server.Mitetro.SK323
             }
             catch (Exception e)
             {
-                iAttr._DriverItem._writing.OnWrite(-1073479674); //_OPC_E_BADRIGHTS
-                iAttr._DriverItem._writing = null;
-                throw new UserException(e.Message, _Services);
+                if (iAttr._DriverItem._writing != null)
+                {
+                    iAttr._DriverItem._writing.OnWrite(-1073479674); //_OPC_E_BADRIGHTS
+                    iAttr._DriverItem._writing = null;
+                }
+                _Services.Logger.AddMessage(e.Message);
             }
 
             return (1);
