@@ -309,9 +309,8 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 case AvarPredSit.Avar_PredSit.P14_Ns:
                 case AvarPredSit.Avar_PredSit.P15_Ns:
                 case AvarPredSit.Avar_PredSit.P16_Ns:
-                    // The rule here is the reverse of T1..T4: the flag is enabled only when the
-                    // parameter is not a pressure parameter.
-                    if (this.m_MbAnalogParams._Params[type - 73]._ShortType != MbAnalogParams.TShortType.PRESSURE)
+                    // Here the flag is enabled only when the slot holds a parameter.
+                    if (this.m_MbAnalogParams._Params[type - 73]._ShortType != MbAnalogParams.TShortType.NO_PARAM)
                         return 1;
                     return 0;
 
