@@ -259,12 +259,13 @@ namespace Torleria.OPC.Server.Mitetro.SK204 {
         public void GetFromBuffer(byte[] buffer, ref int offset,
             INFO_MODBUS InfoModbus, bool IsStandartModbus) {
 
-            // Only the size check guards this read; the offset moves by one byte and no Modbus
-            // padding is skipped here.
+            // Only the size check guards this read; the offset moves by the Modbus block size so
+            // the padding byte is skipped.
             if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != _SizeOf) {
                 throw new UserException("Недопустимый размер структуры системы!", _Services);
             }
 
+            int _Offset = offset;
             byte _ByteValue = buffer[offset++];
 
             // Channel numbers above 24 are clamped to 24, the same value Clear sets, so a byte of
@@ -274,6 +275,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204 {
             }
 
             _NomerKont = _ByteValue;
+            offset = _Offset + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
             _IsUnknown = false;
         }
     }
