@@ -14,7 +14,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
         /// from the root. No parsing, trimming or prefix matching is done, so every valid path must
         /// appear literally below. The method reads nothing but options.Kind and changes no state.
         /// A null options throws on the member access; a null Kind matches no label and returns
-        /// UNKNOWN. The lists hold 1359 item labels and 120 group labels.
+        /// UNKNOWN. The lists hold 1359 item labels and 121 group labels.
         /// </summary>
         public KindOfItem GetKindOfItem(IElementOptions options)
         {
@@ -1478,6 +1478,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                 case "AllVariables.Current.SystemSost":
                 case "AllVariables.Current.SostOut":
                 case "AllVariables.Current.Display":
+                case "AllVariables.Current.DateTime":
                 case "AllVariables.Current.SostInpNasos":
                 // Per-input folders 1 to 8, matching the five-field blocks of SostInpNasos in the
                 // item section.
