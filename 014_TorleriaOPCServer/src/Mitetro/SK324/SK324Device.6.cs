@@ -145,7 +145,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                                 // With the sensor index from 0, this is the first of its four
                                 // slots.
                                 int inx = iAttr._NsRegInd * 4;
-                                return new OpcValue((float)m_Ustavki._Vals[inx], OpcQuality.QUALITY_CONFIG_ERROR, DateTime.Now);
+                                return new OpcValue((float)m_Ustavki._Vals[inx], OpcQuality.QUALITY_GOOD, DateTime.Now);
                             }
                             else
                                 return new OpcValue(0.0f, OpcQuality.QUALITY_CONFIG_ERROR, DateTime.Now);
@@ -156,7 +156,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                             if (isOn && !m_Ustavki._IsUnknown)
                             {
                                 int inx = iAttr._NsRegInd * 4 + 1;
-                                return new OpcValue((float)m_Ustavki._Vals[inx], OpcQuality.QUALITY_CONFIG_ERROR, DateTime.Now);
+                                return new OpcValue((float)m_Ustavki._Vals[inx], OpcQuality.QUALITY_GOOD, DateTime.Now);
                             }
                             else
                                 return new OpcValue(0.0f, OpcQuality.QUALITY_CONFIG_ERROR, DateTime.Now);
@@ -167,7 +167,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                             if (isOn && !m_Ustavki._IsUnknown)
                             {
                                 int inx = iAttr._NsRegInd * 4 + 2;
-                                return new OpcValue((float)m_Ustavki._Vals[inx], OpcQuality.QUALITY_CONFIG_ERROR, DateTime.Now);
+                                return new OpcValue((float)m_Ustavki._Vals[inx], OpcQuality.QUALITY_GOOD, DateTime.Now);
                             }
                             else
                                 return new OpcValue(0.0f, OpcQuality.QUALITY_CONFIG_ERROR, DateTime.Now);
