@@ -1773,12 +1773,16 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 
 			}catch (Exception ex)
 			{
-				unchecked
+				if (iAttr._DriverItem._writing != null)
 				{
-					iAttr._DriverItem._writing.OnWrite((int)0xC0040006);
+					unchecked
+					{
+						iAttr._DriverItem._writing.OnWrite((int)0xC0040006);
+					}
+					iAttr._DriverItem._writing = null;
 				}
-				iAttr._DriverItem._writing = null;
-				throw new UserException(ex.Message, _Services);
+				_Services.Logger.AddMessage("*** " + ex.Message);
+				return 0;
 			}
 
 

@@ -877,8 +877,8 @@ namespace Torleria.OPC.Server.Mitetro.SK601
 
             try
             {
-                // The cast can throw if the value is not an int; the catch then fails the write
-                // and throws again.
+                // The cast can throw if the value is not an int; the catch then fails the write,
+                // logs the error and returns 0.
                 int KeyCode = (int)iAttr._value;
                 KeyCodeVal = (UInt16)KeyCode;
                 switch (KeyCode)
@@ -925,9 +925,13 @@ namespace Torleria.OPC.Server.Mitetro.SK601
             }
             catch (Exception e)
             {
-                iAttr._DriverItem._writing.OnWrite(OPC_E_BADRIGHTS);
-                iAttr._DriverItem._writing = null;
-                throw new UserException(e.Message, _Services);
+                if (iAttr._DriverItem._writing != null)
+                {
+                    iAttr._DriverItem._writing.OnWrite(OPC_E_BADRIGHTS);
+                    iAttr._DriverItem._writing = null;
+                }
+                _Services.Logger.AddMessage("*** " + e.Message);
+                return 0;
             }
             return 1;
         } // WriteKeyCodeValue
