@@ -241,7 +241,7 @@ namespace Torleria.OPC.Server.Mitetro.SK601
                 case AvarPredSit.Avar_PredSit.TnzL_pW:
                 case AvarPredSit.Avar_PredSit.TnzL_pN:
                     {
-                        return GetEnableBit4AnalogParam(MbAnalogParams.TLongType.QntT);
+                        return GetEnableBit4AnalogParam(MbAnalogParams.TLongType.TnzL);
                     }
                 case AvarPredSit.Avar_PredSit.TnzR_aW:
                 case AvarPredSit.Avar_PredSit.TnzR_aN:
