@@ -550,7 +550,7 @@ namespace Torleria.OPC.Server.Mitetro.SK601
                 _CurrentRecord.m_PredAvarSituations.m_AvarPredSitsArray._BitsEnable._Vals.GetLength(0));
 
             _CurrentRecord.m_PredAvarSituations._IsUnknown = false;
-            GetFromBuffer_NsReg(_inBuffer,
+            GetFromBuffer_NsReg(inBuffer,
                 ref offset,
                 IsMemberOfStruct,
                 _CurrentRecord.m_PredAvarSituations.m_NsReg);
