@@ -97,10 +97,11 @@ namespace Torleria.OPC.Server.Mitetro
 				else
 				{
 					int	i_MaxStructCnt = MitetroService.GetMaxStructCnt(InfoModbus, IsStandartModbus);
+					int	i_ModbSize = MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
 
 					for(i=0;i<i_MaxStructCnt;i++)
-						for(int j=0;j<InfoModbus.SizeModbStruct;j++)
-							_Vals[j] = buffer[offset++];
+						for(int j=0;j<i_ModbSize;j++)
+							_Vals[i*i_ModbSize + j] = buffer[offset++];
 				}
 			}
 
