@@ -33,7 +33,7 @@ namespace Torleria.OPC.Server.Vkg2
             if (v.Quality == AlvaVio.OPC.OpcQuality.WAITING_FOR_INITIAL_DATA)
                 return;
 
-            _callback.OnData(v);
+            _callback.OnData(new AlvaVio.OPC.OpcValue(v.Value, v.Quality, v.Time.ToUniversalTime()));
             _IsSended = true;
 
         }

@@ -29,7 +29,7 @@ namespace Torleria.OPC.Server.Vkg2
 			if (cached.Quality == OpcQuality.BadCommFailure)
 				return;
 			OpcValue val = new OpcValue(cached.Value, cached.Quality, cached.Time.ToUniversalTime());
-			_callback.OnData(cached);
+			_callback.OnData(val);
 			_IsSended = true;
 		}
 		public override void OverrideRead(IReadAnswer reading)	// чтение параметра
