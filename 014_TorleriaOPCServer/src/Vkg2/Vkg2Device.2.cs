@@ -614,7 +614,10 @@ namespace Torleria.OPC.Server.Vkg2
       AlvaVio.MasterOpc.Common.IHistorianReadAnswer HistorianReading = dateArray._HistorianReading;
       AlvaVio.MasterOpc.Common.IHistoricAdviseAnswer AdviseReading = dateArray._AdviseReading;
 
-      iAttr._dateArrayOfArray.Remove(dateArray);
+      lock (iAttr._dateArrayOfArray)
+      {
+        iAttr._dateArrayOfArray.Remove(dateArray);
+      }
 
       AlvaVio.OPC.OpcValue[] OpcValueArrayForResult = new AlvaVio.OPC.OpcValue[OpcValueArray.Count];
       for (int i = 0; i < OpcValueArray.Count; i++)
@@ -656,6 +659,7 @@ namespace Torleria.OPC.Server.Vkg2
       {
         ItemAttributesVkg2Array iAttrArray = arrayOfArchType[indArr];
 
+        lock (iAttrArray)
         for (indAttr = 0; indAttr < iAttrArray.GetCount(); )
         {
           ItemAttributesVkg2 iAttr = iAttrArray.GetAt(indAttr);
