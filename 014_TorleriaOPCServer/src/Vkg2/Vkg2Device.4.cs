@@ -827,7 +827,7 @@ namespace Torleria.OPC.Server.Vkg2
 					{
 						//проверяем время последнего суточного прибора, если оно не совпадает с последним проверочным
 						if(_ArchRange._ArchEnd.Hour == _SystemConfig._ReportHour //реальное время прибора 
-                            && _ArchRange._ArchEnd.Hour != drivItem._lastAdvisedTime.Hour) // сравнение с последним чтением через COM
+                            && _ArchRange._ArchEnd != drivItem._lastAdvisedTime) // сравнение с последним чтением через COM
 						{
 							DateTime dtLastAdvTemp = drivItem._lastAdvisedTime + new TimeSpan(1, 0, 0);						
 							Read(drivItem, dtLastAdvTemp.ToUniversalTime(), _ArchRange._ArchEnd.ToUniversalTime(), (IHistorianReadAnswer)null, (IHistoricAdviseAnswer)null);						
@@ -852,7 +852,7 @@ namespace Torleria.OPC.Server.Vkg2
 					else
 					{
 						if(_ArchRange._ArchEnd.Hour == _SystemConfig._ReportHour //реальное время прибора 
-                            && _ArchRange._ArchEnd.Hour != drivItem._lastAdvisedTime.Hour) // сравнение с последним чтением через COM
+                            && _ArchRange._ArchEnd != drivItem._lastAdvisedTime) // сравнение с последним чтением через COM
 						{
 							DateTime dtLastAdvTemp = drivItem._lastAdvisedTime + new TimeSpan(1, 0, 0);
 							Read(drivItem, dtLastAdvTemp.ToUniversalTime(), _ArchRange._ArchEnd.ToUniversalTime(), (IHistorianReadAnswer)null, (IHistoricAdviseAnswer)null);						
