@@ -244,8 +244,8 @@ namespace Torleria.OPC.Server.Vkg2
 			DeviceCommSettings devSet = (DeviceCommSettings)_DevCommSettings[0];
 
 			// Up to 5 attempts, but only a bad reply length leads to another try; a transport
-			// failure returns 0 at once. If every attempt has a bad length, the 1 from CreateQuery
-			// is returned although no answer was analysed.
+			// failure returns 0 at once. If every attempt has a bad length, 0 is returned.
+			ret = 0;
 			for(int tryCnt = 0; tryCnt < 5; tryCnt++)
 			{
 				_BadWaitLength = false;
