@@ -588,6 +588,7 @@ namespace Torleria.OPC.Server.Vkt5
 
             // A copy is taken so that unit conversion below never alters the stored reading.
             itemRet = new UniItem(item._type, item._status, item._name, item._source_name, item._value);
+            itemRet._time = item._time;
             
             //Пересчет значений в другую систему единиц
             if (!iAttr.IsSi && iAttr.BigSourceName == ItemAttributesVkt5.BIG_SOURCE_NAME.VALUE)
