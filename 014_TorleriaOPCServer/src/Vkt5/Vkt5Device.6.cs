@@ -78,9 +78,9 @@ namespace Torleria.OPC.Server.Vkt5
                 }
 
                 UniItem unitem = GetUniItemByAttributes(dataRecord, iAttr, false);
-                // A value whose status is not GOOD is counted as done and not requested again, so
-                // a failed read cannot make the tag loop forever.
-                if (unitem._status != UniItem.Status.GOOD)
+                // A value already read (GOOD, or ERROR_CONFIG for an unused channel) is counted as
+                // done and not requested again; only a date not read yet (UNKNOWN) is requested.
+                if (unitem._status != UniItem.Status.UNKNOWN)
                 {
                     mdtDate._IsUnknown = false;
                     nCountGood++;
@@ -113,11 +113,24 @@ namespace Torleria.OPC.Server.Vkt5
                         //иначе в неопределенной ситуации может вернуться по запрашиваемому тэгу массив значений по 
                         //разным датам, что надо для одного тэга и даты только изредка, смотри условие выше
             }
-            // With nothing to request, every date gets a value here, including those already added
-            // with bad quality above; FillOpcValueArrayForItem throws if any date has no record.
+            // With nothing to request, the list is rebuilt here with one value per date, dates
+            // outside the archive range keeping BAD_OUTOFRANGE quality; FillOpcValueArrayForItem
+            // throws if any date has no record.
             if (nCount == 0)
             {
+                OpcValueArray.Clear();
                 FillOpcValueArrayForItem(iAttr, arrayKind, dateArray, OpcValueArray);
+                for (int k = 0; k < dateArray.GetCount(); k++)
+                {
+                    DateTime dk = dateArray.GetAt(k)._date;
+                    dk = new DateTime(dk.Year, dk.Month, dk.Day, dk.Hour, 0, 0);
+                    if ((dk < _ArchStart) || (dk > _ArchEnd))
+                    {
+                        AlvaVio.OPC.OpcValue outValue = (AlvaVio.OPC.OpcValue)OpcValueArray[k];
+                        outValue.Quality = AlvaVio.OPC.OpcQuality.BAD_OUTOFRANGE;
+                        OpcValueArray[k] = outValue;
+                    }
+                }
             }
             return nCount;
         }
@@ -502,7 +515,7 @@ namespace Torleria.OPC.Server.Vkt5
                     {
                         // Daily tags are sent only when the archive end reaches hour 23, which
                         // marks a whole day as stored.
-                        if ((_ArchEnd.Hour == 23) && (_ArchEnd.Hour != driverItem._lastAdvisedTime.Hour))
+                        if ((_ArchEnd.Hour == 23) && (_ArchEnd != driverItem._lastAdvisedTime))
                         {
                             DateTime dt = driverItem._lastAdvisedTime + new TimeSpan(1, 0, 0);
                             Read(driverItem, dt.ToUniversalTime(), _ArchEnd.ToUniversalTime(), null, null);
@@ -524,7 +537,7 @@ namespace Torleria.OPC.Server.Vkt5
                     }
                     else
                     {
-                        if ((_ArchEnd.Hour == 23) && (_ArchEnd.Hour != driverItem._lastAdvisedTime.Hour))
+                        if ((_ArchEnd.Hour == 23) && (_ArchEnd != driverItem._lastAdvisedTime))
                         {
                             DateTime dt = driverItem._lastAdvisedTime + new TimeSpan(1, 0, 0);
                             Read(driverItem, dt.ToUniversalTime(), _ArchEnd.ToUniversalTime(), null, null);
