@@ -218,6 +218,12 @@ namespace MasterOpc.Tests
             Assert.Equal(new[] { "ВКТ-52", "ВКТ-5" }, Names(Root));
             editor.ExecuteAction(ActionKinds.SortByName);
             Assert.Equal(new[] { "ВКТ-5", "ВКТ-52" }, Names(Root));
+
+            // Groups of two devices selected together: each leaves its own device.
+            Select(Child(Child(Root, 0), 0), Child(Child(Root, 1), 0));
+            editor.ExecuteAction(ActionKinds.Remove);
+            Assert.Equal(new[] { "Текущие1" }, Names(Child(Root, 0)));
+            Assert.Equal(1, Child(Root, 1).TreeElement.ChildElements.Count);
         }
 
         [Fact]
