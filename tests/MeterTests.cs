@@ -388,6 +388,7 @@ namespace MasterOpc.Tests
         sealed class Vkg2Answers : Answers
         {
             public bool RefuseGasParams;
+            public DateTime End = ArchEnd;      // the archive's last record
 
             protected override byte[] Read(int block, bool archive, DateTime date)
             {
@@ -406,7 +407,7 @@ namespace MasterOpc.Tests
                     case 0x18:
                         for (int pipe = 0; pipe < 3; pipe++)
                             PutDate(data, ArchEnd.AddDays(-2), 0);
-                        PutDate(data, ArchEnd, 0);
+                        PutDate(data, End, 0);
                         return data.ToArray();
                     case 0x0B:
                         PutDate(data, DateTime.Now, DateTime.Now.Minute);
@@ -489,6 +490,37 @@ namespace MasterOpc.Tests
             {
                 _done.WaitOne(timeoutMs);
                 return _values;
+            }
+        }
+
+        // A daily archive advise gets the record of each new report hour (23), not only of the first one.
+        [Fact]
+        public void Vkg2_DailyArchiveAdvise_GetsTheNextDaysRecord()
+        {
+            Vkg2Answers answers = new Vkg2Answers();
+            answers.End = ArchEnd.Date.AddHours(-1);
+            using (Meter m = new Meter(KindDevices.KindVkg2, answers))
+            {
+                IDriverElement archive = m.Item("AllVariables.ArchiveDaily.Pipes.Pipe1.Values.T", new ItemCallback(), TimeSpan.Zero);
+                m.Start();
+                m.WaitConnected();
+                HistoryAnswer h = new HistoryAnswer();
+                ((IHistoricRuntimeElement)archive).Advise(answers.End.ToUniversalTime(), h);
+                Assert.NotNull(h.Wait(Timeout));
+                Thread.Sleep(1000);
+
+                // the next day's record; the driver reads the archive range again at once instead of in a minute
+                int reads = h.Reads;
+                answers.End = answers.End.AddDays(1);
+                object dev = archive.GetType().GetField("_device").GetValue(archive);
+                dev.GetType().GetField("_lastArchRangeTime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(dev, DateTime.MinValue);
+                for (int i = 0; i < 100 && h.Reads == reads; i++)
+                    Thread.Sleep(100);
+                OpcValue[] records = h.Wait(0);
+                Assert.Equal(reads + 1, h.Reads);
+                Assert.Single(records);
+                Assert.Equal(answers.End.ToUniversalTime(), records[0].Time);
+                Assert.Equal(23.5, Convert.ToDouble(records[0].Value), 3);
             }
         }
     }
