@@ -523,5 +523,50 @@ namespace MasterOpc.Tests
                 Assert.Equal(23.5, Convert.ToDouble(records[0].Value), 3);
             }
         }
+
+        // Two direct reads of one item before the first is done: both are answered.
+        [Fact]
+        public void Vkt5_TwoDirectReadsAtOnce_AreBothAnswered()
+        {
+            using (Meter m = new Meter(KindDevices.KindVkt5, new Vkt5Answers()))
+            {
+                IDriverElement t = m.Item("AllVariables.Current.Pipes.Pipe1.T.Value", new ItemCallback(), TimeSpan.Zero);
+                m.Start();
+                m.WaitConnected();
+                ReadAnswer r1 = new ReadAnswer(), r2 = new ReadAnswer();
+                ((IRuntimeElement)t).Read(r1);
+                ((IRuntimeElement)t).Read(r2);
+                Assert.NotNull(r2.Wait(Timeout));
+                Assert.NotNull(r1.Wait(Timeout));
+            }
+        }
+
+        // A daily archive advise gets the next day when the archive end moves from 23:00 to 23:00 a day later.
+        [Fact]
+        public void Vkt5_DailyArchiveAdvise_GetsTheNextDay()
+        {
+            Vkt5Answers answers = new Vkt5Answers();
+            answers.End = ArchEnd.Date.AddHours(-1);          // yesterday 23:00
+            using (Meter m = new Meter(KindDevices.KindVkt5, answers))
+            {
+                IDriverElement archive = m.Item("AllVariables.ArchiveDaily.Pipes.Pipe1.T.Value", new ItemCallback(), TimeSpan.Zero);
+                IDriverElement end = m.Item("AllVariables.Common.ArchEnd", new ItemCallback(), TimeSpan.Zero);
+                m.Start();
+                m.WaitConnected();
+                HistoryAnswer h = new HistoryAnswer();
+                ((IHistoricRuntimeElement)archive).Advise(answers.End.ToUniversalTime(), h);
+                Assert.NotNull(h.Wait(Timeout));
+                Thread.Sleep(1000);
+
+                int reads = h.Reads;
+                answers.End = answers.End.AddDays(1);
+                ReadAnswer r = new ReadAnswer();
+                ((IRuntimeElement)end).Read(r);
+                Assert.Equal(answers.End, r.Wait(Timeout).Value);
+                for (int i = 0; i < 50 && h.Reads == reads; i++)
+                    Thread.Sleep(200);
+                Assert.Equal(reads + 1, h.Reads);
+            }
+        }
     }
 }
