@@ -268,5 +268,71 @@ namespace MasterOpc.Tests
             }
         }
 
+        // A key code written as another number type (a client's VT_R8) is refused, and the controller
+        // is still served: the next key code is written.
+        [Fact]
+        public void Sk204_KeyCodeOfAnotherType_IsRefusedAndTheNextOneWritten()
+        {
+            Sk204Answers sk = new Sk204Answers();
+            using (TcpDeviceStub dev = new TcpDeviceStub())
+            {
+                dev.Responder = sk.Answer;
+                IDriver driver = DriverTests.CreateDriver(new DriverServices());
+                IDriverElement device = driver.AddChild(new DriverOptions(KindDevices.KindSK204Device), new ItemCallback());
+                device.AddChild(DriverOptions.Connection(dev.Port), new ItemCallback());
+                ItemCallback tpv = new ItemCallback();
+                device.AddChild(DriverOptions.WithInterval("AllVariables.Current.Params.Tpv", TimeSpan.FromMilliseconds(200)), tpv);
+                IRuntimeElement keyCode = (IRuntimeElement)device.AddChild(new DriverOptions("AllVariables.Current.Display.KeyCode"), new ItemCallback());
+                try
+                {
+                    driver.Start();
+                    Assert.NotNull(tpv.WaitValue(x => x.Quality == OpcQuality.Good, 15000));
+
+                    WriteAnswer refused = new WriteAnswer();
+                    keyCode.Write(3.0, refused);
+                    Assert.Equal(unchecked((int)0xC0040006), refused.Wait(10000));
+                    int frames = dev.Frames.Length;     // the refusal is done once the next poll goes out
+                    Assert.True(SpinWait.SpinUntil(() => dev.Frames.Length > frames, 10000));
+
+                    WriteAnswer answer = new WriteAnswer();
+                    keyCode.Write(3, answer);
+                    Assert.Equal(0, answer.Wait(10000));
+                }
+                finally
+                {
+                    driver.Stop();
+                    driver.Dispose();
+                }
+            }
+        }
+
+        // The controller has one analog sensor, so the P9 sensor flag has no parameter and is out of service.
+        [Fact]
+        public void Sk204_PressureFlagWithoutParameter_IsOutOfService()
+        {
+            Sk204Answers sk = new Sk204Answers();
+            using (TcpDeviceStub dev = new TcpDeviceStub())
+            {
+                dev.Responder = sk.Answer;
+                IDriver driver = DriverTests.CreateDriver(new DriverServices());
+                IDriverElement device = driver.AddChild(new DriverOptions(KindDevices.KindSK204Device), new ItemCallback());
+                device.AddChild(DriverOptions.Connection(dev.Port), new ItemCallback());
+                ItemCallback p9 = new ItemCallback();
+                device.AddChild(DriverOptions.WithInterval("AllVariables.Current.AvarPredSit.P9_Ns", TimeSpan.FromMilliseconds(200)), p9);
+                try
+                {
+                    driver.Start();
+                    OpcValue v = p9.WaitValue(x => x.Quality != (OpcQuality.BAD | OpcQuality.NOT_CONNECTED), 15000);
+                    Assert.NotNull(v);
+                    Assert.Equal(OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, v.Quality);
+                }
+                finally
+                {
+                    driver.Stop();
+                    driver.Dispose();
+                }
+            }
+        }
+
     }
 }
