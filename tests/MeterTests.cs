@@ -47,8 +47,15 @@ namespace MasterOpc.Tests
                     Assert.Equal(ArchEnd.AddHours(i - 2).ToUniversalTime(), records[i].Time);
                 }
 
-                // display key: the key code write frame, then the display is read again
+                // a key code of another number type is refused, and the meter is still served
                 WriteAnswer w = new WriteAnswer();
+                ((IRuntimeElement)key).Write(3.0, w);
+                Assert.NotEqual(0, w.Wait(Timeout));
+                int frames = m.Dev.Frames.Length;
+                Assert.True(SpinWait.SpinUntil(() => m.Dev.Frames.Length > frames, Timeout));
+
+                // display key: the key code write frame, then the display is read again
+                w = new WriteAnswer();
                 ((IRuntimeElement)key).Write(3, w);
                 Assert.Equal(0, w.Wait(Timeout));
                 Assert.Equal(TcpDeviceStub.WithCrc(1, 16, 13, 0, 0, 1, 1, 3), m.Dev.WaitFrame(f => f[1] == 16 && f[2] == 13, Timeout));
