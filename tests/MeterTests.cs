@@ -47,8 +47,15 @@ namespace MasterOpc.Tests
                     Assert.Equal(ArchEnd.AddHours(i - 2).ToUniversalTime(), records[i].Time);
                 }
 
-                // display key: the key code write frame, then the display is read again
+                // a key code of another number type is refused, and the meter is still served
                 WriteAnswer w = new WriteAnswer();
+                ((IRuntimeElement)key).Write(3.0, w);
+                Assert.NotEqual(0, w.Wait(Timeout));
+                int frames = m.Dev.Frames.Length;
+                Assert.True(SpinWait.SpinUntil(() => m.Dev.Frames.Length > frames, Timeout));
+
+                // display key: the key code write frame, then the display is read again
+                w = new WriteAnswer();
                 ((IRuntimeElement)key).Write(3, w);
                 Assert.Equal(0, w.Wait(Timeout));
                 Assert.Equal(TcpDeviceStub.WithCrc(1, 16, 13, 0, 0, 1, 1, 3), m.Dev.WaitFrame(f => f[1] == 16 && f[2] == 13, Timeout));
@@ -388,6 +395,7 @@ namespace MasterOpc.Tests
         sealed class Vkg2Answers : Answers
         {
             public bool RefuseGasParams;
+            public DateTime End = ArchEnd;      // the archive's last record
 
             protected override byte[] Read(int block, bool archive, DateTime date)
             {
@@ -406,7 +414,7 @@ namespace MasterOpc.Tests
                     case 0x18:
                         for (int pipe = 0; pipe < 3; pipe++)
                             PutDate(data, ArchEnd.AddDays(-2), 0);
-                        PutDate(data, ArchEnd, 0);
+                        PutDate(data, End, 0);
                         return data.ToArray();
                     case 0x0B:
                         PutDate(data, DateTime.Now, DateTime.Now.Minute);
@@ -489,6 +497,82 @@ namespace MasterOpc.Tests
             {
                 _done.WaitOne(timeoutMs);
                 return _values;
+            }
+        }
+
+        // A daily archive advise gets the record of each new report hour (23), not only of the first one.
+        [Fact]
+        public void Vkg2_DailyArchiveAdvise_GetsTheNextDaysRecord()
+        {
+            Vkg2Answers answers = new Vkg2Answers();
+            answers.End = ArchEnd.Date.AddHours(-1);
+            using (Meter m = new Meter(KindDevices.KindVkg2, answers))
+            {
+                IDriverElement archive = m.Item("AllVariables.ArchiveDaily.Pipes.Pipe1.Values.T", new ItemCallback(), TimeSpan.Zero);
+                m.Start();
+                m.WaitConnected();
+                HistoryAnswer h = new HistoryAnswer();
+                ((IHistoricRuntimeElement)archive).Advise(answers.End.ToUniversalTime(), h);
+                Assert.NotNull(h.Wait(Timeout));
+                Thread.Sleep(1000);
+
+                // the next day's record; the driver reads the archive range again at once instead of in a minute
+                int reads = h.Reads;
+                answers.End = answers.End.AddDays(1);
+                object dev = archive.GetType().GetField("_device").GetValue(archive);
+                dev.GetType().GetField("_lastArchRangeTime", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(dev, DateTime.MinValue);
+                for (int i = 0; i < 100 && h.Reads == reads; i++)
+                    Thread.Sleep(100);
+                OpcValue[] records = h.Wait(0);
+                Assert.Equal(reads + 1, h.Reads);
+                Assert.Single(records);
+                Assert.Equal(answers.End.ToUniversalTime(), records[0].Time);
+                Assert.Equal(23.5, Convert.ToDouble(records[0].Value), 3);
+            }
+        }
+
+        // Two direct reads of one item before the first is done: both are answered.
+        [Fact]
+        public void Vkt5_TwoDirectReadsAtOnce_AreBothAnswered()
+        {
+            using (Meter m = new Meter(KindDevices.KindVkt5, new Vkt5Answers()))
+            {
+                IDriverElement t = m.Item("AllVariables.Current.Pipes.Pipe1.T.Value", new ItemCallback(), TimeSpan.Zero);
+                m.Start();
+                m.WaitConnected();
+                ReadAnswer r1 = new ReadAnswer(), r2 = new ReadAnswer();
+                ((IRuntimeElement)t).Read(r1);
+                ((IRuntimeElement)t).Read(r2);
+                Assert.NotNull(r2.Wait(Timeout));
+                Assert.NotNull(r1.Wait(Timeout));
+            }
+        }
+
+        // A daily archive advise gets the next day when the archive end moves from 23:00 to 23:00 a day later.
+        [Fact]
+        public void Vkt5_DailyArchiveAdvise_GetsTheNextDay()
+        {
+            Vkt5Answers answers = new Vkt5Answers();
+            answers.End = ArchEnd.Date.AddHours(-1);          // yesterday 23:00
+            using (Meter m = new Meter(KindDevices.KindVkt5, answers))
+            {
+                IDriverElement archive = m.Item("AllVariables.ArchiveDaily.Pipes.Pipe1.T.Value", new ItemCallback(), TimeSpan.Zero);
+                IDriverElement end = m.Item("AllVariables.Common.ArchEnd", new ItemCallback(), TimeSpan.Zero);
+                m.Start();
+                m.WaitConnected();
+                HistoryAnswer h = new HistoryAnswer();
+                ((IHistoricRuntimeElement)archive).Advise(answers.End.ToUniversalTime(), h);
+                Assert.NotNull(h.Wait(Timeout));
+                Thread.Sleep(1000);
+
+                int reads = h.Reads;
+                answers.End = answers.End.AddDays(1);
+                ReadAnswer r = new ReadAnswer();
+                ((IRuntimeElement)end).Read(r);
+                Assert.Equal(answers.End, r.Wait(Timeout).Value);
+                for (int i = 0; i < 50 && h.Reads == reads; i++)
+                    Thread.Sleep(200);
+                Assert.Equal(reads + 1, h.Reads);
             }
         }
     }

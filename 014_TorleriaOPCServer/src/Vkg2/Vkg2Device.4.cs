@@ -698,11 +698,14 @@ namespace Torleria.OPC.Server.Vkg2
 			}
 			catch(Exception ex)
 			{
-				// Any failure, including a non-integer value in the cast, answers bad rights and
-				// clears the pending write before rethrowing.
-				iAttr._DriverItem._writing.OnWrite(RESULT_E_BADRIGHTS);
-				iAttr._DriverItem._writing = null;
-				throw new UserException(ex.Message, _Services);
+				// Any failure, including a non-integer value in the cast, answers a still pending
+				// write with bad rights, then the error is logged.
+				if (iAttr._DriverItem._writing != null)
+				{
+					iAttr._DriverItem._writing.OnWrite(RESULT_E_BADRIGHTS);
+					iAttr._DriverItem._writing = null;
+				}
+				_Services.Logger.AddMessage(ex.Message);
 			}
 			return (1); 
 		}
@@ -824,7 +827,7 @@ namespace Torleria.OPC.Server.Vkg2
 					{
 						//проверяем время последнего суточного прибора, если оно не совпадает с последним проверочным
 						if(_ArchRange._ArchEnd.Hour == _SystemConfig._ReportHour //реальное время прибора 
-                            && _ArchRange._ArchEnd.Hour != drivItem._lastAdvisedTime.Hour) // сравнение с последним чтением через COM
+                            && _ArchRange._ArchEnd != drivItem._lastAdvisedTime) // сравнение с последним чтением через COM
 						{
 							DateTime dtLastAdvTemp = drivItem._lastAdvisedTime + new TimeSpan(1, 0, 0);						
 							Read(drivItem, dtLastAdvTemp.ToUniversalTime(), _ArchRange._ArchEnd.ToUniversalTime(), (IHistorianReadAnswer)null, (IHistoricAdviseAnswer)null);						
@@ -849,7 +852,7 @@ namespace Torleria.OPC.Server.Vkg2
 					else
 					{
 						if(_ArchRange._ArchEnd.Hour == _SystemConfig._ReportHour //реальное время прибора 
-                            && _ArchRange._ArchEnd.Hour != drivItem._lastAdvisedTime.Hour) // сравнение с последним чтением через COM
+                            && _ArchRange._ArchEnd != drivItem._lastAdvisedTime) // сравнение с последним чтением через COM
 						{
 							DateTime dtLastAdvTemp = drivItem._lastAdvisedTime + new TimeSpan(1, 0, 0);
 							Read(drivItem, dtLastAdvTemp.ToUniversalTime(), _ArchRange._ArchEnd.ToUniversalTime(), (IHistorianReadAnswer)null, (IHistoricAdviseAnswer)null);						
