@@ -1,3 +1,0 @@
-namespace Torleria.OPC.Server
-{
-}
