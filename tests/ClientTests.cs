@@ -14,7 +14,7 @@ using Xunit;
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// 006 OPC DA client (job 15). Without COM only the program's own DA server is reached, when
+    /// 006 OPC DA client. Without COM only the program's own DA server is reached, when
     /// its engine core is in this process (the OPC.Data stand-in binds the two); otherwise the client
     /// falls back to placeholder items. The value dialog is driven as a user does (type or pick,
     /// click "Записать").

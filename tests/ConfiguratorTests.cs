@@ -14,7 +14,7 @@ using Xunit;
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// Jobs 2 and 3: the project tree is built from a description, edited through the design editor
+    /// The project tree is built from a description, edited through the design editor
     /// the main form uses, and written to and read from project, library and export files as the
     /// Schemer and the main form do.
     /// </summary>
@@ -135,7 +135,7 @@ namespace MasterOpc.Tests
             return new SchemeElementConverter().GetProperties(null, element, new Attribute[0])[name];
         }
 
-        // Issue 15: an item is served in the type its driver item takes (not in the grid), so a
+        // An item is served in the type its driver item takes (not in the grid), so a
         // value written in that type reaches the driver item without a cast error.
         [Fact]
         public void ShippedItems_HaveTheValueTypeOfTheirDriverItem()
@@ -155,7 +155,7 @@ namespace MasterOpc.Tests
             driver.Dispose();
         }
 
-        // Issue 15: the meters' items offer the unit setting their parsers read: СИ (the default) or МКС.
+        // The meters' items offer the unit setting their parsers read: СИ (the default) or МКС.
         [Theory]
         [InlineData("DeviceVkt5", "AllVariables.ArchiveHour.Pipes.Pipe1.P.Value")]
         [InlineData("DeviceVkg2", "AllVariables.Current.Pipes.Pipe1.Values.Pabs")]

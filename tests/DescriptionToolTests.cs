@@ -6,7 +6,7 @@ using Xunit;
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// Job 11: the description tool (002) writes Description.xml beside itself from the Config_*.xml files.
+    /// The description tool (002) writes Description.xml beside itself from the Config_*.xml files.
     /// </summary>
     public class DescriptionToolTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// Jobs 6 and 9 through the driver core: DriverFactory -> MainDriver -> devices -> MultyDevicesReader,
+    /// The driver core: DriverFactory -> MainDriver -> devices -> MultyDevicesReader,
     /// with a stand-in TCP device on 127.0.0.1 (TcpDeviceStub).
     /// The small classes below (DriverServices, DriverOptions, ItemCallback) stand where Processing's
     /// adapters stand; other driver tests may use them.

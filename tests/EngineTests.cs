@@ -15,7 +15,7 @@ using Xunit;
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// Jobs 1, 3, 4 and 10 through the engine: the Core made as CoreLocker makes it, its project
+    /// The engine: the Core made as CoreLocker makes it, its project
     /// tree from the driver's description (run through AddGroups.xsl), the licence checks of
     /// Processing, and DA/HDA items served from a driver joined as Processing joins it.
     /// The driver factory is named by DriverConfigType in tests/App.config, as the service's
@@ -85,7 +85,7 @@ namespace MasterOpc.Tests
             return e;
         }
 
-        // Job 1: the Core made as CoreLocker makes it reads the driver's description through
+        // The Core made as CoreLocker makes it reads the driver's description through
         // AddGroups.xsl; the root offers the device kind and a toolkit group, the device a group.
         [Fact]
         public void CoreFromLockerBuildsProjectTreeFromDriverDescription()
@@ -99,7 +99,7 @@ namespace MasterOpc.Tests
             Assert.Equal("Значение", SchemeElementHlp.GetChildByFullName(Core.Root, ItemName).TreeElement.NameInTree);
         }
 
-        // Job 3: the group stands inside the device in the saved project, so on loading its kind
+        // The group stands inside the device in the saved project, so on loading its kind
         // must lead to the device's child descriptions, or the item in it is lost.
         [Fact]
         public void ItemInToolkitGroupSurvivesSaveAndLoad()
@@ -134,7 +134,7 @@ namespace MasterOpc.Tests
             Assert.Equal(OpcQuality.Bad, r.Value.Quality);
         }
 
-        // Job 10: behind the key check, the driver is created and joined to the tree as
+        // Behind the key check, the driver is created and joined to the tree as
         // Processing.StartDriver does; the item in the toolkit group goes to the device's driver
         // element. DA: read, write and advise; HDA: raw read.
         [Fact]

@@ -14,7 +14,7 @@ using Xunit;
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// Jobs 2-5 through the configurator window (011 MainForm) as Core.ShowGui opens it, under
+    /// Through the configurator window (011 MainForm) as Core.ShowGui opens it, under
     /// Xvfb: commands are clicked on MainForm's own menus, dialogs are answered as a user does.
     /// The driver description is the one DriverConfigType names (tests/App.config); the edit test
     /// takes the first element kind the root offers.
@@ -49,7 +49,7 @@ namespace MasterOpc.Tests
         TreeNode RootNode { get { return Tree.Nodes[0]; } }
         ISchemeElement Root { get { return (ISchemeElement)Core.Schemer.Root; } }
 
-        // Jobs 2 and 3: a device added from the Edit menu, copied and pasted; the tree follows;
+        // A device added from the Edit menu, copied and pasted; the tree follows;
         // File/Save writes the project to its file.
         [Fact]
         public void EditMenuAddsCopiesAndPastesAndFileSaveWritesTheProject()
@@ -89,7 +89,7 @@ namespace MasterOpc.Tests
             Assert.Equal(2, Root.TreeElement.ChildElements.Count);
         }
 
-        // Jobs 4 and 5: "Опрос" is refused by the protection key check, its message reaches the
+        // "Опрос" is refused by the protection key check, its message reaches the
         // messages page, and the page's "Сохранить" writes it to the file the user names.
         [Fact]
         public void RunModeIsRefusedAndTheMessagesPageSavesTheLog()
@@ -117,7 +117,7 @@ namespace MasterOpc.Tests
             Assert.Contains("Не найден электронный ключ защиты", File.ReadAllText(file));
         }
 
-        // Job 4 (and every menu state): under the program's own loop (Application.DoEvents, as
+        // Every menu state: under the program's own loop (Application.DoEvents, as
         // 013 runs it) the actions follow their Update handlers: "Пауза" is off in design mode.
         [Fact]
         public void ActionsFollowTheirUpdateHandlersUnderDoEvents()
@@ -125,7 +125,7 @@ namespace MasterOpc.Tests
             Pump(delegate { return !Field<MenuItem>(form, "ToDesign_MenuItem").Enabled; }, "Пауза disabled");
         }
 
-        // Job 3: after an export, "Сохранить" writes the project's own file.
+        // After an export, "Сохранить" writes the project's own file.
         [Fact]
         public void SaveAfterExportWritesTheProjectFile()
         {
@@ -139,7 +139,7 @@ namespace MasterOpc.Tests
             Assert.True(File.Exists(file));
         }
 
-        // Job 3: "Отмена" in the save prompt keeps the changed project ("Создать") and the window ("Выход").
+        // "Отмена" in the save prompt keeps the changed project ("Создать") and the window ("Выход").
         [Fact]
         public void CancelInTheSavePromptKeepsTheProjectAndTheWindow()
         {

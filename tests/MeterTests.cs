@@ -10,7 +10,7 @@ using Xunit;
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// Jobs 6 and 7: the Vkt5 heat meter and the Vkg2 gas corrector polled over TCP, created as
+    /// The Vkt5 heat meter and the Vkg2 gas corrector polled over TCP, created as
     /// Processing creates the driver (DriverTests.CreateDriver, AddChild, Start), against a stand-in
     /// device on 127.0.0.1 (TcpDeviceStub) that answers the meters' frames from the tables below.
     /// </summary>

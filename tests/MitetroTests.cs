@@ -9,7 +9,7 @@ using Xunit;
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// Job 8: a Mitetro SK-2-04 controller over TCP, through DriverFactory -> MainDriver -> SK204Device ->
+    /// A Mitetro SK-2-04 controller over TCP, through DriverFactory -> MainDriver -> SK204Device ->
     /// MultyDevicesReader, against a stand-in controller on 127.0.0.1 (TcpDeviceStub with Sk204Answers).
     /// A model without its own CheckReg being refused is DriverTests.Reader_RefusesDeviceWithoutItsOwnCheckReg (SK321).
     /// </summary>

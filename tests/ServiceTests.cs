@@ -12,8 +12,8 @@ using Xunit;
 namespace MasterOpc.Tests
 {
     /// <summary>
-    /// Job 12 (service start-up settings and registration, through Main's own code), job 13 (the
-    /// GUI launcher and the GUI shower) and job 14 (the installer's custom action where it runs here).
+    /// Service start-up settings and registration (through Main's own code), the
+    /// GUI launcher and the GUI shower, and the installer's custom action where it runs here.
     /// </summary>
     [Collection("Core")]
     public class ServiceTests

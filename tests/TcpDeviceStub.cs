@@ -1,4 +1,4 @@
-// Stand-in device for the driver tests (DESIGN.md "Devices in tests"): a TCP listener on
+// Stand-in device for the driver tests: a TCP listener on
 // 127.0.0.1 that answers the driver's Modbus-RTU-style frames (CRC16 0xA001, low byte first)
 // from a register table that the test fills.
 //
