@@ -27,11 +27,11 @@ namespace CTorleriaCommon
                 m_pServices.Logger.AddFrame(ar, FrameKind.Send);
 
             uint written = 0;
-            if (Module1.WriteFile(m_pCommHandles->hComFile, pOutBuffer, (uint)PoketLength, &written, &m_pCommHandles->woverlap) != 0)
+            if (Kernel32.WriteFile(m_pCommHandles->hComFile, pOutBuffer, (uint)PoketLength, &written, &m_pCommHandles->woverlap) != 0)
                 return;
-            if (Module1.GetLastError() != ERROR_IO_PENDING)
+            if (Kernel32.GetLastError() != ERROR_IO_PENDING)
                 CGlobals.ThrowFunction("Send failed", m_pServices);
-            if (Module1.GetOverlappedResult(m_pCommHandles->hComFile, &m_pCommHandles->woverlap, &written, 1) == 0)
+            if (Kernel32.GetOverlappedResult(m_pCommHandles->hComFile, &m_pCommHandles->woverlap, &written, 1) == 0)
                 CGlobals.ThrowFunction("Send failed", m_pServices);
         }
 
@@ -42,7 +42,7 @@ namespace CTorleriaCommon
         {
             m_ModemConnected = 0;
             ToggleDtr(false);
-            Module1.Sleep(500);
+            Kernel32.Sleep(500);
             ToggleDtr(true);
             byte[] commandline = System.Text.Encoding.ASCII.GetBytes("+++\r\n");
             fixed (byte* p = commandline)
@@ -50,7 +50,7 @@ namespace CTorleriaCommon
                 for (int i = 0; i < 2; i++)
                 {
                     SimpleSendAndRecieve(p, commandline.Length, 50);
-                    Module1.Sleep(250);
+                    Kernel32.Sleep(250);
                 }
             }
             return 1;
@@ -64,14 +64,14 @@ namespace CTorleriaCommon
             if (!CheckPort())
                 return;
             uint errors = 0;
-            Module1.ClearCommError(m_pCommHandles->hComFile, &errors, null);
+            Kernel32.ClearCommError(m_pCommHandles->hComFile, &errors, null);
         }
     }
 
     /// <summary>
     /// Функции kernel32 и освобождение памяти, которыми пользуется CCommPort.
     /// </summary>
-    static unsafe class Module1
+    static unsafe class Kernel32
     {
         [DllImport("kernel32.dll", EntryPoint = "CloseHandle", SetLastError = true)]
         public static extern int CloseHandle(int hObject);

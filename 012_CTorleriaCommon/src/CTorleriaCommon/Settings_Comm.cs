@@ -100,10 +100,10 @@ namespace CTorleriaCommon
             if (m_pCommHandles != null)
             {
                 if (m_pCommHandles->roverlap.hEvent != 0)
-                    Module1.CloseHandle(m_pCommHandles->roverlap.hEvent);
+                    Kernel32.CloseHandle(m_pCommHandles->roverlap.hEvent);
                 if (m_pCommHandles->woverlap.hEvent != 0)
-                    Module1.CloseHandle(m_pCommHandles->woverlap.hEvent);
-                Module1.delete(m_pCommHandles);
+                    Kernel32.CloseHandle(m_pCommHandles->woverlap.hEvent);
+                Kernel32.delete(m_pCommHandles);
                 m_pCommHandles = null;
             }
         }
@@ -162,7 +162,7 @@ namespace CTorleriaCommon
 
             if (m_pCommHandles == null)
                 return;
-            Module1.CancelIo(m_pCommHandles->hComFile);
+            Kernel32.CancelIo(m_pCommHandles->hComFile);
             int l;
             int m;
             if (m_rxThread != null)
@@ -179,7 +179,7 @@ namespace CTorleriaCommon
                     {
                         if (!m_rxThread.IsAlive)
                             break;
-                        Module1.Sleep(10);
+                        Kernel32.Sleep(10);
                     }
                     if (m_rxThread.IsAlive)
                     {
@@ -208,7 +208,7 @@ namespace CTorleriaCommon
             ToggleRts(false);
             // CloseHandle returns nonzero on success; only then is the handle marked invalid and
             // the port taken offline, so a failed close leaves m_Online true.
-            int res = Module1.CloseHandle(m_pCommHandles->hComFile);
+            int res = Kernel32.CloseHandle(m_pCommHandles->hComFile);
             if (res != 0)
             {
                 // Assumes m_pServices is set; unlike SendTextMessageToUser there is no null check
@@ -219,7 +219,7 @@ namespace CTorleriaCommon
             }
             else
             {
-                m_pServices.Logger.AddMessage(string.Format("Не удалось закрыть {0}. Код {1}!", m_PortName, Module1.GetLastError()));
+                m_pServices.Logger.AddMessage(string.Format("Не удалось закрыть {0}. Код {1}!", m_PortName, Kernel32.GetLastError()));
             }
         }
 
@@ -350,10 +350,10 @@ namespace CTorleriaCommon
             // and retries; any other error, or a second failure, is logged and returns false.
             for (i = 0; i < 2; i++)
             {
-                bRet = Module1.EscapeCommFunction(m_pCommHandles->hComFile, xx);
+                bRet = Kernel32.EscapeCommFunction(m_pCommHandles->hComFile, xx);
                 if (bRet == 0)
                 {
-                    uiLastError = Module1.GetLastError();
+                    uiLastError = Kernel32.GetLastError();
                     if (uiLastError == ERROR_OPERATION_ABORTED && i == 0)
                     {
                         MyClearCommError();
@@ -401,10 +401,10 @@ namespace CTorleriaCommon
             // Same two-attempt retry rule as ToggleDtr.
             for (i = 0; i < 2; i++)
             {
-                bRet = Module1.EscapeCommFunction(m_pCommHandles->hComFile, xx);
+                bRet = Kernel32.EscapeCommFunction(m_pCommHandles->hComFile, xx);
                 if (bRet == 0)
                 {
-                    uiLastError = Module1.GetLastError();
+                    uiLastError = Kernel32.GetLastError();
                     if (uiLastError == ERROR_OPERATION_ABORTED && i == 0)
                     {
                         MyClearCommError();
