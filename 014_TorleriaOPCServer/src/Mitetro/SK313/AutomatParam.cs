@@ -41,14 +41,14 @@ namespace Torleria.OPC.Server.Mitetro.SK313
 
         public void GetFromBuffer(byte[] buffer, ref int offset, INFO_MODBUS InfoModbus, bool IsStandartModbus)
         {
-            int num = offset;
-            byte num2 = buffer[offset++];
+            int startOffset = offset;
+            byte tmpByte = buffer[offset++];
             // Parameter codes above 13 are clamped to 13 before the cast.
-            if (num2 > 13)
+            if (tmpByte > 13)
             {
-                num2 = 13;
+                tmpByte = 13;
             }
-            this._Param = (MbAnalogParams.TLongType)num2;
+            this._Param = (MbAnalogParams.TLongType)tmpByte;
             // Floats arrive point by point as [0,0], [0,1], [1,0] and so on. The loops must stay i
             // outer, j inner.
             for (int i = 0; i < 8; i++)
@@ -60,7 +60,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
                 }
             }
             // Moves past the whole Modbus block from its start, independent of the 65 bytes read.
-            offset = num + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
+            offset = startOffset + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
             this._IsUnknown = false;
         }
     }

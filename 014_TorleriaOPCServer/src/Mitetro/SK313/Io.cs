@@ -40,12 +40,12 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             }
             // Only this byte is consumed. Offset is not moved on to a Modbus block size, as the
             // multi-byte readers do.
-            byte num = buffer[offset++];
-            if (num > 0x18)
+            byte tmpByte = buffer[offset++];
+            if (tmpByte > 0x18)
             {
-                num = 0x18;
+                tmpByte = 0x18;
             }
-            this._NomerKont = num;
+            this._NomerKont = tmpByte;
             this._IsUnknown = false;
         }
 

@@ -38,11 +38,11 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             {
                 throw new UserException("Недопустимый размер структуры!", this._Services);
             }
-            int num = offset;
-            byte num2 = buffer[offset++];
+            int startOffset = offset;
+            byte tmpByte = buffer[offset++];
             // Only 0 (OsnN) and 1 (Rz1N) pass. Any other value becomes QntNasosMax, the same as
             // the cleared default, which has no entry in StrPurpose.
-            this.Nasn = (num2 < 2) ? ((Nasos.Purpose)num2) : ((Nasos.Purpose)2);
+            this.Nasn = (tmpByte < 2) ? ((Nasos.Purpose)tmpByte) : ((Nasos.Purpose)2);
             this.DefectNasosSensor = buffer[offset++];
             this.ToutResurs = Service.GetAndReverseSingleFromArray(buffer, offset, this._Services);
             offset += 4;
@@ -52,20 +52,20 @@ namespace Torleria.OPC.Server.Mitetro.SK313
                 {
                     // When nested, advance by the unpadded size. The parent then realigns offset
                     // to its own block end.
-                    offset = num + MitetroService.GetStructSize(InfoModbus, IsStandartModbus);
+                    offset = startOffset + MitetroService.GetStructSize(InfoModbus, IsStandartModbus);
                 }
                 else
                 {
-                    offset = num + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
+                    offset = startOffset + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
                 }
             }
             else if (IsMemberOfStruct)
             {
-                offset = num + 6;
+                offset = startOffset + 6;
             }
             else
             {
-                offset = num + 6;
+                offset = startOffset + 6;
             }
         }
     }
@@ -130,10 +130,10 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             {
                 throw new UserException("Недопустимый размер структуры насосов!", this._Services);
             }
-            int num = offset;
-            byte num2 = buffer[offset++];
+            int startOffset = offset;
+            byte tmpByte = buffer[offset++];
             // Codes above 2 become 2. After Clear the value is NO_SENS.
-            this.DpNZ = (num2 <= 2) ? ((REG.TKontType)num2) : ((REG.TKontType)2);
+            this.DpNZ = (tmpByte <= 2) ? ((REG.TKontType)tmpByte) : ((REG.TKontType)2);
             this.NomerKontDd = buffer[offset++];
             // Input numbers are limited to 32 (0x20), the same as their defaults.
             if (this.NomerKontDd > 0x20)
@@ -156,7 +156,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             // The nested read uses its own size info (InfoModbus4Nasos) with IsMemberOfStruct
             // true. The next line realigns offset to the pump block end regardless.
             this.NasosWork.GetFromBuffer(buffer, ref offset, InfoModbus4Nasos, true, IsStandartModbus);
-            offset = num + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
+            offset = startOffset + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
             this._IsUnknown = false;
         }
 
@@ -286,22 +286,22 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             {
                 throw new UserException("Недопустимый размер структуры групп насосов!", this._Services);
             }
-            int num = offset;
-            byte num2 = buffer[offset++];
+            int startOffset = offset;
+            byte tmpByte = buffer[offset++];
             // Out-of-range types map to SizeNasos (4), which is also the cleared default.
-            this.NameGr = (num2 <= 4) ? ((NasosGr.TSizeNasos)num2) : ((NasosGr.TSizeNasos)4);
-            num2 = buffer[offset++];
-            this.Param = (num2 <= 13) ? ((MbAnalogParams.TLongType)num2) : ((MbAnalogParams.TLongType)13);
-            num2 = buffer[offset++];
+            this.NameGr = (tmpByte <= 4) ? ((NasosGr.TSizeNasos)tmpByte) : ((NasosGr.TSizeNasos)4);
+            tmpByte = buffer[offset++];
+            this.Param = (tmpByte <= 13) ? ((MbAnalogParams.TLongType)tmpByte) : ((MbAnalogParams.TLongType)13);
+            tmpByte = buffer[offset++];
             // Unlike the other fields, an Offset above 15 is reset to 0, not clamped to 15.
-            this.Offset = (num2 <= 15) ? num2 : ((byte)0);
+            this.Offset = (tmpByte <= 15) ? tmpByte : ((byte)0);
             this.YesAwarOstanow = buffer[offset++];
-            num2 = buffer[offset++];
+            tmpByte = buffer[offset++];
             // Values above 4 become Regim.Size (4), which has no _StrRegim entry.
-            this.ConstWork = (num2 <= 4) ? ((NasosGr.Regim)num2) : ((NasosGr.Regim)4);
-            num2 = buffer[offset++];
+            this.ConstWork = (tmpByte <= 4) ? ((NasosGr.Regim)tmpByte) : ((NasosGr.Regim)4);
+            tmpByte = buffer[offset++];
             // Pump count is capped at _MaxNasosCnt (16).
-            this.Qnt = (num2 <= 0x10) ? num2 : ((byte)0x10);
+            this.Qnt = (tmpByte <= 0x10) ? tmpByte : ((byte)0x10);
             for (int i = 0; i < this.Nastr.Length; i++)
             {
                 this.Nastr[i] = Service.GetAndReverseSingleFromArray(buffer, offset, this._Services);
@@ -312,7 +312,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             this.ToutAWR = buffer[offset++];
             // Realign from the block start, so offset lands on the next block whichever layout
             // version was read.
-            offset = num + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
+            offset = startOffset + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
             this._IsUnknown = false;
         }
 

@@ -132,7 +132,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             {
                 throw new UserException("Недопустимый размер структуры системы!", this._Services);
             }
-            int num = offset;
+            int startOffset = offset;
             this.NumNet = buffer[offset++];
             this.Sost = buffer[offset++];
             this.Bz = buffer[offset++];
@@ -142,7 +142,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             this.NetOnn = buffer[offset++];
             this.DopSostK.DopSostK3.GetFromBuffer(buffer, ref offset);
             // Realign to the Modbus block end, counted from the block start.
-            offset = num + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
+            offset = startOffset + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
             // Set only after a full read; a throw above leaves the previous flag.
             this._IsUnknown = false;
         }

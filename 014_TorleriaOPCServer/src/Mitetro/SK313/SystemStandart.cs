@@ -62,7 +62,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             }
             // Start of the block. Offset is later advanced from here by the Modbus size rather
             // than by the 11 bytes read, which skips any trailing bytes.
-            int num = offset;
+            int startOffset = offset;
             this._YesAkkum = buffer[offset++];
             this._SysM = buffer[offset++];
             this._SysG = buffer[offset++];
@@ -79,7 +79,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             }
             this._GraphikSwitch = buffer[offset++];
             this._PosledOpressov = buffer[offset++];
-            offset = num + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
+            offset = startOffset + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
             // Set only after every field is read; a throw above leaves the previous flag.
             this._IsUnknown = false;
         }
