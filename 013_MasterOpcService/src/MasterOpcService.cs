@@ -356,7 +356,7 @@ namespace MasterOpc.Service
                     }
 
                     service = new MasterOpcService();
-                    service.OnRun1(true,true,false);
+                    service.RegisterClassObjects(true,true,false);
                     var gui = new CoreLocker(false, "Gui shower");
                     gui.Core.ShowGui();
                     service.OnRun(true, true, false);
@@ -367,7 +367,7 @@ namespace MasterOpc.Service
                 {
                     TraceHlp2.WriteArgs("StartAsExe");
                     service = new MasterOpcService();
-                    service.OnRun1(true, true, false);
+                    service.RegisterClassObjects(true, true, false);
                     service.OnRun(true, true, false);
                 }
                 else
@@ -601,7 +601,7 @@ namespace MasterOpc.Service
         bool ShouGuiFromService;
         private void OnRun()
         {
-            OnRun1(true, true, false);
+            RegisterClassObjects(true, true, false);
             if (ShouGuiFromService)
             {
                 var gui = new CoreLocker(false, "Gui shower");
@@ -723,7 +723,7 @@ namespace MasterOpc.Service
             }
         }
 
-        private void OnRun1(bool isExe, bool isAsyncHda, bool isAsyncDa)
+        private void RegisterClassObjects(bool isExe, bool isAsyncHda, bool isAsyncDa)
         {
             try
             {
