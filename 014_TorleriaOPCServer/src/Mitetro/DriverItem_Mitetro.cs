@@ -108,14 +108,13 @@ namespace Torleria.OPC.Server.Mitetro
 
         public override IHistoricAdvising Advise(DateTime startTime, IHistoricAdviseAnswer answer)
         {
-            // 0x80004005 is the generic COM failure HRESULT (E_FAIL).
-            answer.OnRead(unchecked((int)0x80004005));
+            answer.OnRead((int)MainDriver.StatusCodes._OPC_E_FAIL);
             return null;
         }
 
         public override void Read(DateTime startTime, DateTime endTime, IHistorianReadAnswer answer)
         {
-            answer.OnRead(unchecked((int)0x80004005));
+            answer.OnRead((int)MainDriver.StatusCodes._OPC_E_FAIL);
             return;
         }
     }

@@ -137,7 +137,7 @@ namespace Torleria.OPC.Server.Mitetro.SK301
             NomerKontDdD = NomerKontDdD > 32 ? (byte)32 : NomerKontDdD;
             NomerKont = buffer[offset++];
             // Clamped to the "not used" marker 24.
-            NomerKont = NomerKont > 24 ? (byte)24 : NomerKont;
+            NomerKont = NomerKont > _NasosNotUsed ? (byte)_NasosNotUsed : NomerKont;
             ToutAWR = buffer[offset++];
             TOffNasos = buffer[offset++];
             Onn = buffer[offset++];

@@ -88,7 +88,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
         public bool _IsUnknown = true;
         public byte NomerKontDd = 0x20;
         public byte NomerKontDdD = 0x20;
-        public byte NomerKont = 0x18;
+        public byte NomerKont = _NasosNotUsed;
         public IServices _Services = null;
         public byte ToutAWR = 0;
         public byte TOffNasos = 0;
@@ -108,7 +108,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             this.DpNZ = REG.TKontType.NO_SENS;
             this.NomerKontDd = 0x20;
             this.NomerKontDdD = 0x20;
-            this.NomerKont = 0x18;
+            this.NomerKont = _NasosNotUsed;
             this.ToutAWR = 0;
             this.TOffNasos = 0;
             this.Onn = 0;
@@ -121,12 +121,12 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             // 13 or 14; the second test matches size 14.
             if (SoftwareVersion >= 80)
             {
-                if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != 14)
+                if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != _SizeOf)
                 {
                     throw new UserException("Недопустимый размер структуры насосов!", this._Services);
                 }
             }
-            else if ((MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != 13) && ((MitetroService.GetStructSize(InfoModbus, IsStandartModbus) - 1) != 13))
+            else if ((MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != _SizeOfBefore50) && ((MitetroService.GetStructSize(InfoModbus, IsStandartModbus) - 1) != _SizeOfBefore50))
             {
                 throw new UserException("Недопустимый размер структуры насосов!", this._Services);
             }
@@ -146,9 +146,9 @@ namespace Torleria.OPC.Server.Mitetro.SK313
                 this.NomerKontDdD = 0x20;
             }
             this.NomerKont = buffer[offset++];
-            if (this.NomerKont > 0x18)
+            if (this.NomerKont > _NasosNotUsed)
             {
-                this.NomerKont = 0x18;
+                this.NomerKont = _NasosNotUsed;
             }
             this.ToutAWR = buffer[offset++];
             this.TOffNasos = buffer[offset++];
@@ -277,12 +277,12 @@ namespace Torleria.OPC.Server.Mitetro.SK313
         {
             if (SoftwareVersion >= 80)
             {
-                if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != 0x16)
+                if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != _SizeOf)
                 {
                     throw new UserException("Недопустимый размер структуры групп насосов!", this._Services);
                 }
             }
-            else if ((MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != 0x15) && ((MitetroService.GetStructSize(InfoModbus, IsStandartModbus) - 1) != 0x15))
+            else if ((MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != _SizeOfBefore50) && ((MitetroService.GetStructSize(InfoModbus, IsStandartModbus) - 1) != _SizeOfBefore50))
             {
                 throw new UserException("Недопустимый размер структуры групп насосов!", this._Services);
             }
@@ -301,7 +301,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             this.ConstWork = (tmpByte <= 4) ? ((NasosGr.Regim)tmpByte) : ((NasosGr.Regim)4);
             tmpByte = buffer[offset++];
             // Pump count is capped at _MaxNasosCnt (16).
-            this.Qnt = (tmpByte <= 0x10) ? tmpByte : ((byte)0x10);
+            this.Qnt = (tmpByte <= _MaxNasosCnt) ? tmpByte : ((byte)_MaxNasosCnt);
             for (int i = 0; i < this.Nastr.Length; i++)
             {
                 this.Nastr[i] = Service.GetAndReverseSingleFromArray(buffer, offset, this._Services);

@@ -128,7 +128,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
         {
             // Checked before reading, so a wrong size throws without moving offset or changing
             // fields.
-            if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != 14)
+            if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != _SizeOf)
             {
                 throw new UserException("Недопустимый размер структуры системы!", this._Services);
             }
@@ -154,7 +154,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
     internal class SostKotlArray
     {
         public IServices _Services = null;
-        public SOST_KOTL[] _Kotl = new SOST_KOTL[0x10];
+        public SOST_KOTL[] _Kotl = new SOST_KOTL[SOST_KOTL.QNT_K];
 
         public SostKotlArray(IServices Services)
         {
