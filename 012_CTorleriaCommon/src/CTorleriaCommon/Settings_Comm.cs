@@ -341,7 +341,6 @@ namespace CTorleriaCommon
                 dwFunction = SETDTR;
             else
                 dwFunction = CLRDTR;
-            uint xx = (uint)dwFunction;
             if (m_pCommHandles == null)
                 return false;
             if (m_pCommHandles->hComFile == INVALID_HANDLE_VALUE)
@@ -350,7 +349,7 @@ namespace CTorleriaCommon
             // and retries; any other error, or a second failure, is logged and returns false.
             for (i = 0; i < 2; i++)
             {
-                bRet = Kernel32.EscapeCommFunction(m_pCommHandles->hComFile, xx);
+                bRet = Kernel32.EscapeCommFunction(m_pCommHandles->hComFile, (uint)dwFunction);
                 if (bRet == 0)
                 {
                     uiLastError = Kernel32.GetLastError();
@@ -390,8 +389,6 @@ namespace CTorleriaCommon
             else
                 dwFunction = CLRRTS;
 
-            uint xx = (uint)dwFunction;
-
             if (m_pCommHandles == null)
                 return false;
 
@@ -401,7 +398,7 @@ namespace CTorleriaCommon
             // Same two-attempt retry rule as ToggleDtr.
             for (i = 0; i < 2; i++)
             {
-                bRet = Kernel32.EscapeCommFunction(m_pCommHandles->hComFile, xx);
+                bRet = Kernel32.EscapeCommFunction(m_pCommHandles->hComFile, (uint)dwFunction);
                 if (bRet == 0)
                 {
                     uiLastError = Kernel32.GetLastError();
