@@ -128,11 +128,11 @@ namespace Torleria.OPC.Server.Mitetro.SK313
         {
             // Checked before reading, so a wrong size throws without moving offset or changing
             // fields.
-            if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != 14)
+            if (MitetroService.GetStructSize(InfoModbus, IsStandartModbus) != _SizeOf)
             {
                 throw new UserException("Недопустимый размер структуры системы!", this._Services);
             }
-            int num = offset;
+            int startOffset = offset;
             this.NumNet = buffer[offset++];
             this.Sost = buffer[offset++];
             this.Bz = buffer[offset++];
@@ -142,7 +142,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
             this.NetOnn = buffer[offset++];
             this.DopSostK.DopSostK3.GetFromBuffer(buffer, ref offset);
             // Realign to the Modbus block end, counted from the block start.
-            offset = num + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
+            offset = startOffset + MitetroService.GetModbusStructSize(InfoModbus, IsStandartModbus);
             // Set only after a full read; a throw above leaves the previous flag.
             this._IsUnknown = false;
         }
@@ -154,7 +154,7 @@ namespace Torleria.OPC.Server.Mitetro.SK313
     internal class SostKotlArray
     {
         public IServices _Services = null;
-        public SOST_KOTL[] _Kotl = new SOST_KOTL[0x10];
+        public SOST_KOTL[] _Kotl = new SOST_KOTL[SOST_KOTL.QNT_K];
 
         public SostKotlArray(IServices Services)
         {
