@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Collections.Generic;
 using AlvaVio.MasterOpc.Common;
 using AlvaVio.OPC;
 
@@ -11,6 +12,8 @@ namespace Torleria.OPC.Server.Vkg2
     /// </summary>
     class DriverItem_Vkg2 : DriverItem
     {
+        // Direct reads waiting behind the one held in _reading, answered in order.
+        private readonly Queue<IReadAnswer> _pendingReads = new Queue<IReadAnswer>();
         public DriverItem_Vkg2(IElementOptions options, MainDriver driver, IItemCallback callback, BasicDevice device)
             :base(options, driver, callback, device)
         {
@@ -52,7 +55,10 @@ namespace Torleria.OPC.Server.Vkg2
 
                 //Value processing
                 _reading.OnRead(GetLast());
-                _reading = null;
+                lock (_pendingReads)
+                {
+                    _reading = _pendingReads.Count > 0 ? _pendingReads.Dequeue() : null;
+                }
             }
             
             
@@ -155,7 +161,15 @@ namespace Torleria.OPC.Server.Vkg2
        
         public override void Read(IReadAnswer reading)
         {
-            _reading = reading;
+            lock (_pendingReads)
+            {
+                // Archive items get no UpdateSimpleRead (their command answers the read), so their
+                // reads are not queued.
+                if (_reading == null || _options.Kind.StartsWith("AllVariables.Archive") || _options.Kind.StartsWith("AllVariables.Itogi"))
+                    _reading = reading;
+                else
+                    _pendingReads.Enqueue(reading);
+            }
             ClientCommand clientCommand = new ClientCommand();
             clientCommand._type = ClientCommand.TType.DirectRead;
             clientCommand._reading_answer = reading;
