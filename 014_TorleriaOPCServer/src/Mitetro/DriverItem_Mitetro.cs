@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Collections.Generic;
 using AlvaVio.MasterOpc.Common;
 using AlvaVio.OPC;
 
@@ -11,6 +12,8 @@ namespace Torleria.OPC.Server.Mitetro
     /// </summary>
     class DriverItem_Mitetro:DriverItem
     {
+        // Direct reads waiting behind the one held in _reading, answered in order.
+        private readonly Queue<IReadAnswer> _pendingReads = new Queue<IReadAnswer>();
         public DriverItem_Mitetro(IElementOptions options, MainDriver driver, IItemCallback callback, BasicDevice device, IServices Service)
             : base(options, driver, callback, device)
         {
@@ -55,8 +58,10 @@ namespace Torleria.OPC.Server.Mitetro
                 //Value processing
 
                 _reading.OnRead(GetLast());
-                // Cleared so that only one answer goes out per Read request.
-                _reading = null;
+                lock (_pendingReads)
+                {
+                    _reading = _pendingReads.Count > 0 ? _pendingReads.Dequeue() : null;
+                }
             }
             
             
@@ -99,7 +104,13 @@ namespace Torleria.OPC.Server.Mitetro
 
         public override void Read(IReadAnswer reading)
         {
-            _reading = reading;
+            lock (_pendingReads)
+            {
+                if (_reading == null)
+                    _reading = reading;
+                else
+                    _pendingReads.Enqueue(reading);
+            }
             ClientCommand clientCommand = new ClientCommand();
             clientCommand._type = ClientCommand.TType.DirectRead;
             clientCommand._reading_answer = reading;
