@@ -126,7 +126,7 @@ namespace Torleria.OPC.Server.Vkt5
                return;
 
 
-            _callback.OnData(v);
+            _callback.OnData(new AlvaVio.OPC.OpcValue(v.Value, v.Quality, v.Time.ToUniversalTime()));
             _IsSended = true;
         }
 

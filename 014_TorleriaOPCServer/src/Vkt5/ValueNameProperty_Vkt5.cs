@@ -131,7 +131,7 @@ namespace Torleria.OPC.Server.Vkt5
 			if (aValue.Quality == OpcQuality.BadCommFailure)
 				return;
 			OpcValue val = new OpcValue(aValue.Value, aValue.Quality, aValue.Time.ToUniversalTime());
-			_callback.OnData(aValue);
+			_callback.OnData(val);
 			_IsSended = true;
 		}
 		public override void OverrideRead(IReadAnswer reading)	// чтение параметра
