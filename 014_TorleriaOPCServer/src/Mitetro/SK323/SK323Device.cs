@@ -2743,8 +2743,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                 // report false with UNCERTAIN quality.
                 if (m_Regs._Regs[iAttr._RegPurpose].NomerKont == 24)
                 {
-                    OpcValue ovl1 = new OpcValue(false, OpcQuality.UNCERTAIN, System.DateTime.Now);
-                    return (ovl1);
+                    return new OpcValue(false, OpcQuality.UNCERTAIN, System.DateTime.Now);
                 }
 
                 int i = 0;
@@ -2770,8 +2769,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                 // read.
                 if (i == 32)
                 {
-                    OpcValue ovl2 = new OpcValue(false, OpcQuality.UNCERTAIN, System.DateTime.Now);
-                    return (ovl2);
+                    return new OpcValue(false, OpcQuality.UNCERTAIN, System.DateTime.Now);
                 }
                 OpcValue ovl = new OpcValue(GetBit(array._Vals, i, false), OpcQuality.GOOD, System.DateTime.Now);
                 
@@ -2821,8 +2819,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
             {
                 // The DateTime constructor throws on out-of-range fields from the device. The
                 // catch turns that into a UserException rather than a value.
-                OpcValue ovl = new OpcValue(new DateTime(chrono._Year, chrono._Month, chrono._Day, chrono._Hour, chrono._Minute, chrono._Second), OpcQuality.GOOD, System.DateTime.Now);
-                return (ovl);
+                return new OpcValue(new DateTime(chrono._Year, chrono._Month, chrono._Day, chrono._Hour, chrono._Minute, chrono._Second), OpcQuality.GOOD, System.DateTime.Now);
             }
             catch (Exception e)
             {
@@ -2890,16 +2887,14 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                         return (new OpcValue(0, OpcQuality.BAD, System.DateTime.Now));
                     }
 
-                    OpcValue ovl = new OpcValue((int)array._Vals[0], OpcQuality.GOOD, System.DateTime.Now);
-                    return ovl;
+                    return new OpcValue((int)array._Vals[0], OpcQuality.GOOD, System.DateTime.Now);
                 }
                 systemSost = new SystemStandart(_Services);
                 if (array._Vals[0] > 9)
                 {
                     return (new OpcValue("Неизвестное состояние!", OpcQuality.BAD, System.DateTime.Now));
                 }
-                OpcValue ovl1 = new OpcValue(systemSost.StrSostEnum[(int)array._Vals[0]], OpcQuality.GOOD, System.DateTime.Now);
-                return ovl1;
+                return new OpcValue(systemSost.StrSostEnum[(int)array._Vals[0]], OpcQuality.GOOD, System.DateTime.Now);
             }
             catch (Exception e)
             {
@@ -2972,12 +2967,10 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                     buffer[0] = ReverseBitsOfByte(buffer[0]);
                     // BitConverter reads four bytes in machine order. BitArray_N takes bytes (N -
                     // 1) * 4 to (N - 1) * 4 + 3.
-                    OpcValue ovl = new OpcValue(BitConverter.ToInt32(buffer, iAttr._RegPurpose * 4), OpcQuality.GOOD, System.DateTime.Now);
-                    return ovl;
+                    return new OpcValue(BitConverter.ToInt32(buffer, iAttr._RegPurpose * 4), OpcQuality.GOOD, System.DateTime.Now);
                 }
 
-                OpcValue ovl1 = new OpcValue(GetBit(array._Vals, iAttr._NsRegInd, true), OpcQuality.GOOD, System.DateTime.Now);
-                return ovl1;
+                return new OpcValue(GetBit(array._Vals, iAttr._NsRegInd, true), OpcQuality.GOOD, System.DateTime.Now);
             }
             catch (Exception e)
             {
@@ -3056,8 +3049,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
             {
                 if (iAttr._RegPurpose == 4)
                 {
-                    OpcValue ovl = new OpcValue(BitConverter.ToInt32(array._Vals, iAttr._NsRegInd * 4), OpcQuality.GOOD, System.DateTime.Now);
-                    return (ovl);
+                    return new OpcValue(BitConverter.ToInt32(array._Vals, iAttr._NsRegInd * 4), OpcQuality.GOOD, System.DateTime.Now);
                 }
                 
                 if (m_Regs._Regs[iAttr._RegPurpose].NomerKont == 24)
@@ -3148,17 +3140,13 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                 switch (iAttr._DisplayPart)
                 {
                     case ItemAttributesSk323.DisplayPart.CONTENT:
-                        OpcValue ovl = new OpcValue(display._Content, OpcQuality.GOOD, System.DateTime.Now);
-                        return ovl;
+                        return new OpcValue(display._Content, OpcQuality.GOOD, System.DateTime.Now);
                     case ItemAttributesSk323.DisplayPart.CURSOR:
-                        OpcValue ovl1 = new OpcValue(display._CursorPos, OpcQuality.GOOD, System.DateTime.Now);
-                        return ovl1;
+                        return new OpcValue(display._CursorPos, OpcQuality.GOOD, System.DateTime.Now);
                     case ItemAttributesSk323.DisplayPart.MODE:
-                        OpcValue ovl2 = new OpcValue(display._Mode, OpcQuality.GOOD, System.DateTime.Now);
-                        return ovl2;
+                        return new OpcValue(display._Mode, OpcQuality.GOOD, System.DateTime.Now);
                     case ItemAttributesSk323.DisplayPart.KEY_CODE:
-                        OpcValue ovl3 = new OpcValue(display._KeyCode, OpcQuality.GOOD, System.DateTime.Now);
-                        return ovl3;
+                        return new OpcValue(display._KeyCode, OpcQuality.GOOD, System.DateTime.Now);
                     default:
                         throw new UserException(string.Format("Необрабатываемый тип для элемента Дисплей (элемент {0})", iAttr._DriverItem._options.Kind), _Services);
                 }
@@ -3396,8 +3384,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                     case MbAnalogParams.SensorTune.LongType:
                         if (fUseParam)
                         {
-                            OpcValue ovl1 = new OpcValue(analogParam._StrAnalogParamNames[(int)analogParam._LongType], OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl1);
+                            return new OpcValue(analogParam._StrAnalogParamNames[(int)analogParam._LongType], OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3414,8 +3401,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                             }
                             if(analogParam._Ncx.Type < analogParam._PSensorList.GetLength(0))
                             {
-                                OpcValue ovl3 = new OpcValue(analogParam._PSensorList[(int)analogParam._Ncx.Type], OpcQuality.GOOD, System.DateTime.Now);
-                                return (ovl3);
+                                return new OpcValue(analogParam._PSensorList[(int)analogParam._Ncx.Type], OpcQuality.GOOD, System.DateTime.Now);
                             }
                             else 
                             {
@@ -3429,8 +3415,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                     case MbAnalogParams.SensorTune.tn:
                         if (fUseParam)
                         {
-                            OpcValue ovl6 = new OpcValue((double)analogParam._Ncx.tUstWork[1], OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl6);
+                            return new OpcValue((double)analogParam._Ncx.tUstWork[1], OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3439,8 +3424,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                     case MbAnalogParams.SensorTune.tv:
                         if (fUseParam)
                         {
-                            OpcValue ovl7 = new OpcValue((double)analogParam._Ncx.tUstWork[0], OpcQuality.GOOD, System.DateTime.Now);
-                            return (ovl7);
+                            return new OpcValue((double)analogParam._Ncx.tUstWork[0], OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3451,8 +3435,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                         // discharge sensors. Other types give 0 with UNCERTAIN quality.
                         if (fUseParam && (analogParam._ShortType == MbAnalogParams.TShortType.PRESSURE || analogParam._ShortType == MbAnalogParams.TShortType.LEVEL))
                         {
-                            OpcValue ovl8 = new OpcValue((double)analogParam._Ncx.Hwc, OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl8);
+                            return new OpcValue((double)analogParam._Ncx.Hwc, OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else 
                         {
@@ -3461,8 +3444,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                     case MbAnalogParams.SensorTune.WesImp:
                         if (fUseParam && analogParam._ShortType == MbAnalogParams.TShortType.DISCHARGE)
                         {
-                            OpcValue ovl9 = new OpcValue((double)analogParam._Ncx.WesImp, OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl9);
+                            return new OpcValue((double)analogParam._Ncx.WesImp, OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3471,8 +3453,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                     case MbAnalogParams.SensorTune.MaxVal:
                         if (fUseParam && analogParam._ShortType != MbAnalogParams.TShortType.DISCHARGE)
                         {
-                            OpcValue ovl10 = new OpcValue((double)analogParam._Ncx.Max, OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl10);
+                            return new OpcValue((double)analogParam._Ncx.Max, OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3481,8 +3462,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                     case MbAnalogParams.SensorTune.MinVal:
                         if (fUseParam && analogParam._ShortType != MbAnalogParams.TShortType.DISCHARGE)
                         {
-                            OpcValue ovl11 = new OpcValue((double)analogParam._Ncx.Min, OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl11);
+                            return new OpcValue((double)analogParam._Ncx.Min, OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3491,8 +3471,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                     case MbAnalogParams.SensorTune.TFiltr:
                         if (fUseParam)
                         {
-                            OpcValue ovl12 = new OpcValue((int)analogParam._Ncx.tFiltr, OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl12);
+                            return new OpcValue((int)analogParam._Ncx.tFiltr, OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3504,8 +3483,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                             // The set-point table holds four values per sensor, in the order AvV,
                             // AvN, PrV, PrN. Example: sensor 3 (index 2) reads entries 8..11.
                             nTemp = iAttr._NsRegInd * 4;
-                            OpcValue ovl13 = new OpcValue((double)m_Ustavki._Vals[nTemp], OpcQuality.UNCERTAIN, System.DateTime.Now);                            
-                            return (ovl13);
+                            return new OpcValue((double)m_Ustavki._Vals[nTemp], OpcQuality.UNCERTAIN, System.DateTime.Now);
                         }
                         else
                         {
@@ -3515,8 +3493,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                         if (fUseParam && !m_Ustavki._IsUnknown)
                         {
                             nTemp = iAttr._NsRegInd * 4 + 1;
-                            OpcValue ovl14 = new OpcValue((double)m_Ustavki._Vals[nTemp], OpcQuality.UNCERTAIN, System.DateTime.Now);                            
-                            return (ovl14);
+                            return new OpcValue((double)m_Ustavki._Vals[nTemp], OpcQuality.UNCERTAIN, System.DateTime.Now);
                         }
                         else
                         {
@@ -3526,8 +3503,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                         if (fUseParam && !m_Ustavki._IsUnknown)
                         {
                             nTemp = iAttr._NsRegInd * 4 + 2;
-                            OpcValue ovl15 = new OpcValue((double)m_Ustavki._Vals[nTemp], OpcQuality.UNCERTAIN, System.DateTime.Now);                            
-                            return (ovl15);
+                            return new OpcValue((double)m_Ustavki._Vals[nTemp], OpcQuality.UNCERTAIN, System.DateTime.Now);
                         }
                         else
                         {
@@ -3537,8 +3513,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                         if (fUseParam && !m_Ustavki._IsUnknown)
                         {
                             nTemp = iAttr._NsRegInd * 4 + 3;
-                            OpcValue ovl16 = new OpcValue((double)m_Ustavki._Vals[nTemp], OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl16);
+                            return new OpcValue((double)m_Ustavki._Vals[nTemp], OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3670,8 +3645,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                         {
                             if ((int)reg.Reg < reg._StrRegTypes.GetLength(0))
                             {
-                                OpcValue ovl1 = new OpcValue(reg._StrRegTypes[(int)reg.Reg], OpcQuality.GOOD, System.DateTime.Now);                                
-                                return (ovl1);
+                                return new OpcValue(reg._StrRegTypes[(int)reg.Reg], OpcQuality.GOOD, System.DateTime.Now);
                             }
                             else
                             {
@@ -3690,8 +3664,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                             MbAnalogParams op2 = new MbAnalogParams(_Services);
                             if ((int)reg.NameParam < op2._StrAnalogParamNames.GetLength(0))
                             {
-                                OpcValue ovl2 = new OpcValue(op2._StrAnalogParamNames[(int)reg.NameParam], OpcQuality.GOOD, System.DateTime.Now);                                
-                                return (ovl2);
+                                return new OpcValue(op2._StrAnalogParamNames[(int)reg.NameParam], OpcQuality.GOOD, System.DateTime.Now);
                             }
                             else
                             {
@@ -3707,8 +3680,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                         {
                             // The two consecutive contacts are shown 1-based. Example: NomerKont 0
                             // gives "1, 2".
-                            OpcValue ovl3 = new OpcValue(string.Format("{0}, {1}", reg.NomerKont + 1, reg.NomerKont + 2), OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl3);
+                            return new OpcValue(string.Format("{0}, {1}", reg.NomerKont + 1, reg.NomerKont + 2), OpcQuality.GOOD, System.DateTime.Now);
                         }                        
                         return (new OpcValue("Не используется", OpcQuality.UNCERTAIN, System.DateTime.Now));                        
                     case REG.RegTunes.NomerKontDp:
@@ -3743,8 +3715,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                                 }
                             }
                             
-                            OpcValue ovl4 = new OpcValue(strValue, OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl4);
+                            return new OpcValue(strValue, OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3756,8 +3727,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                             string strTemp = "";
                             string[] dpNzNames = { "нр", "нз", "нет" };
                             strTemp = dpNzNames[(int)reg.DpNZ];
-                            OpcValue ovl5 = new OpcValue(strTemp, OpcQuality.GOOD, System.DateTime.Now);
-                            return (ovl5);
+                            return new OpcValue(strTemp, OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3766,30 +3736,26 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                     case REG.RegTunes.InvLogic:
                         if (fUseParam)
                         {
-                            OpcValue ovl6 = new OpcValue(reg.InvLogic != 0 ? "инверсная" : "прямая", OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl6);
+                            return new OpcValue(reg.InvLogic != 0 ? "инверсная" : "прямая", OpcQuality.GOOD, System.DateTime.Now);
                         }
                         return (new OpcValue("Не используется", OpcQuality.UNCERTAIN, System.DateTime.Now));                        
                     case REG.RegTunes.GraphikSwitch:
                         if (fUseParam)
                         {
-                            OpcValue ovl7 = new OpcValue(reg.GraphikSwitch != 0 ? "есть" : "нет", OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl7);
+                            return new OpcValue(reg.GraphikSwitch != 0 ? "есть" : "нет", OpcQuality.GOOD, System.DateTime.Now);
                         }                        
                         return (new OpcValue("Не используется", OpcQuality.UNCERTAIN, System.DateTime.Now));                        
                     case REG.RegTunes.Tout:
                         if (fUseParam)
                         {
                             // Integer division halves the stored value. Example: 7 gives 3.
-                            OpcValue ovl8 = new OpcValue(reg.Tout / 2, OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl8);
+                            return new OpcValue(reg.Tout / 2, OpcQuality.GOOD, System.DateTime.Now);
                         }
                         return (new OpcValue(0, OpcQuality.UNCERTAIN, System.DateTime.Now));
                     case REG.RegTunes.ExtTune:
                         if (fUseParam)
                         {
-                            OpcValue ovl9 = new OpcValue((double)reg.Nastr[iAttr._NsRegInd], OpcQuality.GOOD, System.DateTime.Now);                            
-                            return (ovl9);
+                            return new OpcValue((double)reg.Nastr[iAttr._NsRegInd], OpcQuality.GOOD, System.DateTime.Now);
                         }
                         else
                         {
@@ -3955,8 +3921,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
             try
             {
                 // The value 24 stands for no contact here. Other values are shown 1-based.
-                OpcValue ovl1 = new OpcValue(im._NomerKont != 24 ? string.Format("{0}", im._NomerKont + 1) : "Нет", OpcQuality.GOOD, System.DateTime.Now);
-                return (ovl1);
+                return new OpcValue(im._NomerKont != 24 ? string.Format("{0}", im._NomerKont + 1) : "Нет", OpcQuality.GOOD, System.DateTime.Now);
             }
             catch (Exception e)
             {
@@ -4123,12 +4088,10 @@ namespace Torleria.OPC.Server.Mitetro.SK323
             {
                 if (iAttr._NsRegInd == 32)
                 {
-                    OpcValue ovl = new OpcValue(BitConverter.ToInt32(array._Vals, iAttr._RegPurpose * 4), OpcQuality.GOOD, System.DateTime.Now);
-                    return (ovl);
+                    return new OpcValue(BitConverter.ToInt32(array._Vals, iAttr._RegPurpose * 4), OpcQuality.GOOD, System.DateTime.Now);
                 }
 
-                OpcValue ovl1 = new OpcValue(GetBit(array._Vals, iAttr._NsRegInd, false), OpcQuality.GOOD, System.DateTime.Now);
-                return (ovl1);
+                return new OpcValue(GetBit(array._Vals, iAttr._NsRegInd, false), OpcQuality.GOOD, System.DateTime.Now);
             }
             catch (Exception e)
             {
