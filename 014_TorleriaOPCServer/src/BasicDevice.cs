@@ -49,7 +49,7 @@ namespace Torleria.OPC.Server
 		/// <summary>
 		/// Статус соединения
 		/// </summary>
-		public int _connectionStatus = (int)0;
+		public int _connectionStatus = 0;
 		
 	    /// <summary>
 	    /// Время для перезвона
@@ -74,22 +74,22 @@ namespace Torleria.OPC.Server
 		/// <summary>
 		/// Флаг установки модемного соединения
 		/// </summary>
-		public bool _object_connected = (bool)false;
+		public bool _object_connected = false;
 
 		/// <summary>
 		/// Флаг выполнения сеанса связи
 		/// </summary>
-		public bool _ready_for_disconnect = (bool)false;
+		public bool _ready_for_disconnect = false;
 
 		/// <summary>
 		/// Флаг допустимости разрыва модемного соединения
 		/// </summary>
-		public bool _can_disconnect = (bool)false;
+		public bool _can_disconnect = false;
 
 		/// <summary>
 		/// Количество всех ТУ во всех опрашиваемых устройствах (для пакетной рассылки ТУ)
 		/// </summary>
-		public int _all_items_cnt = (int)0;
+		public int _all_items_cnt = 0;
 
 		/// <summary>
 		/// Флаг, не выполнения регистрации драйвера в сервере
@@ -234,7 +234,7 @@ namespace Torleria.OPC.Server
 				}
 				// Any positive _connectionStatus counts as connected; zero or negative gives 0
 				// with CommFailure.
-				if (this._connectionStatus > (int)0)
+				if (this._connectionStatus > 0)
 				{
 					return new OpcValue((object)1, OpcQuality.Good, DateTime.Now);
 				}
@@ -339,7 +339,7 @@ namespace Torleria.OPC.Server
 
 				// Only one link settings entry is allowed per device, so a second "Connection"
 				// variable is rejected.
-				if (this._device._DevCommSettings.Count > (int)0)
+				if (this._device._DevCommSettings.Count > 0)
 				{
 					throw new UserException(string.Format(@"Несоответствие категорий! Недопустимо создание более одной переменной 'Канал связи' для устройства!"), this._Services);
 				}
@@ -637,10 +637,10 @@ namespace Torleria.OPC.Server
             {
                 // Транслируем пакет
 
-				int retVal = (int)0;
+				int retVal = 0;
 				bool Not_Ready = false;
 				string MyComment = "";
-				int msglen = (int)0;
+				int msglen = 0;
 				byte[] msg = null;
 
                 // Only the radio modem mode sends a new packet; other modes send _outBuffer as is.
@@ -682,7 +682,7 @@ namespace Torleria.OPC.Server
 					// устройство не отвечает
 					MyComment = string.Format(@"Устройство №{0} не отвечает!", this._NetAddress);
 					this._Services.Logger.AddMessage(MyComment);
-					return (int)0;
+					return 0;
 				}
 				else if (retVal == -1)
 				{
@@ -691,7 +691,7 @@ namespace Torleria.OPC.Server
 					// misleading, so it is suppressed and only 0 is returned.
 					if (this._commPort != null && 
 						this._commPort._ConnectType == CommPort.TConnectType.ModemConnect &&  
-						this._commPort._ModemConnected == (int)0)
+						this._commPort._ModemConnected == 0)
 					{
 						Not_Ready = false;
 					}
@@ -701,14 +701,14 @@ namespace Torleria.OPC.Server
 						MyComment = string.Format(@"Не совпала контрольная сумма! (выполненно {0} попыток)", MAX_TRY_CNT);
 						this._Services.Logger.AddMessage(MyComment);
 					}
-					return (int)0;
+					return 0;
 				}
-                return (int)1;
+                return 1;
             }
             catch (Exception ex)
             {
                 this._Services.Logger.AddMessage(ex.Message);
-                return (int)0;
+                return 0;
             }
         }
 
@@ -742,27 +742,27 @@ namespace Torleria.OPC.Server
 						break;
 					case SocketEx.RetCode.fERROR:
 						// ошибка при установке соединения, либо при отсылке данных, либо при получении данных
-						return (int)0;
+						return 0;
 					case SocketEx.RetCode.fTIMEOUT:
 						// таймаут получения от устройства ответа
 						MyComment = string.Format(@"Устройство №{0} не отвечает!", this._NetAddress);
 						this._Services.Logger.AddMessage(MyComment);
-						return (int)0;
+						return 0;
 					case SocketEx.RetCode.fUSER_BREAK:
 						// процесс опроса был прерван принудительно
-						return (int)0;
+						return 0;
 					case SocketEx.RetCode.fBAD_CRC:
 						// несовпадение контрольной суммы
 						this._Services.Logger.AddMessage(@"Не совпала контрольная сумма!");
-						return (int)0;
+						return 0;
 				}
 				
-				return (int)1;
+				return 1;
 			}
 			catch (Exception ex)
 			{
 				this._Services.Logger.AddMessage(ex.Message);
-				return (int)0;
+				return 0;
 			}
 		}
 	}

@@ -58,7 +58,7 @@ partial class SK124Device_V5_3 : MitetroDevice
         {
             if (iAttr._IMKind == IM.IMKinds.SizeLI)
             {
-                return new OpcValue((int)0, OpcQuality.COMM_FAILURE, DateTime.Now);
+                return new OpcValue(0, OpcQuality.COMM_FAILURE, DateTime.Now);
             }
             else
             {
@@ -126,7 +126,7 @@ partial class SK124Device_V5_3 : MitetroDevice
         if (_Values._IsUnknown == true || _connectionStatus == 0)
         {
             if (iAttr._SystemSostIsVal == true)
-                return new OpcValue((int)0, OpcQuality.COMM_FAILURE, DateTime.Now);
+                return new OpcValue(0, OpcQuality.COMM_FAILURE, DateTime.Now);
             else
                 return new OpcValue("", OpcQuality.COMM_FAILURE, DateTime.Now);
         }
@@ -138,7 +138,7 @@ partial class SK124Device_V5_3 : MitetroDevice
             if (iAttr._SystemSostIsVal == true)
             {
                 if (_Values._Vals[0] > 30)
-                    newValue = new OpcValue((int)0, OpcQuality.BAD, DateTime.Now);
+                    newValue = new OpcValue(0, OpcQuality.BAD, DateTime.Now);
                 else
                     newValue = new OpcValue((int)_Values._Vals[0], OpcQuality.GOOD, DateTime.Now);
 
@@ -204,7 +204,7 @@ partial class SK124Device_V5_3 : MitetroDevice
         if (_Values._IsUnknown == true || _connectionStatus == 0)
         {
             if (iAttr._SystemSostIsVal == true)
-                return new OpcValue((int)0, OpcQuality.COMM_FAILURE, DateTime.Now);
+                return new OpcValue(0, OpcQuality.COMM_FAILURE, DateTime.Now);
             else
                 return new OpcValue("", OpcQuality.COMM_FAILURE, DateTime.Now);
         }
@@ -278,7 +278,7 @@ partial class SK124Device_V5_3 : MitetroDevice
         {
             if (iAttr._NsRegInd == 24)
             {
-                return new OpcValue((int)0, OpcQuality.COMM_FAILURE, DateTime.Now);
+                return new OpcValue(0, OpcQuality.COMM_FAILURE, DateTime.Now);
             }
             else
             {
@@ -361,7 +361,7 @@ partial class SK124Device_V5_3 : MitetroDevice
         {
             if (iAttr._NsRegInd == 32)
             {
-                return new OpcValue((int)0, OpcQuality.COMM_FAILURE, DateTime.Now);
+                return new OpcValue(0, OpcQuality.COMM_FAILURE, DateTime.Now);
             }
             else
             {
@@ -425,7 +425,7 @@ partial class SK124Device_V5_3 : MitetroDevice
         {
             if (iAttr._RegPurpose == REG.TRegPurpose.SizeLR)
             {
-                return new OpcValue((int)0, OpcQuality.COMM_FAILURE, DateTime.Now);
+                return new OpcValue(0, OpcQuality.COMM_FAILURE, DateTime.Now);
             }
             else
             {

@@ -94,7 +94,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 if (iAttr._AvarPredSitType == AvarPredSit.Avar_PredSit.SizeAwar_PredSit)
                     return new OpcValue((System.Int32)0, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
                 else
-                    return new OpcValue((bool)false, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
+                    return new OpcValue(false, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
             }
 
             OpcValue retVal;
@@ -471,7 +471,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                         iAttr._DriverItem._options.Kind), _Services);
             }
             if (currentRecord._IsUnknown || this._connectionStatus == 0)
-                return new OpcValue((bool)false, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
+                return new OpcValue(false, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
 
             OpcValue retVal;         
 
@@ -480,7 +480,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 int md_regul_num = this.GetRegulIndByPurpose(iAttr._RegPurpose);
                 if (md_regul_num == -1)
                 {
-                    retVal = new OpcValue((bool)false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
+                    retVal = new OpcValue(false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
                     goto fin;
                 }
 
@@ -488,7 +488,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 // is reported as out of service.
                 if (this.m_Regs._Regs[md_regul_num].NomerKont == 24)
                 {
-                    retVal = new OpcValue((bool)false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
+                    retVal = new OpcValue(false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
                     goto fin;
                 }
 
@@ -520,7 +520,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 // assigned.
                 if (NomerKont == 32)
                 {
-                    retVal = new OpcValue((bool)false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
+                    retVal = new OpcValue(false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
                     goto fin;
                 }
 
@@ -655,7 +655,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 if (iAttr._RegPurpose == REG.TRegPurpose.SizeLR)
                     return new OpcValue((System.Int32)0, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
                 else
-                    return new OpcValue((bool)false, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
+                    return new OpcValue(false, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
             }
                 
             OpcValue retVal;
@@ -671,13 +671,13 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 int md_regul_num = this.GetRegulIndByPurpose(iAttr._RegPurpose);
                 if (md_regul_num == -1)
                 {
-                    retVal = new OpcValue((bool)false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
+                    retVal = new OpcValue(false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
                     goto fin;
                 }
 
                 if (this.m_Regs._Regs[md_regul_num].NomerKont == 24)
                 {
-                    retVal = new OpcValue((bool)false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
+                    retVal = new OpcValue(false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
                     goto fin;
                 }
 
@@ -780,7 +780,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 if (iAttr._IMKind == IM.IMKinds.SizeLI)
                     return new OpcValue((System.Int32)0, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
                 else
-                    return new OpcValue((bool)false, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
+                    return new OpcValue(false, OpcQuality.BAD | OpcQuality.NOT_CONNECTED, DateTime.Now);
             }
 
             OpcValue retVal;
@@ -796,7 +796,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 // BAD/OUT_OF_SERVICE.
                 if (this.m_IM._Vals[(int)iAttr._IMKind]._NomerKont == 24)
                 {
-                    retVal = new OpcValue((bool)false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
+                    retVal = new OpcValue(false, OpcQuality.BAD | OpcQuality.OUT_OF_SERVICE, DateTime.Now);
                     goto fin;
                 }
 

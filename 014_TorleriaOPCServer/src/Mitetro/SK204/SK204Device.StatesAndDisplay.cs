@@ -33,22 +33,22 @@ namespace Torleria.OPC.Server.Mitetro.SK204
             // fixed type still get one while the link is down or the block has not been read yet.
             if (bytes._IsUnknown || _connectionStatus == 0)
                 if (iAttr._SystemSostIsVal)
-                    return new OpcValue((int)0, OpcQuality.Bad_CommFailure, DateTime.Now);
+                    return new OpcValue(0, OpcQuality.Bad_CommFailure, DateTime.Now);
                 else
-                    return new OpcValue((string)"", OpcQuality.Bad_CommFailure, DateTime.Now);
+                    return new OpcValue("", OpcQuality.Bad_CommFailure, DateTime.Now);
 
             try
             {
                 if (iAttr._SystemSostIsVal)
                     if (bytes._Vals[0] > 35)
-                        value = new OpcValue((int)0, OpcQuality.Bad, DateTime.Now);
+                        value = new OpcValue(0, OpcQuality.Bad, DateTime.Now);
                     else
                         value = new OpcValue((int)bytes._Vals[0], OpcQuality.Good, DateTime.Now);
                 else
                 {
                     systemStandart = new SystemStandart(_Services);
                     if (bytes._Vals[0] >= systemStandart.StrSostEnum.Length)
-                        value = new OpcValue(((string)"Неизвестное состояние!"), OpcQuality.Bad, DateTime.Now);
+                        value = new OpcValue("Неизвестное состояние!", OpcQuality.Bad, DateTime.Now);
                     else
                         value = new OpcValue(systemStandart.StrSostEnum[bytes._Vals[0]], OpcQuality.Good, DateTime.Now);
                 }
@@ -105,9 +105,9 @@ namespace Torleria.OPC.Server.Mitetro.SK204
 
             if (bytes._IsUnknown || _connectionStatus == 0)
                 if (iAttr._SystemSostIsVal)
-                    return new OpcValue((int)0, OpcQuality.Bad_CommFailure, DateTime.Now);
+                    return new OpcValue(0, OpcQuality.Bad_CommFailure, DateTime.Now);
                 else
-                    return new OpcValue((string)"", OpcQuality.Bad_CommFailure, DateTime.Now);
+                    return new OpcValue("", OpcQuality.Bad_CommFailure, DateTime.Now);
 
             try
             {
@@ -169,7 +169,7 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 else
                 {
                     if (iStrNomer >= StrEnums.GetLength(0))
-                        value = new OpcValue(((string)"Неизвестное значение!"), OpcQuality.Bad, DateTime.Now);
+                        value = new OpcValue("Неизвестное значение!", OpcQuality.Bad, DateTime.Now);
                     else
                         value = new OpcValue(StrEnums[iStrNomer], OpcQuality.Good, DateTime.Now);
                 }
@@ -230,9 +230,9 @@ namespace Torleria.OPC.Server.Mitetro.SK204
             if (bytes._IsUnknown || _connectionStatus == 0)
             {
                 if (iAttr._NsRegInd == 24)
-                    return new OpcValue((int)0, OpcQuality.Bad_CommFailure, DateTime.Now);
+                    return new OpcValue(0, OpcQuality.Bad_CommFailure, DateTime.Now);
                 else
-                    return new OpcValue((bool)false, OpcQuality.Bad_CommFailure, DateTime.Now);
+                    return new OpcValue(false, OpcQuality.Bad_CommFailure, DateTime.Now);
             }
 
             try
@@ -328,9 +328,9 @@ namespace Torleria.OPC.Server.Mitetro.SK204
             if (bytes._IsUnknown || _connectionStatus == 0)
             {
                 if (iAttr._NsRegInd == 32)
-                    return new OpcValue((int)0, OpcQuality.Bad_CommFailure, DateTime.Now);
+                    return new OpcValue(0, OpcQuality.Bad_CommFailure, DateTime.Now);
                 else
-                    return new OpcValue((bool)false, OpcQuality.Bad_CommFailure, DateTime.Now);
+                    return new OpcValue(false, OpcQuality.Bad_CommFailure, DateTime.Now);
             }
 
             try
@@ -398,9 +398,9 @@ namespace Torleria.OPC.Server.Mitetro.SK204
             // change what is reported while offline.
             if (bytes._IsUnknown || _connectionStatus == 0)
                 if (iAttr._RegPurpose == REG.TRegPurpose.SizeLR)
-                    return new OpcValue((int)0, OpcQuality.Bad_CommFailure, DateTime.Now);
+                    return new OpcValue(0, OpcQuality.Bad_CommFailure, DateTime.Now);
                 else
-                    return new OpcValue((int)0, OpcQuality.Bad_CommFailure, DateTime.Now);
+                    return new OpcValue(0, OpcQuality.Bad_CommFailure, DateTime.Now);
 
 
             try
@@ -414,14 +414,14 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                     index = GetRegulIndByPurpose(iAttr._RegPurpose);
                     if (index == -1)
                     {
-                        value = new OpcValue((int)0, OpcQuality.Bad_ConfigError, DateTime.Now);
+                        value = new OpcValue(0, OpcQuality.Bad_ConfigError, DateTime.Now);
                     }
                     else
                     {
                         // A NomerKont of 24 is treated as a regulator with no assigned output, so
                         // it is reported as a configuration error rather than as a value.
                         if (m_Regs._Regs[index].NomerKont == 24)
-                            value = new OpcValue((int)0, OpcQuality.Bad_ConfigError, DateTime.Now);
+                            value = new OpcValue(0, OpcQuality.Bad_ConfigError, DateTime.Now);
                         else
                             value = new OpcValue((int)bytes._Vals[index], OpcQuality.Good, DateTime.Now);
                     }
@@ -486,13 +486,13 @@ namespace Torleria.OPC.Server.Mitetro.SK204
                 switch (iAttr._DisplayPart)
                 {
                     case ItemAttributesSk204.DisplayPart.CONTENT:
-                        return new OpcValue((string)"", OpcQuality.Bad_CommFailure, DateTime.Now);
+                        return new OpcValue("", OpcQuality.Bad_CommFailure, DateTime.Now);
                     case ItemAttributesSk204.DisplayPart.CURSOR:
-                        return new OpcValue((int)0, OpcQuality.Bad_CommFailure, DateTime.Now);
+                        return new OpcValue(0, OpcQuality.Bad_CommFailure, DateTime.Now);
                     case ItemAttributesSk204.DisplayPart.MODE:
-                        return new OpcValue((int)0, OpcQuality.Bad_CommFailure, DateTime.Now);
+                        return new OpcValue(0, OpcQuality.Bad_CommFailure, DateTime.Now);
                     case ItemAttributesSk204.DisplayPart.KEY_CODE:
-                        return new OpcValue((int)0, OpcQuality.Bad_CommFailure, DateTime.Now);
+                        return new OpcValue(0, OpcQuality.Bad_CommFailure, DateTime.Now);
                 }
 
             try

@@ -2541,7 +2541,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			if (bitValsArr._IsUnknown || _connectionStatus == 0)
 			{
 				if (AvarPredSit.Avar_PredSit.SizeAwar_PredSit == iAttr._AvarPredSitType)
-					return new OpcValue(((int) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+					return new OpcValue(0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 				return new OpcValue(false, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 			}
 
@@ -2834,8 +2834,8 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			if (bitValsArr._IsUnknown || _connectionStatus == 0)
 			{
 				if (iAttr._SystemSostIsVal)
-					return new OpcValue(((int) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
-				return new OpcValue((string) "", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+					return new OpcValue(0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+				return new OpcValue("", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 			}
 
 			try
@@ -2845,7 +2845,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					// System state codes above 11 fall outside the known range and are reported as
 					// BAD rather than used as an index into the string table.
 					if ((byte)bitValsArr._Vals[0] > 11)
-						return new OpcValue( ((int) 0), OpcQuality.OPC_QUALITY_BAD, DateTime.Now);
+						return new OpcValue( 0, OpcQuality.OPC_QUALITY_BAD, DateTime.Now);
 					return new OpcValue(( (int)bitValsArr._Vals[0]), OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
 				}
 				else
@@ -2853,7 +2853,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					SystemStandart system = new SystemStandart(_Services);
 
 					if ((byte)bitValsArr._Vals[0] > 11)
-						return new OpcValue((string) "Неизвестное состояние!", OpcQuality.OPC_QUALITY_BAD, DateTime.Now);
+						return new OpcValue("Неизвестное состояние!", OpcQuality.OPC_QUALITY_BAD, DateTime.Now);
 					return new OpcValue((string) system.StrSostEnum[ (byte)bitValsArr._Vals[0]], OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
 				}
 
@@ -2985,7 +2985,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			if (bitValsArr._IsUnknown || _connectionStatus == 0)
 			{
 				if (iAttr._NsRegInd == 24)
-					return new OpcValue(((int) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+					return new OpcValue(0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 				return new OpcValue(false, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 			}
 
@@ -3080,7 +3080,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			if (bitValsArr._IsUnknown || _connectionStatus == 0)
 			{
 				if (iAttr._NsRegInd == 32)
-					return new OpcValue(((int) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+					return new OpcValue(0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 				return new OpcValue(false, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 			}
 
@@ -3152,7 +3152,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 			if (bitValsArr._IsUnknown || _connectionStatus == 0)
 			{
 				if (iAttr._RegPurpose == REG.TRegPurpose.SizeLR)
-					return new OpcValue(((int) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+					return new OpcValue(0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 				return new OpcValue(((byte) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 			}
 
@@ -3247,13 +3247,13 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 				switch (iAttr._DisplayPart)
 				{
 					case ItemAttributesSk314.DisplayPart.CONTENT :
-						return new OpcValue((string) "", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+						return new OpcValue("", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 					case ItemAttributesSk314.DisplayPart.CURSOR :
-						return new OpcValue(((int) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+						return new OpcValue(0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 					case ItemAttributesSk314.DisplayPart.MODE :
-						return new OpcValue(((int) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+						return new OpcValue(0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 					case ItemAttributesSk314.DisplayPart.KEY_CODE :
-						return new OpcValue(((int) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+						return new OpcValue(0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 				}
 
 
@@ -3504,7 +3504,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					{
 						case MbAnalogParams.SensorTune.LongType :
 						case MbAnalogParams.SensorTune.Type :
-							return new OpcValue((string) "", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+							return new OpcValue("", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 
 						case MbAnalogParams.SensorTune.tn :  
 						case MbAnalogParams.SensorTune.tv :  
@@ -3515,7 +3515,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 							return new OpcValue( ((float) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 
 						case MbAnalogParams.SensorTune.TFiltr :
-							return new OpcValue( ((int) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+							return new OpcValue( 0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 
 						default :
 						{
@@ -3533,14 +3533,14 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					{
 						if (b)
 							return new OpcValue( (string) analogSensor._StrAnalogParamNames[(int) analogSensor._LongType], OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
-						return new OpcValue( (string) "Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
+						return new OpcValue( "Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
 					}
 
 					case MbAnalogParams.SensorTune.Type :
 					{
 						if (b)
 							return GetStrSensorType4AnalogSensor(analogSensor);
-						return new OpcValue( (string) "Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
+						return new OpcValue( "Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
 					}
 
 					case MbAnalogParams.SensorTune.tn :    
@@ -3591,7 +3591,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					{
 						if (b)
 							return new OpcValue( (int) analogSensor._Ncx.tFiltr, OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
-						return new OpcValue( ((int) 0), OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
+						return new OpcValue( 0, OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
 					}
 
 					default :
@@ -3611,7 +3611,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 		{
 			bool b = (analogSensor._ShortType == MbAnalogParams.TShortType.NO_PARAM) ? false : true;
 			if (!b)
-				return new OpcValue((string) "Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
+				return new OpcValue("Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
 
 			switch (analogSensor._ShortType)
 			{
@@ -3620,7 +3620,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					if (analogSensor._Ncx.Type < analogSensor._TSensorList.GetLength(0))
 						return new OpcValue((string) analogSensor._TSensorList[(int)analogSensor._Ncx.Type], OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
 					else
-						return new OpcValue((string) "Неизвестный", OpcQuality.OPC_QUALITY_BAD, DateTime.Now);
+						return new OpcValue("Неизвестный", OpcQuality.OPC_QUALITY_BAD, DateTime.Now);
                 }
 
 				case MbAnalogParams.TShortType.PRESSURE :
@@ -3628,18 +3628,18 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					if (analogSensor._Ncx.Type < analogSensor._PSensorList.GetLength(0))
 						return new OpcValue((string) analogSensor._PSensorList[(int)analogSensor._Ncx.Type], OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
 					else
-						return new OpcValue((string) "Неизвестный", OpcQuality.OPC_QUALITY_BAD, DateTime.Now);
+						return new OpcValue("Неизвестный", OpcQuality.OPC_QUALITY_BAD, DateTime.Now);
                 }
 
 				case MbAnalogParams.TShortType.DISCHARGE :
 				{
 					if (b)
-						return new OpcValue((string) "Изм.", OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
-					return new OpcValue((string) "Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
+						return new OpcValue("Изм.", OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
+					return new OpcValue("Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
 				}
 
 				default :
-					return new OpcValue((string) "Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
+					return new OpcValue("Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
 			}
 		}
 
@@ -3709,7 +3709,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					{
 						case SensorDpStandart.SensDpTune.NomerKont :
 						case SensorDpStandart.SensDpTune.DpNZ :
-							return new OpcValue((string) "", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+							return new OpcValue("", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 
 						case SensorDpStandart.SensDpTune.tSensorDp :
 							return new OpcValue( ((float) 0), OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
@@ -3732,14 +3732,14 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					{
 						if (b)
 							return new OpcValue((string) String.Format("{0}", sensor._NomerKont + 1), OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
-						return new OpcValue((string) "Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
+						return new OpcValue("Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
 					}
 
 					case SensorDpStandart.SensDpTune.DpNZ :
 					{
 						if (b)
 							return new OpcValue((string) sensorDp._StrKontType[(int)sensor._DpNZ], OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
-						return new OpcValue((string) "Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
+						return new OpcValue("Не используется", OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
 					}
 
 					case SensorDpStandart.SensDpTune.tSensorDp :
@@ -3822,7 +3822,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					{
 						case SystemStandart.SysTune.KBP :
 						{
-							return new OpcValue((string) "", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+							return new OpcValue("", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 						}
 
 						default :
@@ -3882,7 +3882,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 
 			if (IM_Tune._IsUnknown || _connectionStatus == 0)
 			{
-				return new OpcValue((string) "", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+				return new OpcValue("", OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 			}
 
 			try
@@ -3985,7 +3985,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 		public OpcValue GetOpcValueByItem4BazaC(ItemAttributesSk314 iAttr)
 		{
 			if (m_BazaConst._IsUnknown || _connectionStatus == 0)
-				return new OpcValue((int) 0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
+				return new OpcValue(0, OpcQuality.OPC_QUALITY_COMM_FAILURE, DateTime.Now);
 
 			try
 			{

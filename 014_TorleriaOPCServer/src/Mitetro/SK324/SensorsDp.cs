@@ -171,7 +171,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             byte tmp = 0;
 
             NumKontOutOnn = buffer[offset++];
-            if (NumKontOutOnn > (int)24)
+            if (NumKontOutOnn > 24)
             {
                 NumKontOutOnn = 24;
             }
@@ -183,19 +183,19 @@ namespace Torleria.OPC.Server.Mitetro.SK324
             DpNZ = (REG.TKontType)(tmp);
 
             NumDpOnn = buffer[offset++];
-            if (NumDpOnn > (int)32)
+            if (NumDpOnn > 32)
             {
                 NumDpOnn = 32;
             }
             NumDpArm = buffer[offset++];
-            if (NumDpArm > (int)32)
+            if (NumDpArm > 32)
             {
                 NumDpArm = 32;
             }
 
             OnnOff = buffer[offset++];
             NumDpAvar = buffer[offset++];
-            if (NumDpAvar > (int)32)
+            if (NumDpAvar > 32)
             {
                 NumDpAvar = 32;
             }

@@ -60,24 +60,24 @@ namespace Torleria.OPC.Server.Mitetro.SK324
 
             QuestArm = buffer[offset++];
             NomerKontDpD = buffer[offset++];
-            if (NomerKontDpD > (int)32)
+            if (NomerKontDpD > 32)
             {
                 // 32 is the same value Clear uses, so an out-of-range contact number reads as
                 // "none" rather than an index past the table.
                 NomerKontDpD = 32;
             }
             NomerKontDpOp = buffer[offset++];
-            if (NomerKontDpOp > (int)32)
+            if (NomerKontDpOp > 32)
             {
                 NomerKontDpOp = 32;
             }
             NomerKontDpCl = buffer[offset++];
-            if (NomerKontDpCl > (int)32)
+            if (NomerKontDpCl > 32)
             {
                 NomerKontDpCl = 32;
             }
             NomerKont = buffer[offset++];
-            if (NomerKont > (int)24)
+            if (NomerKont > 24)
             {
                 // Output contact numbers use 24 as their "none" value, unlike the input contacts
                 // which use 32.
