@@ -20,11 +20,9 @@ namespace Torleria.OPC.Server.Mitetro.SK204
             // throws.
             if (item._options.Properties.Find("Interval") != null) iAttr._Interval = (TimeSpan)item._options.Properties.Find("Interval").Value;
 
-            string parsingPart = kind;
-
             // Tag numbers are one-based and the stored index is zero-based, so only "1" to "12"
             // are accepted. A non-numeric kind makes int.Parse throw.
-            iAttr._NsRegInd = int.Parse(parsingPart) - 1;
+            iAttr._NsRegInd = int.Parse(kind) - 1;
             if (iAttr._NsRegInd < 0 || iAttr._NsRegInd >= 12) throw new UserException("Необрабатываемое значение номера ИМ (элемент " + iAttr._DriverItem._options.Kind + ")", _Services);
         }
 
@@ -63,10 +61,8 @@ namespace Torleria.OPC.Server.Mitetro.SK204
 
             if (item._options.Properties.Find("Interval") != null) iAttr._Interval = (TimeSpan)item._options.Properties.Find("Interval").Value;
 
-            string parsingPart = kind;
-
             // Accepts setpoint numbers "1" to "52", which are stored zero-based.
-            iAttr._NsRegInd = int.Parse(parsingPart) - 1;
+            iAttr._NsRegInd = int.Parse(kind) - 1;
             if (iAttr._NsRegInd < 0 || iAttr._NsRegInd >= 52) throw new UserException("Необрабатываемое значение номера уставки (элемент " + iAttr._DriverItem._options.Kind + ")", _Services);
         }
 
