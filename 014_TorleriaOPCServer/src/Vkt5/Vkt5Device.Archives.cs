@@ -428,7 +428,7 @@ namespace Torleria.OPC.Server.Vkt5
         /// </summary>
         public int ControlArchRange()
         {
-            if (DateTime.Now - _lastArchRangeTime > new TimeSpan(0, 0, (int)60) || _lastArchRangeTime == new DateTime(0))
+            if (DateTime.Now - _lastArchRangeTime > new TimeSpan(0, 0, 60) || _lastArchRangeTime == new DateTime(0))
             {
                 ModbusCommandArray MdsCmdArray;
                 MdsCmdArray = new ModbusCommandArray();

@@ -2926,7 +2926,7 @@ namespace Torleria.OPC.Server.Mitetro.SK314
 					byte b = 1;
 					byte c = 1;
 					if (c == 0 || b == 0)
-						return new OpcValue( (bool) false, OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
+						return new OpcValue( false, OpcQuality.OPC_QUALITY_CONFIG_ERROR, DateTime.Now);
 					return new OpcValue( GetBit(bitValsArr._Vals, iAttr._NsRegInd, false), OpcQuality.OPC_QUALITY_GOOD, DateTime.Now);
 				}
 			}

@@ -2771,9 +2771,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                 {
                     return new OpcValue(false, OpcQuality.UNCERTAIN, System.DateTime.Now);
                 }
-                OpcValue ovl = new OpcValue(GetBit(array._Vals, i, false), OpcQuality.GOOD, System.DateTime.Now);
-                
-                return ovl;
+                return new OpcValue(GetBit(array._Vals, i, false), OpcQuality.GOOD, System.DateTime.Now);
             }
             catch (Exception e)
             {
@@ -3056,9 +3054,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                 {
                     return (new OpcValue(0, OpcQuality.UNCERTAIN, System.DateTime.Now));
                 }
-                OpcValue ovl1 = new OpcValue((int)array._Vals[iAttr._RegPurpose], OpcQuality.GOOD, System.DateTime.Now);
-                
-                return ovl1;
+                return new OpcValue((int)array._Vals[iAttr._RegPurpose], OpcQuality.GOOD, System.DateTime.Now);
             }
             catch (Exception e)
             {
@@ -3875,9 +3871,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                         // KBP 0 means "нет" and 1 means "есть". Any other value is reported BAD.
                         if (q._KBP < result.GetLength(0))
                         {
-                            OpcValue ovl1 = new OpcValue(result[(int)q._KBP], OpcQuality.GOOD, System.DateTime.Now);
-                            
-                            return (ovl1);
+                            return new OpcValue(result[(int)q._KBP], OpcQuality.GOOD, System.DateTime.Now);
                         }
                         return (new OpcValue("Неизвестный тип", OpcQuality.BAD, System.DateTime.Now));
                     default:
@@ -3994,9 +3988,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
                     }
                     else
                     {
-                        OpcValue ovl1 = new OpcValue(m_MbAnalogParams._Params[0]._StrAnalogParamNames[(int)tempGraph._Param], OpcQuality.GOOD, System.DateTime.Now);
-
-                        return (ovl1);
+                        return new OpcValue(m_MbAnalogParams._Params[0]._StrAnalogParamNames[(int)tempGraph._Param], OpcQuality.GOOD, System.DateTime.Now);
                     }
                 }
 
@@ -4007,9 +3999,7 @@ namespace Torleria.OPC.Server.Mitetro.SK323
 
                 // A point is shown as "column 1/column 0". Example: values {20, 70} give "70/20".
                 string strValue = string.Format("{0}/{1}", tempGraph._Vals[iAttr._NsRegInd, 1], tempGraph._Vals[iAttr._NsRegInd, 0]);
-                OpcValue ovl2 = new OpcValue(strValue, OpcQuality.GOOD, System.DateTime.Now);
-               
-                return (ovl2);
+                return new OpcValue(strValue, OpcQuality.GOOD, System.DateTime.Now);
             }
             catch (Exception e)
             {

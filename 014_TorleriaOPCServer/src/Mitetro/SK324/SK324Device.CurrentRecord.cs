@@ -723,7 +723,7 @@ namespace Torleria.OPC.Server.Mitetro.SK324
                 // returned.
                 if (iAttr._AvarPredSitType == AvarPredSit.Avar_PredSit.SizeAwar_PredSit)
                 {
-                    return new OpcValue( (int)0, OpcQuality.BAD, DateTime.Now);
+                    return new OpcValue( 0, OpcQuality.BAD, DateTime.Now);
                 }
 
                 return new OpcValue(false, OpcQuality.BAD, DateTime.Now);
