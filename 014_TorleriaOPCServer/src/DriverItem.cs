@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using AlvaVio.MasterOpc.Common;
 using AlvaVio.OPC;
@@ -29,6 +30,34 @@ namespace Torleria.OPC.Server
         public OpcValue _PrevVal;
 
         public IReadAnswer _reading;        // answer interface for direct reading from Master OPC
+        // Direct reads waiting behind the one held in _reading, answered in order.
+        private readonly Queue<IReadAnswer> _pendingReads = new Queue<IReadAnswer>();
+
+        /// <summary>
+        /// Holds a direct read in _reading, or, when queued and one is already held, lets it wait
+        /// behind it.
+        /// </summary>
+        protected void HoldReading(IReadAnswer reading, bool queued)
+        {
+            lock (_pendingReads)
+            {
+                if (_reading == null || !queued)
+                    _reading = reading;
+                else
+                    _pendingReads.Enqueue(reading);
+            }
+        }
+
+        /// <summary>
+        /// Once _reading is answered, the next waiting read takes its place.
+        /// </summary>
+        protected void NextReading()
+        {
+            lock (_pendingReads)
+            {
+                _reading = _pendingReads.Count > 0 ? _pendingReads.Dequeue() : null;
+            }
+        }
         public IWriteAnswer _writing;       // answer interface for direct writing from Master OPC
 
         //Individual item attributes

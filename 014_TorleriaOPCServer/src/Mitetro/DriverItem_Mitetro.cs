@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Collections.Generic;
 using AlvaVio.MasterOpc.Common;
 using AlvaVio.OPC;
 
@@ -12,8 +11,6 @@ namespace Torleria.OPC.Server.Mitetro
     /// </summary>
     class DriverItem_Mitetro:DriverItem
     {
-        // Direct reads waiting behind the one held in _reading, answered in order.
-        private readonly Queue<IReadAnswer> _pendingReads = new Queue<IReadAnswer>();
         public DriverItem_Mitetro(IElementOptions options, MainDriver driver, IItemCallback callback, BasicDevice device, IServices Service)
             : base(options, driver, callback, device)
         {
@@ -58,10 +55,7 @@ namespace Torleria.OPC.Server.Mitetro
                 //Value processing
 
                 _reading.OnRead(GetLast());
-                lock (_pendingReads)
-                {
-                    _reading = _pendingReads.Count > 0 ? _pendingReads.Dequeue() : null;
-                }
+                NextReading();
             }
             
             
@@ -104,13 +98,7 @@ namespace Torleria.OPC.Server.Mitetro
 
         public override void Read(IReadAnswer reading)
         {
-            lock (_pendingReads)
-            {
-                if (_reading == null)
-                    _reading = reading;
-                else
-                    _pendingReads.Enqueue(reading);
-            }
+            HoldReading(reading, true);
             ClientCommand clientCommand = new ClientCommand();
             clientCommand._type = ClientCommand.TType.DirectRead;
             clientCommand._reading_answer = reading;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Collections.Generic;
 using AlvaVio.MasterOpc.Common;
 using AlvaVio.OPC;
 
@@ -12,8 +11,6 @@ namespace Torleria.OPC.Server.Vkg2
     /// </summary>
     class DriverItem_Vkg2 : DriverItem
     {
-        // Direct reads waiting behind the one held in _reading, answered in order.
-        private readonly Queue<IReadAnswer> _pendingReads = new Queue<IReadAnswer>();
         public DriverItem_Vkg2(IElementOptions options, MainDriver driver, IItemCallback callback, BasicDevice device)
             :base(options, driver, callback, device)
         {
@@ -55,10 +52,7 @@ namespace Torleria.OPC.Server.Vkg2
 
                 //Value processing
                 _reading.OnRead(GetLast());
-                lock (_pendingReads)
-                {
-                    _reading = _pendingReads.Count > 0 ? _pendingReads.Dequeue() : null;
-                }
+                NextReading();
             }
             
             
@@ -161,15 +155,9 @@ namespace Torleria.OPC.Server.Vkg2
        
         public override void Read(IReadAnswer reading)
         {
-            lock (_pendingReads)
-            {
-                // Archive items get no UpdateSimpleRead (their command answers the read), so their
-                // reads are not queued.
-                if (_reading == null || _options.Kind.StartsWith("AllVariables.Archive") || _options.Kind.StartsWith("AllVariables.Itogi"))
-                    _reading = reading;
-                else
-                    _pendingReads.Enqueue(reading);
-            }
+            // Archive items get no UpdateSimpleRead (their command answers the read), so their
+            // reads are not queued.
+            HoldReading(reading, !_options.Kind.StartsWith("AllVariables.Archive") && !_options.Kind.StartsWith("AllVariables.Itogi"));
             ClientCommand clientCommand = new ClientCommand();
             clientCommand._type = ClientCommand.TType.DirectRead;
             clientCommand._reading_answer = reading;
