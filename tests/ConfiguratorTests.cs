@@ -167,6 +167,18 @@ namespace MasterOpc.Tests
             Assert.Equal(new object[] { "СИ", "МКС" }, unit.Converter.GetStandardValues(null).Cast<object>());
         }
 
+        // A synchronizer made without a root container shows only the empty root node.
+        [Fact]
+        public void TreeSynchronizerWithoutRootContainer_ShowsAnEmptyRootNode()
+        {
+            using (System.Windows.Forms.TreeView view = new System.Windows.Forms.TreeView())
+            {
+                new SchemeTreeSynchronizer(view).UpdateTree();
+                Assert.Equal(1, view.Nodes.Count);
+                Assert.Equal(0, view.Nodes[0].Nodes.Count);
+            }
+        }
+
         [Fact]
         public void EditTree_AddFromMenuAndMap_CopyPasteDuplicateCutRemoveSort()
         {

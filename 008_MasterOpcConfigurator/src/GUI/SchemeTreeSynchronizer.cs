@@ -190,7 +190,8 @@ namespace MasterOpc.Configurator.GUI
 		{
 			get 
 			{
-				return rootContainer.Root;
+				// Without a root container (the single-argument constructor) there is no root.
+				return rootContainer == null ? null : rootContainer.Root;
 			}
 		}
 
