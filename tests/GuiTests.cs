@@ -75,7 +75,16 @@ namespace MasterOpc.Tests
             Assert.Equal(1, Root.TreeElement.ChildElements.Count);
             Pump(delegate { return RootNode.Nodes.Count == 1; }, "tree shows the device");
 
+            // A new selection disposes every control of the old pages.
+            TabControl tabs = Field<TabControl>(form, "tabControl1");
+            Pump(delegate { return tabs.TabPages.Count == 3; }, "right pages");
+            ArrayList old = new ArrayList();
+            foreach (TabPage page in tabs.TabPages)
+                old.AddRange(page.Controls[0].Controls);
             Select(RootNode.Nodes[0]);
+            Pump(delegate { return ((Control)old[0]).IsDisposed; }, "pages rebuilt");
+            foreach (Control control in old)
+                Assert.True(control.IsDisposed, control.Name);
             Click("menuItem15"); // Правка / Копировать
             Select(RootNode);
             Click("menuItem16"); // Правка / Вставить

@@ -423,7 +423,8 @@ namespace MasterOpc_Gui
 
 		private void RemoveAllChilds(Control ctrl)
 		{
-			foreach(Control child_ctrl in ctrl.Controls)
+			// The loop works on a copy because each Dispose removes the child from ctrl.Controls.
+			foreach(Control child_ctrl in new ArrayList(ctrl.Controls))
 			{
                 if (child_ctrl != null)
                 {
