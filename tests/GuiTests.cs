@@ -161,6 +161,11 @@ namespace MasterOpc.Tests
             Answer(cancel);
             Click("Exit_MenuItem");
             Assert.True(!form.IsDisposed && form.Visible);
+            // "Да" for the unnamed project, then "Отмена" in the Save As dialog: the window stays too.
+            Answer(delegate(Form open) { if (open.Modal) open.DialogResult = DialogResult.Yes; return open.Modal; });
+            Answer(delegate(Form open) { bool saveAs = FileNameBox(open) != null; if (saveAs) open.DialogResult = DialogResult.Cancel; return saveAs; });
+            Click("Exit_MenuItem");
+            Assert.True(!form.IsDisposed && form.Visible);
         }
 
         void Select(TreeNode node)

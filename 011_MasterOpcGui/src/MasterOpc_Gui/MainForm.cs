@@ -239,6 +239,12 @@ namespace MasterOpc_Gui
                     {
                         case DialogResult.Yes:
                             SaveProject();
+                            // Cancel in the Save As dialog leaves the project unnamed and unsaved:
+                            // the action that asked for the save is skipped, as with Cancel below.
+                            if (StringHlp.IsEmpty(FileName))
+                            {
+                                throw new DialogCancelException("Сохранение");
+                            }
                             break;
                         case DialogResult.No:
                             break;
@@ -626,8 +632,8 @@ namespace MasterOpc_Gui
                     Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), @"..\Documents");
                 dialog.RestoreDirectory = true;
                 DialogResult dlgRslt = dialog.ShowDialog();
-                // Cancel is raised as DialogCancelException so that SaveProject, and through it
-                // OrderToSaveProject, can tell a cancelled save apart from a failure.
+                // Cancel is raised as DialogCancelException so that the catch below can tell a
+                // cancelled save, which it only logs, apart from a failure.
                 if (dlgRslt == DialogResult.Cancel)
                 {
                     throw new DialogCancelException("Сохранение");
