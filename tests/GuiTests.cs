@@ -132,6 +132,19 @@ namespace MasterOpc.Tests
         public void ActionsFollowTheirUpdateHandlersUnderDoEvents()
         {
             Pump(delegate { return !Field<MenuItem>(form, "ToDesign_MenuItem").Enabled; }, "Пауза disabled");
+            // The driver's about dialog (AboutDialogType, tests/App.config) enables its item; the
+            // refreshes do not make a new dialog each.
+            Pump(delegate { return Field<MenuItem>(form, "menuItem13").Enabled; }, "О программе enabled");
+            int made = AboutDriverDialog.Made;
+            DateTime end = DateTime.Now.AddSeconds(1);
+            Pump(delegate { return DateTime.Now > end; }, "refreshes");
+            Assert.Equal(made, AboutDriverDialog.Made);
+        }
+
+        public class AboutDriverDialog : Form
+        {
+            public static int Made;
+            public AboutDriverDialog() { Made++; }
         }
 
         // After an export, "Сохранить" writes the project's own file.

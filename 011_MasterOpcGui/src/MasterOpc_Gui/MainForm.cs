@@ -161,9 +161,9 @@ namespace MasterOpc_Gui
 			if( disposing )
 			{
 				DoneUpdateActionsTimer();
-				// Disposer.DisposeAllFields disposes fields marked [Using]: serverLocker, _context
-				// and propertyGrid1. The timer is stopped first so that no tick runs against
-				// disposed objects.
+				// Disposer.DisposeAllFields disposes fields marked [Using]: serverLocker, _context,
+				// aboutDriverDialog and propertyGrid1. The timer is stopped first so that no tick
+				// runs against disposed objects.
 				Disposer.DisposeAllFields(this);
 				if (components != null) 
 				{
@@ -1098,19 +1098,23 @@ namespace MasterOpc_Gui
             return null;
         }
 
+        [Using]
+        private Form aboutDriverDialog = null;
         Form AboutDriverDialog
         {
-            // Every read creates a new dialog instance, and the Update handler reads this property
-            // on each action refresh.
+            // The Update handler reads this property on each action refresh, so the dialog found
+            // is kept and shown again; it is disposed with the form.
             get
             {
-                Form result = null;
-                result = FindAboutDriverDialogFromConfig();
-                if (result == null)
+                if (aboutDriverDialog == null)
                 {
-                    result = FindAboutDriverDialogFromProtocoldriveraboutdll(); 
+                    aboutDriverDialog = FindAboutDriverDialogFromConfig();
+                    if (aboutDriverDialog == null)
+                    {
+                        aboutDriverDialog = FindAboutDriverDialogFromProtocoldriveraboutdll();
+                    }
                 }
-                return result;
+                return aboutDriverDialog;
             }
         }
 
