@@ -564,8 +564,7 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
 			// buffer.
 			Array.Copy(_CurrentRecord.m_AvarPredSitsArray._BitsEnable._Vals, 0, _CurrentRecord.m_PredAvarSituations.m_AvarPredSitsArray._BitsEnable._Vals, 0, _CurrentRecord.m_PredAvarSituations.m_AvarPredSitsArray._BitsEnable._Vals.GetLength(0));
 			_CurrentRecord.m_PredAvarSituations._IsUnknown = false;
-			// This call reads from _inBuffer, not from inBuffer, while sharing the same offset.
-			GetFromBuffer_NsReg(_inBuffer, ref offset, IsMemberOfStruct, _CurrentRecord.m_PredAvarSituations.m_NsReg);
+			GetFromBuffer_NsReg(inBuffer, ref offset, IsMemberOfStruct, _CurrentRecord.m_PredAvarSituations.m_NsReg);
 			return 1;
 		}
 		#endregion
