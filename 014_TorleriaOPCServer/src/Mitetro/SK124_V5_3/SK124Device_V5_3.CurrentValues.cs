@@ -398,8 +398,8 @@ namespace Torleria.OPC.Server.Mitetro.SK124_V5_3
                    case AvarPredSit.Avar_PredSit.PpW_pW:
                    case AvarPredSit.Avar_PredSit.PpW_pN:
 
-                       // This group is checked against the QntT parameter, not a pressure type
-                       // named after the group.
+                       // QntT and PpW share the value 4, so this is the supply-water pressure
+                       // parameter.
                        return (GetEnableBit4AnalogParam(MbAnalogParams.TLongType.QntT));
 
                    //~~~~~~~~~~~~~~~~~~~~
