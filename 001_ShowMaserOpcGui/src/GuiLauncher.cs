@@ -15,9 +15,9 @@ namespace ShowMaserOpcGui
         {
             try
             {
-                // Passing true makes an unregistered CLSID throw here, so it reaches the catch
-                // instead of passing null onward.
-                object ShowForm = Activator.CreateInstance(Type.GetTypeFromCLSID(MasterOpc_BuildConfig.Clsid_GuiShower,true));
+                // The new: moniker creates the class as CoCreateInstance does; an unregistered CLSID,
+                // or a runtime without COM, throws here and reaches the catch.
+                object ShowForm = Marshal.BindToMoniker("new:" + MasterOpc_BuildConfig.Clsid_GuiShower);
             }
             catch (Exception ex)
             {

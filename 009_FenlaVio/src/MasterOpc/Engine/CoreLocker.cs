@@ -39,7 +39,7 @@ namespace MasterOpc.Engine
           // core while any locker is live.
           try
           {
-             comLocker = Activator.CreateInstance( Type.GetTypeFromCLSID( MasterOpc_BuildConfig.Clsid_ServerLocker ) );
+             comLocker = Marshal.BindToMoniker( "new:" + MasterOpc_BuildConfig.Clsid_ServerLocker );
           }
           catch( Exception ex )
           {
